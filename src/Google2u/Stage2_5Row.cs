@@ -1,0 +1,127 @@
+namespace Google2u
+{
+using System;
+using UnityEngine;
+
+    /// <summary>
+    /// Same five-column row as the other stage classes; a change to the columns applies to every
+    /// one of them.
+    /// </summary>
+    [Serializable]
+    public class Stage2_5Row : IGoogle2uRow
+    {
+        public string _Text;
+        public string _TextKR;
+        public string _LeftImageName;
+        public string _RightImageName;
+        public string _TalkDirection;
+        /// <summary>
+        /// The ID argument is not kept. Fields are assigned directly and may be null.
+        /// </summary>
+        public Stage2_5Row(string __GOOGLEFU_ID,
+            string __Text,
+            string __TextKR,
+            string __LeftImageName,
+            string __RightImageName,
+            string __TalkDirection)
+        {
+            this._Text = __Text;
+            this._TextKR = __TextKR;
+            this._LeftImageName = __LeftImageName;
+            this._RightImageName = __RightImageName;
+            this._TalkDirection = __TalkDirection;
+        }
+
+        /// <summary>
+        /// Five columns; valid indexes are 0 to 4.
+        /// </summary>
+        public int Length
+        {
+            get
+            {
+                return 5;
+            }
+        }
+
+        public string this[int i]
+        {
+            get
+            {
+                return this.GetStringDataByIndex(i);
+            }
+        }
+
+        /// <summary>
+        /// An index outside 0 to 4 yields an empty string. Accessing a null field throws.
+        /// </summary>
+        public string GetStringDataByIndex(int index)
+        {
+            string handled = string.Empty;
+            
+            switch(index)
+            {
+                case 0:
+                    handled = _Text.ToString();
+                    break;
+                case 1:
+                    handled = _TextKR.ToString();
+                    break;
+                case 2:
+                    handled = _LeftImageName.ToString();
+                    break;
+                case 3:
+                    handled = _RightImageName.ToString();
+                    break;
+                case 4:
+                    handled = _TalkDirection.ToString();
+                    break;
+            }
+            
+            return handled;
+        }
+        /// <summary>
+        /// Only these five exact names match; anything else returns an empty string.
+        /// </summary>
+        public string GetStringData(string colID)
+        {
+			string handled = string.Empty;
+			
+            switch(colID)
+            {
+                case "Text":
+                    handled = _Text.ToString();
+                    break;
+                case "TextKR":
+                    handled = _TextKR.ToString();
+                    break;
+                case "LeftImageName":
+                    handled = _LeftImageName.ToString();
+                    break;
+                case "RightImageName":
+                    handled = _RightImageName.ToString();
+                    break;
+                case "TalkDirection":
+                    handled = _TalkDirection.ToString();
+                    break;
+            }
+            
+            return handled;
+        }
+        
+        /// <summary>
+        /// The text ends with a trailing space and throws if any field is null.
+        /// </summary>
+        public override string ToString()
+        {
+            string p = string.Empty;
+			
+			p += "{Text : " + _Text.ToString() + "} ";
+			p += "{TextKR : " + _TextKR.ToString() + "} ";
+			p += "{LeftImageName : " + _LeftImageName.ToString() + "} ";
+			p += "{RightImageName : " + _RightImageName.ToString() + "} ";
+			p += "{TalkDirection : " + _TalkDirection.ToString() + "} ";
+            
+            return p;
+        }
+    }
+}

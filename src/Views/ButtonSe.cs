@@ -1,0 +1,19 @@
+using UnityEngine;
+using ObdeNex.AttributeLoader;
+
+namespace Views
+{
+    /// <summary>
+    /// ボタンを押したときのSE
+    /// </summary>
+    public class ButtonSe : MonoBehaviour
+    {
+        [TagComponent("Se", "Click")]
+        private PlaySe clickSe;
+		
+		virtual public void OnClick ()
+		{
+            this.clickSe.Play();
+        }
+    }
+}
