@@ -7,7 +7,7 @@ using ObdeNex.AttributeLoader;
 /// <summary>
 /// Shows the player's experience and redraws it whenever experience changes.
 /// </summary>
-public class HeaderExpLabel : MonoBehaviour {
+public class HeaderExpLabel : AttributeLoaderBaseBehaviour {
 
     //=====================================================
     [ChildComponent("expLabel")]

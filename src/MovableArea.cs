@@ -26,6 +26,14 @@ public class MovableArea : MonoBehaviour {
         return new Vector3(x, y, z);
     }
 
+    /// <summary>
+    /// 移動範囲内のランダムな座標（範囲の高さ）
+    /// </summary>
+    public Vector3 randomPosition
+    {
+        get { return GetRandomPoint(transform.position.y); }
+    }
+
     private void Awake()
     {
         this.meshFilter = GetComponent<MeshFilter>();

@@ -1,16 +1,16 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using ObdeNex;
+using ObdeNex.AttributeLoader;
 
-public class PassThrough : MonoBehaviour {
-    [AttributeLoader.CurrentComponent]
+public class PassThrough : AttributeLoaderBaseBehaviour {
+    [CurrentComponent]
     private RectTransform rectTransform;
-    [AttributeLoader.CurrentComponent]
+    [CurrentComponent]
     private Image image;
-    [AttributeLoader.CurrentComponent]
+    [CurrentComponent]
     private CanvasGroup canvasGroup;
-    [AttributeLoader.TagComponent("EventSystem")]
+    [TagComponent("EventSystem")]
     private TouchInputModule inputModule;
 
     void OnMouseDown()

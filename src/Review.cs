@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Models;
 using ObdeNex.AttributeLoader;
@@ -8,7 +9,7 @@ using Ad;
 /// <summary>
 /// Asks for a store rating once, after the main story ends. Rating grants a collection reward.
 /// </summary>
-public class Review : MonoBehaviour
+public class Review : AttributeLoaderBaseBehaviour
 {
     const string REVIEW_KEY = "REVIEW_KEY";
     const string ANDROID_STORE_URL_BASE = "market://details?id=";

@@ -10,7 +10,7 @@ namespace Ad
     /// Holds one interstitial prefab at a time as a child, skips showing after a purchase or review
     /// flow, and shows an AppLovin interstitial on every fifth Show call.
     /// </summary>
-    public class Interstitial : MonoBehaviour
+    public class Interstitial : AttributeLoaderBaseBehaviour
     {
         [SerializeField]
         AutoDestroyInterstitial startPrefab;
@@ -49,8 +49,9 @@ namespace Ad
             }
         }
 
-        void Awake()
+        protected override void Awake()
         {
+            base.Awake();
             lastTime = DateTime.MinValue;
         }
 

@@ -4,7 +4,7 @@ using UnityUtility;
 
 namespace Controllers
 {
-	public class AffaireAndCollectionBase : MonoBehaviour {
+	public class AffaireAndCollectionBase : AttributeLoaderBaseBehaviour {
 		[TagComponent("Se", "Click")]
 		protected PlaySe clickSe;
 

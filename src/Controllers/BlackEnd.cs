@@ -42,10 +42,11 @@ namespace Controllers
         [SerializeField]
         Image topBlack;
         [SerializeField]
-        SnsButton snsButton;
+        Common.SNSButton snsButton;
 
-        void Awake()
+        protected override void Awake()
         {
+            base.Awake();
             GoogleAnalytics.SharedInstance.Analytics.TrackAppview("BlackEnd");
         }
 

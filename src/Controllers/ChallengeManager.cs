@@ -12,14 +12,14 @@ using Google2u;
 
 namespace Controllers
 {
-	public class ChallengeManager : MonoBehaviour {
+	public class ChallengeManager : AttributeLoaderBaseBehaviour {
 		public Google2u.ChallengeRow Row {
 			get;
 			private set;
 		}
 
 
-		private const string PURCHASE_CHARGE_ID = "bokuiki.challenge.charge";
+		private const string PURCHASE_CHARGE_ID = "bokuiki.item.charge";
 
 		[SerializeField]
 		Miveno.GoogleAds.GoogleAdsInterstitialAd videoFailedInterstitialPrefab;
@@ -53,7 +53,7 @@ namespace Controllers
 		Image black;
 
 		[TagComponent("RandomStory")]
-		RandomStory randomStory;
+		Views.RandomStory randomStory;
 
 		[TagComponent("ChartboostVideo")]
 		ChartboostVideo chartboostAd;
@@ -65,7 +65,8 @@ namespace Controllers
 		Models.Challenge challenge;
 		Models.Player player;
 
-		void Awake () {
+		protected override void Awake () {
+			base.Awake ();
 			player = Models.GameData.SharedInstance.player;
 		}
 

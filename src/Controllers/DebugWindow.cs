@@ -16,7 +16,7 @@ namespace Controllers
 	/// <summary>
 	/// デバックウィンドウクラス
 	/// </summary>
-	public class DebugWindow : MonoBehaviour
+	public class DebugWindow : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// プレハブ
@@ -200,8 +200,7 @@ namespace Controllers
 		{
 			Debug.Log ("ResetRepeat");
 
-			// Repeat is replaced with 0 by reflection rather than assigned directly.
-			player.GetType ().GetProperty ("Repeat", flags).SetValue (player, 0, null);
+			player.Repeat.Value = 0;
 
 			var instance = (DebugItem)sender;
 			instance.UpdateText (player.Repeat.ToString ());
@@ -211,7 +210,7 @@ namespace Controllers
 		{
 			Debug.Log ("ResetClear");
 
-			player.GetType ().GetProperty ("ClearCount", flags).SetValue (player, 0, null);
+			player.ClearCount.Value = 0;
 
 			var instance = (DebugItem)sender;
 			instance.UpdateText (player.ClearCount.ToString ());
@@ -269,7 +268,7 @@ namespace Controllers
 		{
 			Debug.Log ("UnlcokAllCollections");
 
-			foreach (var row in Collection.Instance.Rows)
+			foreach (var row in Google2u.Collection.Instance.Rows)
 			{
 				// すでに入手済みスキップ
 				if (player.IsCollectionCompleteIgnore (row.GetId ()))
@@ -289,7 +288,7 @@ namespace Controllers
 		{
 			Debug.Log ("UnlcokAllCollectionsWithGold");
 
-			foreach (var row in Collection.Instance.Rows)
+			foreach (var row in Google2u.Collection.Instance.Rows)
 			{
 				// 入手フラグ
 				player.AddCollection (row);

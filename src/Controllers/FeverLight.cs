@@ -7,7 +7,7 @@ namespace Controllers
 	/// <summary>
 	/// フィーバーライトクラス
 	/// </summary>
-	public class FeverLight : MonoBehaviour
+	public class FeverLight : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// プレハブ

@@ -10,7 +10,7 @@ namespace Controllers
 	/// <summary>
 	/// フィーバーロゴクラス
 	/// </summary>
-	public class FeverLogo : MonoBehaviour
+	public class FeverLogo : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// ロゴプレハブ

@@ -41,9 +41,10 @@ namespace Controllers {
 		[SerializeField]
 		private Image topBlack;
 		[SerializeField]
-		private SnsButton snsButton;
+		private Common.SNSButton snsButton;
 
-		private void Awake() {
+		protected override void Awake() {
+			base.Awake();
 			SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance.Analytics.TrackAppview("GoldEnd");
 		}
 

@@ -7,7 +7,7 @@ namespace Controllers
 	/// <summary>
 	/// アプリ内課金クラス
 	/// </summary>
-	public class InAppPurchase : MonoBehaviour
+	public class InAppPurchase : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// 購入時の音

@@ -188,7 +188,7 @@ namespace Controllers
         /// The subject is created lazily. Events raised before anyone subscribes are dropped,
         /// because OnFinished checks for null.
         /// </summary>
-        public UniRx.IObservable<Unit> FinishedAsObservable()
+        public IObservable<Unit> FinishedAsObservable()
         {
             return this.finished ?? (this.finished = new Subject<Unit>());
         }

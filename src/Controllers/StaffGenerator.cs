@@ -15,7 +15,7 @@ namespace Controllers
 	/// <summary>
 	/// スタッフ生成機クラス
 	/// </summary>
-	public class StaffGenerator : MonoBehaviour
+	public class StaffGenerator : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// 最大スポーン数（フィーバー用）
@@ -414,7 +414,7 @@ namespace Controllers
 			}
 		}
 
-		public IObservable<Models.Staff> BankruptAsObservable ()
+		public System.IObservable<Models.Staff> BankruptAsObservable ()
 		{
 			// Created lazily; bankruptcies before anyone subscribes are dropped.
 			return bankrupt ?? (bankrupt = new Subject<Models.Staff> ());

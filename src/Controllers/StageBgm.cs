@@ -8,7 +8,7 @@ namespace Controllers
 	/// <summary>
 	/// ステージバグムクラス
 	/// </summary>
-	public class StageBgm : MonoBehaviour
+	public class StageBgm : AttributeLoaderBaseBehaviour
 	{
 		[TagComponent ("GameData")]
 		Models.GameData gameData;

@@ -9,7 +9,7 @@ using Google2u;
 
 namespace Controllers
 {
-	public partial class StageManager : MonoBehaviour
+	public partial class StageManager : AttributeLoaderBaseBehaviour
 	{
 		[TagComponent("Se", "BlackMeterFull")]
 		PlaySe fullSe;
@@ -46,16 +46,16 @@ namespace Controllers
 		EndingSelect2 endingSelect2Prefab;
 		#endregion
 
-		Stage currentStage;
+		Views.Stage currentStage;
 
 		Action ChangeModelData;
 
-		Subject<Staff> bankrupt;
-		public IObservable<Staff> BankruptAsObservable()
+		Subject<Models.Staff> bankrupt;
+		public IObservable<Models.Staff> BankruptAsObservable()
 		{
 			// Created on first request, so OnBankrupt emits nothing until some caller has
 			// subscribed through this method.
-			return bankrupt ?? (bankrupt = new Subject<Staff>());
+			return bankrupt ?? (bankrupt = new Subject<Models.Staff>());
 		}
 		
 		Subject<Unit> beforeFadeIn;
@@ -229,7 +229,7 @@ namespace Controllers
 		{
 			// Stage 3 loads "Prefabs/Stage03"; the number is always padded to two digits.
 			var prefabName = "Prefabs/Stage" + gameData.player.Stage.ToString("00");
-			var prefab = Resources.Load<Stage>(prefabName);
+			var prefab = Resources.Load<Views.Stage>(prefabName);
 			
 			currentStage = Instantiate(prefab);
 
@@ -290,10 +290,29 @@ namespace Controllers
 
 		void DropItem()
 		{
+			// The share item of the current stage and clear count, if the table has one. A tap picks
+			// it up and opens its share dialog.
+			var row = SnsItems.Instance.Rows.Find(one => one._Stage == gameData.player.Stage && one._ClearLoop == gameData.player.ClearCount.Value);
+			if (row == null)
+			{
+				return;
+			}
 
+			var item = Instantiate(Resources.Load<SnsDropItem>("Prefabs/SnsDropItem"));
+			item.transform.SetParent(currentStage.transform);
+			item.transform.Reset();
+			item.Initialize(row);
+			item.ClickAsObservable().
+				Subscribe(_ => {
+						var dialog = Instantiate(Resources.Load<SnsDropItemDialog>("Prefabs/SnsDropItemDialog"));
+						dialog.Initialize(row);
+						dialog.transform.SetParent(dialogCanvas);
+						dialog.transform.Reset();
+						Destroy(item.gameObject);
+					}).AddTo(item);
 		}
 		
-		void OnBankrupt(Staff staff)
+		void OnBankrupt(Models.Staff staff)
 		{
 			if (bankrupt != null)
 			{

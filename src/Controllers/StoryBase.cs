@@ -12,7 +12,7 @@ namespace Controllers
 	/// <summary>
 	/// Shared helpers for story scenes: colour fades, typed text, and click-to-advance.
 	/// </summary>
-	public class StoryBase : MonoBehaviour
+	public class StoryBase : AttributeLoaderBaseBehaviour
 	{
         [TagComponent("Se", "Text")]
         private PlaySe textSe = null;

@@ -37,10 +37,11 @@ namespace Controllers
         private Image topBlack = null;
 
         [SerializeField]
-        private SnsButton snsButton = null;
+        private Common.SNSButton snsButton = null;
 
-        private void Awake()
+        protected override void Awake()
         {
+            base.Awake();
             var googleAnalytics = SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance;
             googleAnalytics.Analytics.TrackAppview("WhiteEnd");
         }

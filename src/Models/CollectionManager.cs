@@ -6,7 +6,7 @@ using ObdeNex.AttributeLoader;
 
 namespace Models
 {
-    public class CollectionManager : MonoBehaviour
+    public class CollectionManager : AttributeLoaderBaseBehaviour
     {
         [TagComponent("ChallengeManager", "")]
         ChallengeManager challengeManager;
@@ -44,7 +44,7 @@ namespace Models
         {
             // Office entries are granted only when the stage equals the condition value exactly,
             // so skipping a stage skips its entry.
-            var collections = Collection.Instance.GetCollection(CollectionCondition.Office);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.Office);
             foreach (var one in collections)
             {
                 if (Player.Stage == one._ConditionValue)
@@ -60,7 +60,7 @@ namespace Models
         /// </summary>
         void HandleUpdateStaffSpawnCount(int count)
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.StaffCount);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.StaffCount);
             foreach (var one in collections)
             {
                 if (count >= one._ConditionValue)
@@ -75,7 +75,7 @@ namespace Models
         /// </summary>
         void HandleUpdateStaffList(Staff staff)
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.StaffRelease);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.StaffRelease);
             foreach (var one in collections)
             {
                 if (staff.Row.GetName() == one._Id)
@@ -91,7 +91,7 @@ namespace Models
         /// </summary>
         void HandleUpdateStaffClickCount(Staff staff)
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.StaffClickCount);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.StaffClickCount);
             foreach (var one in collections)
             {
                 if (staff.Id.ToString() == one._Id && staff.ClickCount == one._ConditionValue)
@@ -106,7 +106,7 @@ namespace Models
         /// </summary>
         void HandleStaffBankrupt(Staff staff)
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.StaffFail);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.StaffFail);
             foreach (var one in collections)
             {
                 if (staff.Id.ToString() == one._Id)
@@ -118,7 +118,7 @@ namespace Models
 
         void HandleUpdateChallenges(ChallengeRow row)
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.ChallengeRelease);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.ChallengeRelease);
             foreach (var one in collections)
             {
                 if (row.GetName() == one._Id)
@@ -134,7 +134,7 @@ namespace Models
         /// </summary>
         void HandleChallengeBankrupt()
         {
-            var collections = Collection.Instance.GetCollection(CollectionCondition.ChallengeFail);
+            var collections = Google2u.Collection.Instance.GetCollection(CollectionCondition.ChallengeFail);
             foreach (var one in collections)
             {
                 if (challengeManager.Row.GetName() == one._Id)

@@ -31,7 +31,7 @@ namespace UnityUtility
         /// </summary>
         /// <param name="name">Name of the child object</param>
         /// <returns>Instance of the child object.</returns>
-        public static GameObject AddChild(GameObject parent, string name = "GameObject", bool worldPositionStays = true)
+        public static GameObject AddChild(this GameObject parent, string name = "GameObject", bool worldPositionStays = true)
         {
             var go = new GameObject();
             // With a null parent the object stays at the scene root and keeps its default name,
@@ -51,7 +51,7 @@ namespace UnityUtility
         /// </summary>
         /// <param name="prefab">The GameObject to instantiate</param>
         /// <returns>Instance of the child object.</returns>
-        public static GameObject AddChild(GameObject parent, GameObject prefab, bool worldPositionStays = true)
+        public static GameObject AddChild(this GameObject parent, GameObject prefab, bool worldPositionStays = true)
         {
             // Nothing is copied here. The passed object itself is reparented and returned, so a
             // caller that wants a copy must instantiate first, as AddChildFromResources does.
@@ -70,7 +70,7 @@ namespace UnityUtility
         /// <typeparam name="T">Component to add.</typeparam>
         /// <param name="name">Name of the child object</param>
         /// <returns>Selected component on instance of the child object.</returns>
-        public static T AddChild<T>(GameObject parent, string name = "GameObject", bool worldPositionStays = true) where T : Component
+        public static T AddChild<T>(this GameObject parent, string name = "GameObject", bool worldPositionStays = true) where T : Component
         {
             var go = AddChild(parent, name, worldPositionStays);
             // The component goes on the new child, so with a null parent it ends up on a root
@@ -83,7 +83,7 @@ namespace UnityUtility
         /// </summary>
         /// <param name="resourcePath">Path to gameobject in the resources</param>
         /// <returns>Instance of the child object.</returns>
-        public static GameObject AddChildFromResources(GameObject parent, string resourcePath, bool worldPositionStays = true)
+        public static GameObject AddChildFromResources(this GameObject parent, string resourcePath, bool worldPositionStays = true)
         {
             // The loaded template is instantiated first, so only the copy is reparented and the
             // stored asset is left unchanged.

@@ -6,7 +6,7 @@ namespace Views
     /// <summary>
     /// ボタンを押したときのSE
     /// </summary>
-    public class ButtonSe : MonoBehaviour
+    public class ButtonSe : AttributeLoaderBaseBehaviour
     {
         [TagComponent("Se", "Click")]
         private PlaySe clickSe;

@@ -4,7 +4,7 @@ using ObdeNex.AttributeLoader;
 
 namespace Views
 {
-	public class DebugItem : MonoBehaviour
+	public class DebugItem : AttributeLoaderBaseBehaviour
 	{
 		/// <summary>
 		/// Debug actions; the label shown is the enum name itself, so renaming a member changes the

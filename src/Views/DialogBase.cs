@@ -9,7 +9,7 @@ namespace Views
 	/// <summary>
 	/// Base for dialogs that scale in from zero and record which button closed them in Result.
 	/// </summary>
-	public class DialogBase : MonoBehaviour
+	public class DialogBase : AttributeLoaderBaseBehaviour
 	{
 		[ChildComponent("Background",false)]
 		protected Transform background;

@@ -11,7 +11,7 @@ namespace Views
 	/// Chooses between the black and white routes based on the clear count; the debug flag skips
 	/// the lock and layout rules.
 	/// </summary>
-	public class EndingSelect : MonoBehaviour
+	public class EndingSelect : AttributeLoaderBaseBehaviour
 	{
 		[SerializeField]
 		private bool debug;

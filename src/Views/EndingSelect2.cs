@@ -11,7 +11,7 @@ namespace Views
 	/// <summary>
 	/// Second ending choice; the Employee card appears only from three clears, unless debug is on.
 	/// </summary>
-	public class EndingSelect2 : MonoBehaviour
+	public class EndingSelect2 : AttributeLoaderBaseBehaviour
 	{
 		[SerializeField]
 		private bool debug;

@@ -6,7 +6,7 @@ namespace Views
 	using Models;
 	using UnityUtility;
 
-	public class FeverBalloon : MonoBehaviour
+	public class FeverBalloon : AttributeLoaderBaseBehaviour
 	{
 		// --------------------------------------- variables --------------------------------------
 
@@ -22,8 +22,9 @@ namespace Views
 
 		// ---------------------------------- implement unity -------------------------------------
 
-		private void Awake()
+		protected override void Awake()
 		{
+			base.Awake();
 			// Hidden from the first frame, so Start and Update do not run until other code
 			// activates this object.
 			gameObject.SetActive(false);

@@ -19,8 +19,9 @@ namespace Views
         /// The siren is stopped on both buttons, so it never keeps sounding after the dialog closes
         /// either way.
         /// </summary>
-        void Awake()
+        protected override void Awake()
         {
+            base.Awake();
             Opened = () =>
             {
                 light.SetActive(true);

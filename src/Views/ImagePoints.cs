@@ -8,7 +8,7 @@ namespace Views
     /// Anchored helper markers give the screen footprint the image would have at any world point.
     /// </summary>
     [RequireComponent(typeof(Image))]
-    public class ImagePoints : MonoBehaviour
+    public class ImagePoints : AttributeLoaderBaseBehaviour
     {
         [CurrentComponent]
         private Image image;

@@ -8,7 +8,7 @@ using Ad;
 
 namespace Views
 {
-	public class InAppPurchase : MonoBehaviour
+	public class InAppPurchase : AttributeLoaderBaseBehaviour
 	{
 		[ResourcesObject("Prefabs/AndroidAlreadyOwnedDialog")]
 		AndroidAlreadyOwnedDialog alreadyOwnedDialogPrefab;

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityUtility;
 using Models;
@@ -6,7 +7,7 @@ using ObdeNex.AttributeLoader;
 
 namespace Views
 {
-	public class ListItemBase : MonoBehaviour 
+	public class ListItemBase : AttributeLoaderBaseBehaviour 
 	{
 		[TagComponent("Se", "Click")]
 		protected PlaySe clickSe;

@@ -7,7 +7,7 @@ namespace Views
 	/// <summary>
 	/// Decorative walker that crosses the menu from one side to the other and then destroys itself.
 	/// </summary>
-	public class MenuStaff : MonoBehaviour
+	public class MenuStaff : AttributeLoaderBaseBehaviour
 	{
         [ChildComponent(false)]
         private StaffAnimationSkinning animationSkinning;

@@ -5,7 +5,7 @@ using UnityUtility;
 
 namespace Views
 {
-	public class ScreenFade : MonoBehaviour
+	public class ScreenFade : AttributeLoaderBaseBehaviour
 	{
 		[CurrentComponent]
 		Image image;

@@ -18,7 +18,7 @@ namespace Views
 				() => 
 			{
 				// Each successful post adds every collection entry whose condition is SNS.
-				foreach(var row in Collection.Instance.GetCollection(CollectionCondition.Sns))
+				foreach(var row in Google2u.Collection.Instance.GetCollection(CollectionCondition.Sns))
 				{
 					UnityUtility.SingletonMonoBehaviour<GameData>.SharedInstance.player.AddCollection(row);
 				}

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +11,7 @@ using ObdeNex.AttributeLoader;
 
 namespace Views
 {
-	public class SnsDropItem : MonoBehaviour 
+	public class SnsDropItem : AttributeLoaderBaseBehaviour 
 	{
 		const string RESOURCES_PATH = "TexturePrefabs/Sns";
 

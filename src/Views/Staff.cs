@@ -1,3 +1,4 @@
+using System;
 using ES2Utils;
 using Google2u;
 using ObdeNex.AttributeLoader;

@@ -10,7 +10,7 @@ namespace Views
     /// 呼ばれた際に選ばれたスタッフに合わせたスキンに変換します
     /// </summary>
     [RequireComponent(typeof(Image))]
-    public class StaffAnimationSkinning : MonoBehaviour
+    public class StaffAnimationSkinning : AttributeLoaderBaseBehaviour
     {
         private const string RESOURCES_PATH = "TexturePrefabs/Dolls";
         private const string IDLE = "_idle";

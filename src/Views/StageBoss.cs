@@ -13,7 +13,7 @@ namespace Views
 	/// Guarantees the Image that the image field and the button graphic rely on.
 	/// </summary>
 	[RequireComponent(typeof(UnityEngine.UI.Image))]
-	public class StageBoss : MonoBehaviour
+	public class StageBoss : AttributeLoaderBaseBehaviour
 	{
 		#region Field
 

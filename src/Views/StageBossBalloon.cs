@@ -6,11 +6,12 @@ namespace Views
 	using UnityEngine;
 	using UniRx;
 	using UnityEngine.UI;
+	using UnityUtility;
 
 	/// <summary>
 	/// ステージの上の吹き出し
 	/// </summary>
-	public class StageBossBalloon : MonoBehaviour
+	public class StageBossBalloon : AttributeLoaderBaseBehaviour
 	{
 		#region Constant
 
@@ -44,8 +45,9 @@ namespace Views
 		/// <summary>
 		/// Awake this instance.
 		/// </summary>
-		private void Awake()
+		protected override void Awake()
 		{
+			base.Awake();
 			// Only normalBalloons is checked, because both arrays are always loaded together.
 			if(normalBalloons == null)
 			{

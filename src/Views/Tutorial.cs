@@ -11,7 +11,7 @@ namespace Views
     /// Shows tutorial pages from StreamingAssets in suffix order, keeping the next page preloaded
     /// in cache so Next can swap at once.
     /// </summary>
-    public class Tutorial : MonoBehaviour
+    public class Tutorial : AttributeLoaderBaseBehaviour
     {
         [HideInInspector]
         [ChildComponent(false)]

@@ -1,0 +1,158 @@
+// The scenes and prefabs of the game, as the Unity player would load them from the build: each scene
+// name the code loads, with the root objects that scene holds (name, tag, components). The roots are
+// placeholders: a child looked up by name, or a component looked up that a root lacks, is made blank
+// on the spot. Scene files and art are not part of the sources; this is their plainest working form.
+using System;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public static class GameScenes
+{
+    static readonly string[] MainSe =
+    {
+        "BlackMeterFull", "StaffTouch", "BossShine", "BossPunch", "Click", "Return", "Buy", "OpenCard",
+        "ChallengeFail", "ChallengeFail2", "ItemPickUp", "Text", "Siren", "StartChallenge",
+    };
+
+    public static void Register()
+    {
+        Prefabs();
+
+        Engine.RegisterScene("Splash", () => Root("Splash", null, typeof(Splash)));
+
+        Engine.RegisterScene("Boot", () => Root("Boot", null, typeof(Boot)));
+
+        Engine.RegisterScene("Loading", () =>
+        {
+            Common();
+            Root("Loading", null, typeof(Loading));
+        });
+
+        Engine.RegisterScene("Prologue", () =>
+        {
+            Common();
+            Se("Click", "Text");
+            Root("Prologue", null, typeof(Controllers.Prologue));
+        });
+
+        Engine.RegisterScene("Main", MainScene);
+
+        Engine.RegisterScene("Ending1", () => Ending(typeof(Controllers.Ending1)));
+        Engine.RegisterScene("Ending2", () => Ending(typeof(Controllers.Ending2)));
+        Engine.RegisterScene("GoldEnd", () => Ending(typeof(Controllers.GoldEnd), "SpaceBase", "SpaceWareBrokenParts", "PullReins", "BrokenBuilding"));
+        Engine.RegisterScene("PlatinaEnd", () => Ending(typeof(Controllers.PlatinaEnd), "Presen", "WorkingDash", "CountrySummer"));
+        Engine.RegisterScene("WhiteEnd", () => Ending(typeof(Controllers.WhiteEnd), "BrokenBuilding"));
+        Engine.RegisterScene("BlackEnd", () => Ending(typeof(Controllers.BlackEnd), "BlackEndRun", "BlackEndKnock", "BlackEndHandCuffs", "BlackEndOpenTheDoor", "BrokenBuilding"));
+    }
+
+    // Prefabs that the code loads as a plain GameObject, and the blank art that it lists by folder.
+    static void Prefabs()
+    {
+        Engine.RegisterPrefab("Prefabs/GameData", "GameData", typeof(Models.GameData));
+        Engine.RegisterPrefab("Prefabs/Affaire", null, typeof(Controllers.Affaire));
+        Engine.RegisterPrefab("Prefabs/Collection", null, typeof(Controllers.Collection));
+        Engine.RegisterPrefab("Prefabs/CollectionDetailDialog", null, typeof(Views.CollectionDetailDialog));
+        Engine.RegisterPrefab("Prefabs/CollectionLockDialog", null, typeof(Views.CollectionLockDialog));
+        Engine.RegisterAssetNames("TexturePrefabs/Frames", "frame01", "frame02", "frame03");
+        // The staff animator: surprised, then carrying the work off.
+        Engine.AnimatorExits["Surprise"] = "Carry";
+    }
+
+    // What every scene with game data holds.
+    static void Common()
+    {
+        Root("GameData", "GameData", typeof(Models.GameData));
+        Root("Localize", null, typeof(Localize));
+        Root("AudioController", null, typeof(Controllers.AudioController));
+        Root("GoogleAnalytics", null, typeof(GoogleAnalytics));
+        Root("EventSystem", "EventSystem", typeof(TouchInputModule));
+    }
+
+    static void MainScene()
+    {
+        Common();
+        Se(MainSe);
+        Root("Main Camera", "MainCamera", typeof(Camera));
+        Root("StageManager", "StageManager", typeof(Controllers.StageManager));
+        Root("ChallengeManager", "ChallengeManager", typeof(Controllers.ChallengeManager));
+        Root("CollectionManager", null, typeof(Models.CollectionManager));
+        Root("MainStory", "MainStory", typeof(Controllers.MainStory));
+        var randomStory = Root("RandomStoryController", null, typeof(Controllers.RandomStory));
+        randomStory.transform.Find("RandomStory").gameObject.tag = "RandomStory";
+        Root("StageBgm", "StageBgm", typeof(Controllers.StageBgm));
+        Root("ScreenFade", "ScreenFade", typeof(Views.ScreenFade));
+        Root("IconManager", "IconManager", typeof(Ad.IconManager));
+        Root("Interstitial", "Interstitial", typeof(Ad.Interstitial));
+        Root("Review", "Review", typeof(Review));
+        Root("LoginBonus", "LoginBonusCanvas", typeof(LoginBonus));
+        Root("DialogCanvas", "DialogCanvas");
+        Root("DialogCanvas2", "DialogCanvas2");
+        var footer = Root("FooterCanvas", "FooterCanvas").transform.Find("BottomButtons");
+        Button<Views.AffaireButton>(footer, "AffaireButton", "FooterAffaire", b => b.OnClick);
+        Button<Views.BlackcardButton>(footer, "BlackcardButton", null, b => b.OnClick);
+        Button<Views.ChallengeButton>(footer, "ChallengeButton", null, b => b.OnClick);
+        Root("Ads", "Ads");
+        Root("ClickFailBlack", "ClickFailBlack", typeof(Image));
+        Root("MovableArea", "MovableArea", typeof(MovableArea));
+        // Where staff walk in: the four corners of the ground, out of the camera's view.
+        foreach (var corner in new[] { new Vector3(-4, 0, -2), new Vector3(4, 0, -2), new Vector3(-4, 0, 4), new Vector3(4, 0, 4) })
+        {
+            Root("Entry", "Entry").transform.position = corner;
+        }
+        Root("ScreenShotFrame", "ScreenShotFrame", typeof(ScreenShotFrame));
+        Root("ChartboostVideo", "ChartboostVideo", typeof(ChartboostVideo));
+        Root("MaioUser", null, typeof(MaioUser));
+        Root("RemoteAdIcon", "RemoteAdIcon", typeof(RemoteAdVisibleChecker));
+        Root("RemoteAdCampaignAndroid", "RemoteAdCampaignAndroid", typeof(RemoteAdVisibleChecker));
+        foreach (var tag in new[] { "RemoteAdPercentageChartboostInterstitial", "RemoteAdPercentageNotJapaneseChartboostInterstitial", "RemoteAdPercentageIMobileInterstitial", "RemoteAdPercentageNendInterstitial" })
+        {
+            Root(tag, tag, typeof(RemoteAdPercentageChecker));
+        }
+        Root("Header", null, typeof(Views.Header), typeof(HeaderExpLabel));
+        Root("AdsController", null, typeof(AdsController));
+        Root("AndroidStoreManager", null, typeof(AndroidStoreManager));
+        Root("Notification", null, typeof(Notification));
+        Root("UpdateMessage", null, typeof(UpdateMessage));
+        Root("PercentageAd", null, typeof(PercentageAd));
+        Root("RectangleAd", null, typeof(RectangleAd));
+        Root("PercentageAdInterstitial", null, typeof(PercentageAdInterstitial));
+        Root("VungleAd", null, typeof(VungleAd));
+        Root("NendAdInterstitialControl", null, typeof(NendAdInterstitialControl));
+        Root("imobelInterstitialControl", null, typeof(imobelInterstitialControl));
+        Root("FeverLight", null, typeof(Controllers.FeverLight));
+        Root("FeverLogo", null, typeof(Controllers.FeverLogo));
+        Root("Tutorial", null, typeof(Controllers.Tutorial));
+        Root("TutorialFever", null, typeof(Controllers.TutorialFever));
+        Root("DebugWindow", null, typeof(Controllers.DebugWindow));
+        Root("SNSController", null, typeof(SNSController));
+    }
+
+    static void Ending(Type controller, params string[] se)
+    {
+        Common();
+        Se("Click", "Text", "StartChallenge");
+        Se(se);
+        Root("Canvas", null, typeof(Canvas));
+        Root(controller.Name, null, controller);
+    }
+
+    static GameObject Root(string name, string tag, params Type[] components)
+    {
+        return Engine.CreateRoot(name, tag, components);
+    }
+
+    static void Se(params string[] names)
+    {
+        foreach (var name in names) Root(name, "Se", typeof(PlaySe));
+    }
+
+    // A footer button whose onClick the scene wires to the component's handler.
+    static void Button<T>(Transform parent, string name, string tag, Func<T, UnityEngine.Events.UnityAction> handler) where T : Component
+    {
+        var go = Root(name, tag, typeof(Button), typeof(T));
+        go.transform.SetParent(parent, false);
+        go.GetComponent<Button>().onClick.AddListener(handler(go.GetComponent<T>()));
+    }
+}

@@ -1,0 +1,115 @@
+// The start: does what the Unity player does for this game and no more. It registers the scenes,
+// loads "Splash", and then runs the frames that the typed commands ask for, one command a line:
+//   wait SECONDS        run the game for that long (frames of a fixed step)
+//   click NAME          press the Button of the active object of that name (its onClick)
+//   send NAME METHOD [ARG]  call a public method of a component of that object, as a scene's button would
+//   pause / resume      the app goes to the background / comes back (OnApplicationPause)
+//   screen              print the scene, the text of every active Text and the buttons that can be pressed
+//   scene NAME          load a scene, as a scene's LoadScene component would
+//   quit
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+public static class Host
+{
+    public static void Start()
+    {
+        Engine.Reset();
+        GameScenes.Register();
+        Engine.LoadScene("Splash");
+    }
+
+    public static void Main(string[] args)
+    {
+        Console.OutputEncoding = Encoding.UTF8;
+        Start();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            Console.WriteLine("> " + line);
+            if (line == "quit") break;
+            var answer = Execute(line);
+            if (answer.Length > 0) Console.WriteLine(answer);
+        }
+    }
+
+    // Runs one command and gives back what it has to say.
+    public static string Execute(string line)
+    {
+        var words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        var argument = words.Length > 1 ? words[1] : "";
+        switch (words[0])
+        {
+            case "wait":
+                Engine.Run(float.Parse(argument, CultureInfo.InvariantCulture));
+                return "";
+            case "click":
+                var button = Find(argument)?.GetComponents<Button>().FirstOrDefault();
+                if (button == null || !button.interactable || !button.isActiveAndEnabled) return "no button " + argument;
+                button.onClick.Invoke();
+                return "";
+            case "send":
+                return Send(argument, words.Length > 2 ? words[2] : "", words.Length > 3 ? words[3] : null);
+            case "pause":
+                Engine.Pause(true);
+                return "";
+            case "resume":
+                Engine.Pause(false);
+                return "";
+            case "screen":
+                return ScreenText();
+            case "scene":
+                Engine.LoadScene(argument);
+                return "";
+            default:
+                return "unknown command " + words[0];
+        }
+    }
+
+    static GameObject Find(string name)
+    {
+        return Engine.LiveObjects().FirstOrDefault(o => o.name == name);
+    }
+
+    static string Send(string name, string method, string argument)
+    {
+        var target = Find(name);
+        if (target == null) return "no object " + name;
+        foreach (var component in target.GetComponents<MonoBehaviour>())
+        {
+            var found = component.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == (argument == null ? 0 : 1));
+            if (found == null) continue;
+            object[] args = null;
+            if (argument != null)
+            {
+                var type = found.GetParameters()[0].ParameterType;
+                args = new[] { type.IsEnum ? Enum.Parse(type, argument) : Convert.ChangeType(argument, type, CultureInfo.InvariantCulture) };
+            }
+            try { found.Invoke(component, args); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            return "";
+        }
+        return "no method " + method + " on " + name;
+    }
+
+    static string ScreenText()
+    {
+        var text = new StringBuilder("scene " + Engine.ActiveScene + ", " + Engine.Time.ToString("F1", CultureInfo.InvariantCulture) + " s");
+        foreach (var label in Engine.LiveObjects().SelectMany(o => o.GetComponents<Text>()).Where(t => t.enabled && t.text.Length > 0))
+        {
+            text.Append("\n  ").Append(label.name).Append(": ").Append(label.text.Replace("\n", " / "));
+        }
+        var buttons = Engine.LiveObjects().SelectMany(o => o.GetComponents<Button>()).Where(b => b.enabled && b.interactable).Select(b => b.name).Distinct();
+        text.Append("\n  buttons: ").Append(string.Join(", ", buttons));
+        return text.ToString();
+    }
+}

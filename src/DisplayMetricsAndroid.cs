@@ -1,0 +1,10 @@
+/// <summary>
+/// Display density of the device as Android's DisplayMetrics reports it. These are the values of
+/// a common phone screen at 320 dpi (xhdpi): 2 pixels per density-independent pixel.
+/// </summary>
+public static class DisplayMetricsAndroid
+{
+    public static float Density { get { return 2f; } }
+    public static int DensityDPI { get { return 320; } }
+    public static float ScaledDensity { get { return 2f; } }
+}

@@ -1,0 +1,110 @@
+// Google2u table MainStoryStage04: written for this port from how src/ reads it; the original sheet is not in the repo.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Google2u
+{	
+	/// <summary>
+	/// Main story 4 (placeholder lines).
+	/// </summary>
+	public sealed class MainStoryStage04 : IGoogle2uDB
+	{
+	    /// <summary>
+	    /// The declaration order of these ids is the row index; the constructor adds rows in
+	    /// exactly this order.
+	    /// </summary>
+	    public enum rowIds : int {
+	          Line01, 
+	    } ;
+	    /// <summary>
+	    /// Kept in the same order as rowIds, so rowNames[i] names the row at Rows[i].
+	    /// </summary>
+	    public string[] rowNames = new string[] {
+	          "Line01", 
+	    };
+		public List<MainStoryStage04Row> Rows = new List<MainStoryStage04Row>();
+
+		private MainStoryStage04 ()
+		{
+			// Columns after the id: text, textkr, description.
+			Rows.Add(new MainStoryStage04Row
+			(
+ 				 "Line01"
+				,"Main story 4, line 1."
+				,string.Empty
+				,string.Empty
+			 ));
+		}
+		
+		class NestedMainStoryStage04
+		{
+			internal static readonly MainStoryStage04 instance = new MainStoryStage04();
+		}
+
+		public static MainStoryStage04 Instance
+		{
+			get { return NestedMainStoryStage04.instance; }
+		}
+
+		
+	    /// <summary>
+	    /// Looks up a row by id name (case-sensitive). An unknown name is logged and gives null.
+	    /// </summary>
+	    public IGoogle2uRow GetGenRow(string in_RowString)
+	    {
+	        IGoogle2uRow ret = null;
+	        try
+	        {
+	            ret = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
+	        }
+	        catch (System.ArgumentException)
+	        {
+	            Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+	        }
+	        return ret;
+	    }
+	
+	    public IGoogle2uRow GetGenRow(rowIds in_RowID)
+	    {
+	        IGoogle2uRow ret = null;
+	        try
+	        {
+	            ret = Rows[(int)in_RowID];
+	        }
+	        catch(KeyNotFoundException e)
+	        {
+	            Debug.LogError(in_RowID + " not found: " + e.Message);
+	        }
+	        return ret;
+	    }
+	
+	    public MainStoryStage04Row GetRow(rowIds in_RowID)
+	    {
+	        MainStoryStage04Row ret = null;
+	        try
+	        {
+	            ret = Rows[(int)in_RowID];
+	        }
+	        catch(KeyNotFoundException e)
+	        {
+	            Debug.LogError(in_RowID + " not found: " + e.Message);
+	        }
+	        return ret;
+	    }
+	
+	    public MainStoryStage04Row GetRow(string in_RowString)
+	    {
+	        MainStoryStage04Row ret = null;
+	        try
+	        {
+	            ret = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
+	        }
+	        catch (System.ArgumentException)
+	        {
+	            Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+	        }
+	        return ret;
+	    }
+	}
+}

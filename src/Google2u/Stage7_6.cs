@@ -1,0 +1,134 @@
+// Google2u table Stage7_6: written for this port from how src/ reads it; the original sheet is not in the repo.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Google2u
+{	
+	/// <summary>
+	/// Random story 6 of stage 7 (placeholder lines).
+	/// </summary>
+	public sealed class Stage7_6 : IGoogle2uDB
+	{
+	    /// <summary>
+	    /// The declaration order of these ids is the row index; the constructor adds rows in
+	    /// exactly this order.
+	    /// </summary>
+	    public enum rowIds : int {
+	          Line01, 
+	          Line02, 
+	          Line03, 
+	    } ;
+	    /// <summary>
+	    /// Kept in the same order as rowIds, so rowNames[i] names the row at Rows[i].
+	    /// </summary>
+	    public string[] rowNames = new string[] {
+	          "Line01", 
+	          "Line02", 
+	          "Line03", 
+	    };
+		public List<Stage7_6Row> Rows = new List<Stage7_6Row>();
+
+		private Stage7_6 ()
+		{
+			// Columns after the id: Text, TextKR, LeftImageName, RightImageName, TalkDirection.
+			Rows.Add(new Stage7_6Row
+			(
+ 				 "Line01"
+				,"Stage 7, story 6, line 1."
+				,string.Empty
+				,"face_female"
+				,"face_boss"
+				,"Right"
+			 ));
+			Rows.Add(new Stage7_6Row
+			(
+ 				 "Line02"
+				,"Stage 7, story 6, line 2."
+				,string.Empty
+				,"face_female"
+				,"face_boss"
+				,"None"
+			 ));
+			Rows.Add(new Stage7_6Row
+			(
+ 				 "Line03"
+				,"Stage 7, story 6, line 3."
+				,string.Empty
+				,"face_female"
+				,"face_boss"
+				,"Left"
+			 ));
+		}
+		
+		class NestedStage7_6
+		{
+			internal static readonly Stage7_6 instance = new Stage7_6();
+		}
+
+		public static Stage7_6 Instance
+		{
+			get { return NestedStage7_6.instance; }
+		}
+
+		
+	    /// <summary>
+	    /// Looks up a row by id name (case-sensitive). An unknown name is logged and gives null.
+	    /// </summary>
+	    public IGoogle2uRow GetGenRow(string in_RowString)
+	    {
+	        IGoogle2uRow ret = null;
+	        try
+	        {
+	            ret = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
+	        }
+	        catch (System.ArgumentException)
+	        {
+	            Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+	        }
+	        return ret;
+	    }
+	
+	    public IGoogle2uRow GetGenRow(rowIds in_RowID)
+	    {
+	        IGoogle2uRow ret = null;
+	        try
+	        {
+	            ret = Rows[(int)in_RowID];
+	        }
+	        catch(KeyNotFoundException e)
+	        {
+	            Debug.LogError(in_RowID + " not found: " + e.Message);
+	        }
+	        return ret;
+	    }
+	
+	    public Stage7_6Row GetRow(rowIds in_RowID)
+	    {
+	        Stage7_6Row ret = null;
+	        try
+	        {
+	            ret = Rows[(int)in_RowID];
+	        }
+	        catch(KeyNotFoundException e)
+	        {
+	            Debug.LogError(in_RowID + " not found: " + e.Message);
+	        }
+	        return ret;
+	    }
+	
+	    public Stage7_6Row GetRow(string in_RowString)
+	    {
+	        Stage7_6Row ret = null;
+	        try
+	        {
+	            ret = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
+	        }
+	        catch (System.ArgumentException)
+	        {
+	            Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+	        }
+	        return ret;
+	    }
+	}
+}

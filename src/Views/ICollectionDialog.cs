@@ -1,0 +1,10 @@
+namespace Views
+{
+	/// <summary>
+	/// Common entry point of the collection card dialogs.
+	/// </summary>
+	public interface ICollectionDialog
+	{
+		void Initialize(Google2u.CollectionRow row);
+	}
+}

@@ -1,0 +1,125 @@
+// Stand-in for the AppLovin SDK's Unity plug-in (global AppLovin): calls log; LoadRewardedInterstitial makes the
+// rewarded video ready (IsIncentInterstitialReady) and sends "LOADEDREWARDED" on the next frame; showing it uses it
+// up and sends "REWARDAPPROVEDINFO" on the next frame and "HIDDENREWARDED" on the frame after. Events go to
+// onAppLovinEventReceived(string) on the GameObject named in SetUnityAdListener. The plain interstitial only logs.
+// Only what src/ calls.
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+public static class AppLovin
+{
+    static string listener;
+    static bool rewardedReady;
+
+    public static void SetSdkKey(string sdkKey)
+    {
+        Debug.Log("[AppLovin] SetSdkKey");
+    }
+
+    public static void InitializeSdk()
+    {
+        Debug.Log("[AppLovin] InitializeSdk");
+    }
+
+    public static void SetUnityAdListener(string gameObjectToNotify)
+    {
+        Debug.Log("[AppLovin] SetUnityAdListener " + gameObjectToNotify);
+        listener = gameObjectToNotify;
+    }
+
+    public static void PreloadInterstitial()
+    {
+        Debug.Log("[AppLovin] PreloadInterstitial");
+    }
+
+    public static void ShowInterstitial()
+    {
+        Debug.Log("[AppLovin] ShowInterstitial");
+    }
+
+    public static void LoadRewardedInterstitial()
+    {
+        Debug.Log("[AppLovin] LoadRewardedInterstitial");
+        rewardedReady = true;
+        AppLovinStandInRunner.Later(() => Send("LOADEDREWARDED"));
+    }
+
+    public static bool IsIncentInterstitialReady()
+    {
+        Debug.Log("[AppLovin] IsIncentInterstitialReady: " + rewardedReady);
+        return rewardedReady;
+    }
+
+    public static void ShowRewardedInterstitial()
+    {
+        if (!rewardedReady)
+        {
+            Debug.Log("[AppLovin] ShowRewardedInterstitial: no rewarded video loaded, nothing shown");
+            return;
+        }
+        Debug.Log("[AppLovin] ShowRewardedInterstitial");
+        rewardedReady = false;
+        AppLovinStandInRunner.Later(() =>
+        {
+            Send("REWARDAPPROVEDINFO");
+            AppLovinStandInRunner.Later(() => Send("HIDDENREWARDED"));
+        });
+    }
+
+    static void Send(string ev)
+    {
+        Debug.Log("[AppLovin] event " + ev + " -> " + listener);
+        var go = listener == null ? null : GameObject.Find(listener);
+        if (go == null)
+        {
+            Debug.Log("[AppLovin] no active listener object named " + listener);
+            return;
+        }
+        foreach (var component in go.GetComponents<MonoBehaviour>())
+        {
+            for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
+            {
+                var m = type.GetMethod("onAppLovinEventReceived", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
+                    null, new[] { typeof(string) }, null);
+                if (m == null)
+                {
+                    continue;
+                }
+                try
+                {
+                    m.Invoke(component, new object[] { ev });
+                }
+                catch (TargetInvocationException e)
+                {
+                    Debug.LogException(e.InnerException);
+                }
+                break;
+            }
+        }
+    }
+}
+
+// Runs the AppLovin callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
+internal sealed class AppLovinStandInRunner : MonoBehaviour
+{
+    static AppLovinStandInRunner runner;
+
+    internal static void Later(Action callback)
+    {
+        if (runner == null)
+        {
+            var go = new GameObject("[AppLovin stand-in]");
+            DontDestroyOnLoad(go);
+            runner = go.AddComponent<AppLovinStandInRunner>();
+        }
+        runner.StartCoroutine(Run(callback));
+    }
+
+    static IEnumerator Run(Action callback)
+    {
+        yield return null;
+        callback();
+    }
+}

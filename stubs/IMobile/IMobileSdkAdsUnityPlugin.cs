@@ -1,0 +1,110 @@
+// Stand-in for the i-mobile SDK's Unity plug-in (global IMobileSdkAdsUnityPlugin): calls log; show(spotId) makes
+// every observer registered with addObserver(name) get imobileSdkAdsSpotDidShow(spotId) on the next frame and
+// imobileSdkAdsSpotDidClose(spotId) on the frame after, sent to the GameObject of that name. Only what src/ calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public class IMobileSdkAdsUnityPlugin
+{
+    public enum ImobileSdkAdsInlineAdOrientation
+    {
+        PORTRAIT,
+    }
+
+    public static ImobileSdkAdsInlineAdOrientation inlinieAdOrientation;
+
+    static readonly List<string> observers = new List<string>();
+
+    public static void addObserver(string gameObjectName)
+    {
+        Debug.Log("[i-mobile] addObserver " + gameObjectName);
+        observers.Add(gameObjectName);
+    }
+
+    public static void removeObserver(string gameObjectName)
+    {
+        Debug.Log("[i-mobile] removeObserver " + gameObjectName);
+        observers.Remove(gameObjectName);
+    }
+
+    public static void registerFullScreen(string partnerId, string mediaId, string spotId)
+    {
+        Debug.Log("[i-mobile] registerFullScreen " + spotId);
+    }
+
+    public static void start(string spotId)
+    {
+        Debug.Log("[i-mobile] start " + spotId);
+    }
+
+    public static void show(string spotId)
+    {
+        Debug.Log("[i-mobile] show " + spotId);
+        IMobileStandInRunner.Later(() =>
+        {
+            Notify("imobileSdkAdsSpotDidShow", spotId);
+            IMobileStandInRunner.Later(() => Notify("imobileSdkAdsSpotDidClose", spotId));
+        });
+    }
+
+    static void Notify(string method, string spotId)
+    {
+        foreach (var name in observers.Distinct().ToArray())
+        {
+            var go = GameObject.Find(name);
+            if (go == null)
+            {
+                Debug.Log("[i-mobile] " + method + ": no active object named " + name);
+                continue;
+            }
+            foreach (var component in go.GetComponents<MonoBehaviour>())
+            {
+                for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
+                {
+                    var m = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
+                        null, new[] { typeof(string) }, null);
+                    if (m == null)
+                    {
+                        continue;
+                    }
+                    try
+                    {
+                        m.Invoke(component, new object[] { spotId });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        Debug.LogException(e.InnerException);
+                    }
+                    break;
+                }
+            }
+        }
+    }
+}
+
+// Runs the i-mobile callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
+internal sealed class IMobileStandInRunner : MonoBehaviour
+{
+    static IMobileStandInRunner runner;
+
+    internal static void Later(Action callback)
+    {
+        if (runner == null)
+        {
+            var go = new GameObject("[i-mobile stand-in]");
+            DontDestroyOnLoad(go);
+            runner = go.AddComponent<IMobileStandInRunner>();
+        }
+        runner.StartCoroutine(Run(callback));
+    }
+
+    static IEnumerator Run(Action callback)
+    {
+        yield return null;
+        callback();
+    }
+}

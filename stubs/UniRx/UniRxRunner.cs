@@ -1,0 +1,33 @@
+// Stand-in for UniRx's main-thread dispatcher (hidden): the object that runs the coroutines of
+// StartAsCoroutine and ObservableWWW and gives SampleFrame its frames. DontDestroyOnLoad, made again
+// when it compares equal to null (the host resets the engine between runs).
+using System;
+using UniRx.Triggers;
+using UnityEngine;
+
+namespace UniRx
+{
+    internal sealed class UniRxRunner : MonoBehaviour
+    {
+        static UniRxRunner instance;
+
+        internal static UniRxRunner Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    var go = new GameObject("UniRxRunner");
+                    DontDestroyOnLoad(go);
+                    instance = go.AddComponent<UniRxRunner>();
+                }
+                return instance;
+            }
+        }
+
+        internal static IObservable<Unit> EveryUpdate()
+        {
+            return Instance.UpdateAsObservable();
+        }
+    }
+}

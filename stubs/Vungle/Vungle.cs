@@ -1,0 +1,59 @@
+// Stand-in for the Vungle SDK's Unity plug-in (global Vungle): an ad is always available; playAd plays it to the end,
+// raising onAdViewedEvent(watched, duration) with watched == duration on the next frame. Only what src/ calls.
+using System;
+using System.Collections;
+using UnityEngine;
+
+public static class Vungle
+{
+    const double AdDuration = 30.0;
+
+    public static event Action<double, double> onAdViewedEvent;
+
+    public static void init(string androidAppId, string iosAppId, string winAppId = "")
+    {
+        Debug.Log("[Vungle] init " + androidAppId);
+    }
+
+    public static bool isAdvertAvailable()
+    {
+        Debug.Log("[Vungle] isAdvertAvailable: true");
+        return true;
+    }
+
+    public static void playAd(bool incentivized = false, string user = "", int orientation = 6)
+    {
+        Debug.Log("[Vungle] playAd (incentivized " + incentivized + ")");
+        VungleStandInRunner.Later(() =>
+        {
+            Debug.Log("[Vungle] ad viewed " + AdDuration + " of " + AdDuration + " s");
+            if (onAdViewedEvent != null)
+            {
+                onAdViewedEvent(AdDuration, AdDuration);
+            }
+        });
+    }
+}
+
+// Runs the Vungle callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
+internal sealed class VungleStandInRunner : MonoBehaviour
+{
+    static VungleStandInRunner runner;
+
+    internal static void Later(Action callback)
+    {
+        if (runner == null)
+        {
+            var go = new GameObject("[Vungle stand-in]");
+            DontDestroyOnLoad(go);
+            runner = go.AddComponent<VungleStandInRunner>();
+        }
+        runner.StartCoroutine(Run(callback));
+    }
+
+    static IEnumerator Run(Action callback)
+    {
+        yield return null;
+        callback();
+    }
+}
