@@ -8,7 +8,7 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
-public static class GameScenes
+public static partial class GameScenes
 {
     static readonly string[] MainSe =
     {
@@ -126,8 +126,25 @@ public static class GameScenes
         Root("Tutorial", null, typeof(Controllers.Tutorial));
         Root("TutorialFever", null, typeof(Controllers.TutorialFever));
         Root("DebugWindow", null, typeof(Controllers.DebugWindow));
-        Root("SNSController", null, typeof(SNSController));
+        MainPlay();
+        MainStageFlow();
+        MainMenus();
+        MainCollection();
+        MainMisc();
+        MainShopAndAds();
+        MainSns();
     }
+
+    // What each part of the Main scene holds besides the roots above: its roots, its children's
+    // serialized values and its wiring, as the scene file would (host/Scenes/*.cs).
+    static partial void MainPlay();
+    static partial void MainStageFlow();
+    static partial void MainMenus();
+    static partial void MainCollection();
+    static partial void MainMisc();
+    static partial void MainShopAndAds();
+    static partial void MainSns();
+    static partial void EndingData(GameObject controller);
 
     static void Ending(Type controller, params string[] se)
     {
@@ -135,12 +152,25 @@ public static class GameScenes
         Se("Click", "Text", "StartChallenge");
         Se(se);
         Root("Canvas", null, typeof(Canvas));
-        Root(controller.Name, null, controller);
+        EndingData(Root(controller.Name, null, controller));
     }
 
     static GameObject Root(string name, string tag, params Type[] components)
     {
         return Engine.CreateRoot(name, tag, components);
+    }
+
+    // A serialized value that the scene file sets on a component (private fields too).
+    static void Set(Component component, string field, object value)
+    {
+        for (var type = component.GetType(); type != null; type = type.BaseType)
+        {
+            var info = type.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (info == null) continue;
+            info.SetValue(component, value);
+            return;
+        }
+        throw new ArgumentException(component.GetType().Name + " has no field " + field);
     }
 
     static void Se(params string[] names)

@@ -10,7 +10,9 @@ namespace UnityUtility
         private static T instance;
 
         /// <summary>
-        /// The live instance, found in the scene and cached; null when there is none.
+        /// The live instance, found in the scene and cached; null when there is none. The cached
+        /// instance is kept across scene loads (the game's data lives on from scene to scene, and
+        /// each scene's own copy destroys itself as a duplicate).
         /// </summary>
         public static T SharedInstance
         {
@@ -20,6 +22,10 @@ namespace UnityUtility
                 if (instance == null)
                 {
                     instance = FindObjectOfType<T>();
+                    if (instance != null)
+                    {
+                        DontDestroyOnLoad(instance.gameObject);
+                    }
                 }
                 return instance;
             }
