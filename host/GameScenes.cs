@@ -28,13 +28,14 @@ public static partial class GameScenes
         {
             Common();
             Root("Loading", null, typeof(Loading));
+            LoadingMisc();
         });
 
         Engine.RegisterScene("Prologue", () =>
         {
             Common();
             Se("Click", "Text");
-            Root("Prologue", null, typeof(Controllers.Prologue));
+            PrologueData(Root("Prologue", null, typeof(Controllers.Prologue)));
         });
 
         Engine.RegisterScene("Main", MainScene);
@@ -52,10 +53,12 @@ public static partial class GameScenes
     {
         Engine.RegisterPrefab("Prefabs/GameData", "GameData", typeof(Models.GameData));
         Engine.RegisterPrefab("Prefabs/Affaire", null, typeof(Controllers.Affaire));
-        Engine.RegisterPrefab("Prefabs/Collection", null, typeof(Controllers.Collection));
+        Engine.RegisterPrefab("Prefabs/Collection", null, typeof(Controllers.Collection), typeof(Views.Collection));
         Engine.RegisterPrefab("Prefabs/CollectionDetailDialog", null, typeof(Views.CollectionDetailDialog));
         Engine.RegisterPrefab("Prefabs/CollectionLockDialog", null, typeof(Views.CollectionLockDialog));
         Engine.RegisterAssetNames("TexturePrefabs/Frames", "frame01", "frame02", "frame03");
+        EndingPrefabs();
+        ShopPrefabs();
         // The staff animator: surprised, then carrying the work off.
         Engine.AnimatorExits["Surprise"] = "Carry";
     }
@@ -75,13 +78,14 @@ public static partial class GameScenes
         Common();
         Se(MainSe);
         Root("Main Camera", "MainCamera", typeof(Camera));
+        // Before StageManager, so that StageBgm.Start listens before the first fade-in that starts the music.
+        Root("StageBgm", "StageBgm", typeof(Controllers.StageBgm));
         Root("StageManager", "StageManager", typeof(Controllers.StageManager));
         Root("ChallengeManager", "ChallengeManager", typeof(Controllers.ChallengeManager));
         Root("CollectionManager", null, typeof(Models.CollectionManager));
         Root("MainStory", "MainStory", typeof(Controllers.MainStory));
         var randomStory = Root("RandomStoryController", null, typeof(Controllers.RandomStory));
         randomStory.transform.Find("RandomStory").gameObject.tag = "RandomStory";
-        Root("StageBgm", "StageBgm", typeof(Controllers.StageBgm));
         Root("ScreenFade", "ScreenFade", typeof(Views.ScreenFade));
         Root("IconManager", "IconManager", typeof(Ad.IconManager));
         Root("Interstitial", "Interstitial", typeof(Ad.Interstitial));
@@ -123,8 +127,8 @@ public static partial class GameScenes
         Root("imobelInterstitialControl", null, typeof(imobelInterstitialControl));
         Root("FeverLight", null, typeof(Controllers.FeverLight));
         Root("FeverLogo", null, typeof(Controllers.FeverLogo));
-        Root("Tutorial", null, typeof(Controllers.Tutorial));
-        Root("TutorialFever", null, typeof(Controllers.TutorialFever));
+        Root("Tutorial", null, typeof(Views.Tutorial), typeof(Controllers.Tutorial));
+        Root("TutorialFever", null, typeof(Views.TutorialFever), typeof(Controllers.TutorialFever));
         Root("DebugWindow", null, typeof(Controllers.DebugWindow));
         MainPlay();
         MainStageFlow();
@@ -144,7 +148,10 @@ public static partial class GameScenes
     static partial void MainMisc();
     static partial void MainShopAndAds();
     static partial void MainSns();
+    static partial void PrologueData(GameObject controller);
     static partial void EndingData(GameObject controller);
+    static partial void EndingPrefabs();
+    static partial void ShopPrefabs();
 
     static void Ending(Type controller, params string[] se)
     {

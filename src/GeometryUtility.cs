@@ -7,49 +7,54 @@ using UnityEngine;
 public static class GeometryUtility
 {
     /// <summary>
-    /// Where a walk from origin along direction meets the edge of the screen. Positions are in
-    /// screen units with the centre of the screen at zero, as SnsDropItem's left and right halves
-    /// assume. direction is first levelled (its part along down is removed) and normalised, and is
-    /// handed back that way. A direction along down, or an origin already past the edge it walks
-    /// to, gives origin itself.
+    /// Where a walk from origin along direction meets the edge of the ground it walks on. The
+    /// ground is found as Views/Staff finds it: a ray cast along down from 50 units above the
+    /// point, 100 units long. direction is levelled first (its part along down is removed) and
+    /// normalised, and is handed back that way. With no ground under origin, origin itself is
+    /// the end.
     /// </summary>
     public static Vector3 CalculateCollisionPoint(Vector3 origin, Vector3 down, ref Vector3 direction)
     {
-        var downLength = down.x * down.x + down.y * down.y + down.z * down.z;
-        if (downLength > 0f)
-        {
-            var along = (direction.x * down.x + direction.y * down.y + direction.z * down.z) / downLength;
-            direction = direction - down * along;
-        }
-        direction = direction.normalized;
+        down = down.normalized;
+        var along = direction.x * down.x + direction.y * down.y + direction.z * down.z;
+        direction = (direction - down * along).normalized;
 
-        var halfWidth = Screen.width * 0.5f;
-        var halfHeight = Screen.height * 0.5f;
-
-        // The nearest edge along the walk: each axis the walk moves on gives the distance to the
-        // edge it walks towards.
-        var distance = float.MaxValue;
-        if (direction.x > 0f)
-        {
-            distance = Mathf.Min(distance, (halfWidth - origin.x) / direction.x);
-        }
-        else if (direction.x < 0f)
-        {
-            distance = Mathf.Min(distance, (-halfWidth - origin.x) / direction.x);
-        }
-        if (direction.y > 0f)
-        {
-            distance = Mathf.Min(distance, (halfHeight - origin.y) / direction.y);
-        }
-        else if (direction.y < 0f)
-        {
-            distance = Mathf.Min(distance, (-halfHeight - origin.y) / direction.y);
-        }
-
-        if (distance == float.MaxValue || distance <= 0f)
+        if (direction == Vector3.zero || !HasGround(origin, down))
         {
             return origin;
         }
-        return origin + direction * distance;
+
+        // The distance doubles until the ground ends; then the gap between the last point on the
+        // ground and the first one past it is halved until it is small.
+        var inside = 0f;
+        var outside = 1f;
+        while (HasGround(origin + direction * outside, down))
+        {
+            inside = outside;
+            outside *= 2f;
+            if (outside > 65536f)
+            {
+                return origin + direction * inside;
+            }
+        }
+        for (var i = 0; i < 24; i++)
+        {
+            var middle = (inside + outside) * 0.5f;
+            if (HasGround(origin + direction * middle, down))
+            {
+                inside = middle;
+            }
+            else
+            {
+                outside = middle;
+            }
+        }
+        return origin + direction * inside;
+    }
+
+    static bool HasGround(Vector3 point, Vector3 down)
+    {
+        RaycastHit hit;
+        return Physics.Raycast(point - down * 50f, down, out hit, 100f);
     }
 }

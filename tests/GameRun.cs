@@ -73,7 +73,7 @@ public sealed class GameRun : IDisposable
 
     public static GameObject Named(string name) { return Engine.LiveObjects().FirstOrDefault(o => o.name == name); }
 
-    public void AssertNoErrors() { Assert.Empty(Engine.Errors); }
+    public void AssertNoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
 
     public void Dispose()
     {

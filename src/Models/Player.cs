@@ -183,7 +183,7 @@ namespace Models
 		
 		public void AddCollectionToFirstChallenge() {
 			foreach(var row in Collection.Instance.Rows) {
-				if(row._Id == Google2u.Challenge.rowIds.Challenge01.ToString()) {
+				if(row._Condition == CollectionCondition.ChallengeRelease.ToString() && row._Id == Google2u.Challenge.rowIds.Challenge01.ToString()) {
 					AddCollection(row);
 					break;
 				}
@@ -943,13 +943,10 @@ namespace Models
 			}
 		}
 
-		/// <summary>
-		/// True when no added collection is still locked, including when none are added.
-		/// </summary>
 		public bool HasUnlock() {
 			return collections.Count(
 				kvp => kvp.Value == false
-			) == 0;
+			) != 0;
 		}
 
 		void OnUpdateCollections(CollectionRow row) {

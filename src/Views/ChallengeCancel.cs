@@ -15,9 +15,9 @@ namespace Views
 		[ChildComponent("DescriptionLabel", false)]
 		private TextLocalize descriptionLocalize;
 
-		protected override void Start()
+		protected override void Awake()
 		{
-			base.Start();
+			base.Awake();
 
 			titleLocalize.UpdateText(Google2u.Localize.rowIds.ChallengeCancelTitle);
 			descriptionLocalize.UpdateText(Google2u.Localize.rowIds.ChallengeCancelDescription);

@@ -25,17 +25,8 @@ namespace Views
 		[ChildComponent("CancelLabel", false)]
 		private TextLocalize cancelLocalize;
 
-		private Models.Challenge challenge;
-
 		public void Initialize(Models.Challenge challenge)
 		{
-			this.challenge = challenge;
-		}
-
-		protected override void Start()
-		{
-			base.Start();
-
 			var row = challenge.Row;
 			titleLocalize.UpdateText(row._TitleLocalizeID);
 			challengeImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, row._MiniChallengeImage);

@@ -19,17 +19,9 @@ namespace Views
 		[ChildComponent("StaffLabel", false)]
 		private TextLocalize staffLocalize;
 
-		private ChallengeRow row;
-
 		public void Initialize(Models.Challenge challenge)
 		{
-			row = challenge.Row;
-		}
-
-		protected override void Start()
-		{
-			base.Start();
-
+			var row = challenge.Row;
 			challengeImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, row._ChallengeImage);
 			presidentLocalize.UpdateText(row._PresidentLocalizeID);
 			staffLocalize.UpdateText(row._StaffLocalizeID);

@@ -22,9 +22,9 @@ namespace Views
 
 		private RecoverTimer Timer { get { return GameData.SharedInstance.player.orderOfTheBossRecoverTimer; } }
 
-		protected override void Start()
+		protected override void Awake()
 		{
-			base.Start();
+			base.Awake();
 
 			titleLocalize.UpdateText(Google2u.Localize.rowIds.RecoveryChallengeTitle);
 			purchaseLocalize.UpdateText(Google2u.Localize.rowIds.RecoveryPurchaseButton);

@@ -15,9 +15,9 @@ namespace Views
 		[ChildComponent("CountLabel", false)]
 		private TextLocalize countLocalize;
 
-		protected override void Start()
+		protected override void Awake()
 		{
-			base.Start();
+			base.Awake();
 
 			descriptionLocalize.UpdateText(Google2u.Localize.rowIds.ChallengeStartDescription);
 

@@ -20,17 +20,8 @@ namespace Views
 		[ChildComponent("OkLabel", false)]
 		private TextLocalize okLocalize;
 
-		private ChallengeRow row;
-
 		public void Initialize(ChallengeRow row)
 		{
-			this.row = row;
-		}
-
-		protected override void Start()
-		{
-			base.Start();
-
 			succeededImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, row._SucceededImage);
 			titleLocalize.UpdateText(Google2u.Localize.rowIds.ChallengeSucceedTitle);
 			descriptionLocalize.Modify = (text) => string.Format(text, row._SucceedExperience);

@@ -472,6 +472,12 @@ namespace UnityEngine.StandIn
                 copy = list;
                 return true;
             }
+            var unityEvent = value as UnityEngine.Events.UnityEvent;
+            if (unityEvent != null)
+            {
+                copy = unityEvent.CopyFor(target => { Object mapped; return map.TryGetValue(target, out mapped) ? mapped : target; });
+                return true;
+            }
             return !standIn && value.GetType().IsSerializable && !(value is Delegate);
         }
 

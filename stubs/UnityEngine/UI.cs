@@ -21,6 +21,19 @@ namespace UnityEngine.Events
         {
             foreach (var listener in listeners.ToArray()) listener();
         }
+
+        // Instantiate: the copy keeps the calls aimed at engine objects, as a prefab's wired calls,
+        // aimed at their copies when they were copied too; calls on anything else are not copied.
+        internal UnityEvent CopyFor(System.Func<Object, Object> copyOf)
+        {
+            var copy = (UnityEvent)System.Activator.CreateInstance(GetType());
+            foreach (var listener in listeners)
+            {
+                if (!(listener.Target is Object target)) continue;
+                copy.listeners.Add((UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), copyOf(target), listener.Method));
+            }
+            return copy;
+        }
     }
 }
 

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.WWW: a real HTTP GET (or a read of a local file for file:// URLs and
-// paths), done in the background; isDone turns true when it ends, with error set on failure.
+// Stand-in for UnityEngine.WWW: a real HTTP GET done in the background (or a read of a local file for
+// file:// URLs and paths, done at once); isDone turns true when it ends, with error set on failure.
 // Images read this way become blank textures of the image's size.
 using System;
 using System.IO;
@@ -43,11 +43,12 @@ namespace UnityEngine
                 if (url.StartsWith("file://") || Path.IsPathRooted(url))
                 {
                     var path = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
-                    return Tuple.Create(await File.ReadAllBytesAsync(path), (string)null);
+                    // A local file is read at once, so that runs don't depend on how fast the disk answers.
+                    return Tuple.Create(File.ReadAllBytes(path), (string)null);
                 }
-                using (var response = await client.GetAsync(url))
+                using (var response = await client.GetAsync(url).ConfigureAwait(false))
                 {
-                    var body = await response.Content.ReadAsByteArrayAsync();
+                    var body = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
                     var failure = response.IsSuccessStatusCode ? null : (int)response.StatusCode + " " + response.ReasonPhrase;
                     return Tuple.Create(body, failure);
                 }

@@ -1,0 +1,189 @@
+// Main scene play (issue 3): staff spawn and walk, a tap earns sales and PP and shows in the header,
+// text in the player's language, the stage music and the tap sound; the attribute loader's rules as
+// the game's classes use them.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+public class PlayTests
+{
+    static string TextOf(string name) { return GameRun.Named(name).GetComponent<Text>().text; }
+
+    static bool Playing(string se) { return GameRun.Named(se).GetComponent<PlaySe>().IsPlaying; }
+
+    // Errors raised by the classes these jobs run through.
+    static void AssertNoPlayErrors()
+    {
+        var mine = new[] { "Views.Staff", "StaffGenerator", "Header", "TextLocalize", "Localize.", "StageBoss", "StageBgm", "AudioController", "PlaySound", "AttributeLoader" };
+        Assert.DoesNotContain(Engine.Errors, e => mine.Any(e.Contains));
+    }
+
+    [Fact]
+    public void StaffWalkInFromEntriesUpToTheSpawnCountAndWanderInView()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var player = run.Player;
+            player.EarnExperience(5000);
+            player.AddNewStaff(Google2u.Staff.Instance.Rows[1]);
+            for (int i = 0; i < 3; i++) player.AddStaffCount(Google2u.StaffCount.Instance.Rows[0]);
+            Assert.Equal(4, player.StaffSpawnCount);
+
+            var entries = GameObject.FindGameObjectsWithTag("Entry").Select(e => e.transform.position).ToList();
+            var generator = GameRun.Named("Stage01(Clone)").GetComponent<Views.Stage>().StaffGenerator;
+            var seen = new HashSet<Views.Staff>(generator.GetComponentsInChildren<Views.Staff>());
+            var fresh = new List<Views.Staff>();
+            var start = new Dictionary<Views.Staff, Vector3>();
+            for (float t = 0; t < 30; t += Engine.FrameTime)
+            {
+                Engine.Step();
+                // A new staff member takes its place at its entry in its first Start.
+                foreach (var staff in fresh) start[staff] = staff.transform.position;
+                var staffs = generator.GetComponentsInChildren<Views.Staff>();
+                Assert.True(staffs.Length <= 4);
+                fresh = staffs.Where(seen.Add).ToList();
+            }
+
+            var now = generator.GetComponentsInChildren<Views.Staff>();
+            Assert.Equal(4, now.Length);
+            Assert.All(now, s => Assert.True(player.Contains(s.Row)));
+            Assert.Equal(3, start.Count);
+            Assert.All(start.Values, p => Assert.Contains(p, entries));
+            Assert.True(start.Values.Distinct().Count() > 1, "every spawn used the same entry");
+            Assert.All(start.Keys, s =>
+            {
+                Assert.NotEqual(start[s], s.transform.position);
+                Assert.True(Camera.main.Contain(s.transform.position), "staff outside the view at " + s.transform.position);
+            });
+            AssertNoPlayErrors();
+        }
+    }
+
+    [Theory]
+    [InlineData(false, 10)]
+    [InlineData(true, 20)]
+    public void TappingAStaffEarnsSalesAndPpOnceShowsThemInTheHeaderAndTheStaffLeaves(bool doubled, int sales)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var player = run.Player;
+            player.DoubleEarnExperience = doubled;
+            var staff = GameRun.Find<Views.Staff>();
+            var model = player.GetStaff(staff.Id);
+            int clicks = model.ClickCount, pp = player.Experience;
+            var balloon = staff.transform.Find("Balloon").gameObject;
+            Assert.False(balloon.activeSelf);
+
+            Assert.Equal("", run.Do("click " + staff.name));
+            Assert.Equal("", run.Do("click " + staff.name));
+            Assert.Equal(sales, player.SalesAmount);
+            Assert.Equal(pp + 1, player.Experience);
+            Assert.Equal(clicks + 1, model.ClickCount);
+            Assert.True(staff.IsWorkig);
+            Assert.True(balloon.activeSelf);
+            Assert.True(Playing("StaffTouch"));
+            Assert.False(Playing("BlackMeterFull"));
+
+            run.Wait(0.1f);
+            Assert.Equal("PP " + (pp + 1), TextOf("BpLabel"));
+            Assert.Equal("PP " + (pp + 1), TextOf("expLabel"));
+            Assert.Equal("+" + sales, GameRun.Named("HeaderGetSalesAmounts(Clone)").GetComponentInChildren<Text>().text);
+            run.Wait(1.5f);
+            Assert.Null(GameRun.Named("HeaderGetSalesAmounts(Clone)"));
+            Assert.Equal(590f * sales / 500, GameRun.Named("SalesMeterCurrent").GetComponent<Image>().rectTransform.sizeDelta.x, 2);
+
+            // Carrying the work, the staff member walks out of the view and is gone.
+            var last = staff.transform.position;
+            run.WaitFor(() =>
+            {
+                if (staff != null) last = staff.transform.position;
+                return staff == null;
+            }, 20);
+            Assert.False(Camera.main.Contain(last));
+            Assert.Equal(sales, player.SalesAmount);
+            AssertNoPlayErrors();
+        }
+    }
+
+    [Theory]
+    [InlineData(null, "1週目", "EXP")]
+    [InlineData("English", "1Company", "Sales")]
+    public void HeaderTextsComeFromTheLocalizeTableInThePlayersLanguage(string language, string lap, string sales)
+    {
+        using (var run = GameRun.AtMain(language: language))
+        {
+            Assert.Equal(lap, TextOf("RepeatCount"));
+            Assert.Equal(sales, TextOf("SalesLabel"));
+            Assert.Equal("PP " + run.Player.Experience, TextOf("BpLabel"));
+            // The stage names have Japanese text only: English falls back to it.
+            Assert.Equal("教室", TextOf("StageName"));
+            AssertNoPlayErrors();
+        }
+    }
+
+    [Theory]
+    [InlineData(0, "Stage1_2")]
+    [InlineData(2, "Stage3_4")]
+    [InlineData(4, "Stage5")]
+    [InlineData(6, "Stage6")]
+    public void TheStagesMusicPlaysOnEnteringMain(int cleared, string music)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            for (int i = 0; i < cleared; i++) run.Player.NextStage();
+            run.Player.Save();
+            run.Start();
+            run.WaitFor(() => run.Scene == "Main", 30);
+            run.Wait(5);
+
+            var bgm = Controllers.AudioController.instance.CurrentBGM;
+            Assert.Equal(music + "(Clone)", bgm.name);
+            Assert.True(bgm.IsPlaying);
+            Assert.Equal(music, bgm.Source.clip.name);
+            var playing = Object.FindObjectsOfType<AudioSource>().Where(a => a.isPlaying && a.loop).ToList();
+            Assert.Equal(new[] { music }, playing.Select(a => a.clip.name));
+            AssertNoPlayErrors();
+        }
+    }
+
+    // The loader on objects the code builds itself (no placeholders): a named child is looked up at
+    // any depth, and an inactive child is passed over unless the attribute asks for inactive ones.
+    [Fact]
+    public void TheLoaderFindsNamedChildrenAtAnyDepthAndSkipsInactiveOnes()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var root = new GameObject("ExpPanel");
+            var hidden = Label(Child(Child(root, "Old", false), "expLabel", true), "HeaderSales");
+            var shown = Label(Child(Child(root, "Panel", true), "expLabel", true), "HeaderBp");
+            root.AddComponent<HeaderExpLabel>();
+
+            var amounts = new GameObject("Amounts");
+            Child(amounts, "Shadow", false).AddComponent<Text>();
+            var value = Child(amounts, "Value", true).AddComponent<Text>();
+            amounts.AddComponent<Views.HeaderGetSalesAmounts>().Initialize(7);
+
+            run.Wait(0.1f);
+            Assert.Equal("PP " + run.Player.Experience, shown.text);
+            Assert.Equal("EXP", hidden.text);
+            Assert.Equal("+7", value.text);
+        }
+    }
+
+    static GameObject Child(GameObject parent, string name, bool active)
+    {
+        var child = new GameObject(name);
+        child.transform.SetParent(parent.transform, false);
+        child.SetActive(active);
+        return child;
+    }
+
+    static Text Label(GameObject go, string id)
+    {
+        go.AddComponent<TextLocalize>().UpdateText(id);
+        return go.GetComponent<Text>();
+    }
+}

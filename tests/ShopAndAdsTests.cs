@@ -1,0 +1,419 @@
+// Issue 9: the shop, billing (unpaid unless a test sets the next answer), banner, rectangle, interstitial,
+// icon and video ads, analytics. The remote ad server is unreachable here: a job test lets the switches'
+// requests fail as they do offline; a rule test answers for the server before a switch asks it.
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+public class ShopAndAdsTests
+{
+    const string Double = "bokuiki.item.exp2x";
+    const string Pack = "bokuiki.item.pp01";
+    const string Charge = "bokuiki.item.charge";
+
+    // ---- jobs ------------------------------------------------------------------------------
+
+    [Fact]
+    public void ShopListsTheProductsWithTheirPricesAndTheStampOnceOwned()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            OpenShopFromAffaire(run);
+            var items = UnityEngine.Object.FindObjectsOfType<Views.InAppPurchaseListItem>();
+            Assert.Equal(Google2u.InAppPurchase.Instance.Rows.Where(r => r._ListItem).Select(r => r._AndroidID).OrderBy(s => s),
+                items.Select(i => i.Row._AndroidID).OrderBy(s => s));
+            Assert.All(items, i => Assert.Equal("\uFFE5120", Label(i, "Price")));
+            Assert.False(Stamp(GameRun.Named("DoubleListItem")).activeSelf);
+            Assert.Equal("", run.Do("click ShopClose"));
+            run.Wait(1);
+            Assert.Null(GameRun.Find<Views.InAppPurchase>());
+            Assert.Equal("", run.Do("send Affaire(Clone) OnCloseClick"));
+            run.Wait(1);
+
+            // Owned: the collection's shop shows the stamp.
+            run.Player.DoubleEarnExperience = true;
+            Assert.Equal("", run.Do("click BlackcardButton"));
+            run.Wait(1);
+            Assert.Equal("", run.Do("send Collection(Clone) OnBuyClick"));
+            run.Wait(1);
+            Assert.True(Stamp(GameRun.Named("DoubleListItem")).activeSelf);
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    [Fact]
+    public void UnpaidPurchaseGrantsNothingAndLiftsTheInterstitialBlock()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var experience = run.Player.Experience;
+            OpenShopFromAffaire(run);
+            var interstitial = GameRun.Find<Ad.Interstitial>();
+            foreach (var sku in new[] { Double, Pack })
+            {
+                Item(sku).OnClick();
+                Assert.True(interstitial.Block);
+                Assert.Contains("[Android Native] billing purchase " + sku + " -> response 1", Engine.Log);
+                run.Wait(1);
+                Assert.False(interstitial.Block);
+            }
+            Assert.Equal(experience, run.Player.Experience);
+            Assert.False(run.Player.DoubleEarnExperience);
+            Assert.DoesNotContain(Engine.Log, l => l.Contains("billing consume"));
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    // Each product's grant in AndroidStoreManager, paid (0) or already owned (7), and that it is saved.
+    [Theory]
+    [InlineData(Pack, 0)]
+    [InlineData(Double, 0)]
+    [InlineData(Double, 7)]
+    [InlineData(Charge, 0)]
+    public void PaidPurchaseGrantsTheProductAndSavesIt(string sku, int response)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var experience = run.Player.Experience;
+            run.Player.OrderOfTheBoss = 0;
+            OpenShopFromAffaire(run);
+            Action buy;
+            if (sku == Charge)
+            {
+                // Not listed in the shop: with no boss order left, the challenge's recovery dialog buys it.
+                Assert.Equal("", run.Do("send Affaire(Clone) OnCloseClick"));
+                Assert.Equal("", run.Do("click ChallengeButton"));
+                run.Wait(1);
+                buy = GameRun.Find<Views.ChallengeRecovery>().OnPurchase;
+            }
+            else
+            {
+                buy = Item(sku).OnClick;
+            }
+            AndroidInAppPurchaseManager.NextPurchaseResponse = response;
+            buy();
+            run.Wait(2);
+            Assert.Contains("[Android Native] billing purchase " + sku + " -> response " + response, Engine.Log);
+
+            Assert.Equal(sku == Pack ? experience + 1000 : experience, run.Player.Experience);
+            Assert.Equal(sku == Double, run.Player.DoubleEarnExperience);
+            Assert.Equal(sku == Charge ? 3 : 0, run.Player.OrderOfTheBoss);
+            Assert.Equal(sku != Double, Engine.Log.Contains("[Android Native] billing consume " + sku));
+            Assert.Equal(response == 7, GameRun.Find<Views.AndroidAlreadyOwnedDialog>() != null);
+            if (sku == Double) Assert.True(Stamp(GameRun.Named("DoubleListItem")).activeSelf);
+            if (sku == Pack) Assert.Contains(Engine.Log, l => l.StartsWith("[IGAWorks] Adbrix purchase ") && l.Contains(" " + sku + " PP 120 x1 JP_JPY PP"));
+            Assert.False(GameRun.Find<Ad.Interstitial>().Block);
+
+            run.Start();
+            run.WaitFor(() => run.Scene == "Main", 30);
+            Assert.Equal(sku == Pack ? experience + 1000 : experience, run.Player.Experience);
+            Assert.Equal(sku == Double, run.Player.DoubleEarnExperience);
+            Assert.Equal(sku == Charge ? 3 : 0, run.Player.OrderOfTheBoss);
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    [Fact]
+    public void BannerAndRectangleFollowTheMenusOnceTheSwitchesHaveFailed()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            WaitForRemoteSwitches(run);
+            // Offline every band is empty: the banner falls back to Google, the rectangle to i-mobile.
+            Assert.Equal("Google", Chosen("PercentageAd"));
+            Assert.Equal("iMobile", Chosen("RectangleAd"));
+
+            var from = Engine.Log.Count;
+            Assert.Equal("", run.Do("click AffaireButton"));
+            run.Wait(1);
+            Assert.Equal(new[] { "[GoogleAds] banner Hide", "[i-mobile] banner Show" }, AdLines(from));
+            from = Engine.Log.Count;
+            Assert.Equal("", run.Do("send Affaire(Clone) OnCloseClick"));
+            run.Wait(1);
+            Assert.Equal(new[] { "[i-mobile] banner Hide", "[GoogleAds] banner Show" }, AdLines(from));
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    [Fact]
+    public void EveryFifthMenuShowOfTheInterstitialReachesAppLovin()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            run.Player.alreadyAllowInterstitial = true;
+            // Each opening and closing of the power-up menu asks for an interstitial.
+            for (int show = 1; show <= 5; show++)
+            {
+                Assert.Equal("", run.Do(show % 2 == 1 ? "click AffaireButton" : "send Affaire(Clone) OnCloseClick"));
+                run.Wait(1);
+                Assert.Equal(show == 5 ? 1 : 0, Engine.Log.Count(l => l == "[AppLovin] ShowInterstitial"));
+            }
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    [Fact]
+    public void ResumeAdShowsAfterThreeResumesAndMoreThanThreeMinutesAway()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            const string shown = "[i-mobile] show imobile-text-android";
+            for (int i = 0; i < 3; i++)
+            {
+                run.Do("pause");
+                AwayFor(4);
+                run.Do("resume");
+            }
+            Assert.DoesNotContain(shown, Engine.Log);
+            run.Do("pause");
+            run.Do("resume");
+            Assert.DoesNotContain(shown, Engine.Log);
+            run.Do("pause");
+            AwayFor(4);
+            run.Do("resume");
+            Assert.Single(Engine.Log, shown);
+            run.Do("pause");
+            run.Do("resume");
+            Assert.Single(Engine.Log, shown);
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    // The icon follows the menus only when its remote switch is on.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void IconAdFollowsTheMenusOnlyWhenItsSwitchIsOn(bool on)
+    {
+        using (var run = BeforeMainStarts())
+        {
+            AnswerAll(0);
+            Answer<RemoteAdVisibleChecker>("RemoteAdIcon", "Status", on);
+            run.Wait(2);
+            var icon = GameRun.Find<Ad.IconManager>().transform.Find("NendIconAndroid").GetComponent<NendUnityPlugin.AD.NendAdIcon>();
+            Assert.Equal(on, icon.gameObject.activeSelf);
+            if (on) Assert.Equal(51, icon.icon[0].size);
+
+            var from = Engine.Log.Count;
+            Assert.Equal("", run.Do("click AffaireButton"));
+            run.Wait(1);
+            Assert.Equal("", run.Do("send Affaire(Clone) OnCloseClick"));
+            run.Wait(1);
+            var iconLines = Engine.Log.Skip(from).Where(l => l.StartsWith("[Nend] icon ")).Select(l => l.Split(' ')[2]);
+            Assert.Equal(on ? new[] { "Hide", "Show" } : new string[0], iconLines);
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    [Fact]
+    public void VideoAdAndAnalyticsReachTheirServices()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            Assert.Equal("Stage1", GoogleAnalytics.SharedInstance.Analytics.LastScreenName);
+            Assert.Contains("[Vungle] init vungle-android", Engine.Log);
+            bool? completed = null;
+            var vungle = GameRun.Find<VungleAd>();
+            vungle.FinishedAsObservable().Subscribe(new Watcher(c => completed = c));
+            Assert.True(vungle.Show());
+            run.Wait(1);
+            Assert.True(completed);
+
+            run.Do("pause");
+            Assert.Equal("[IGAWorks] endSession", Engine.Log.Last(l => l.StartsWith("[IGAWorks]")));
+            run.Do("resume");
+            Assert.Equal("[IGAWorks] startSession", Engine.Log.Last(l => l.StartsWith("[IGAWorks]")));
+
+            // An ending's view, as the stage flow loads it.
+            run.Do("scene Ending1");
+            run.Wait(1);
+            Assert.Equal("[GoogleAnalytics] TrackAppview Ending1", Engine.Log.Last(l => l.StartsWith("[GoogleAnalytics]")));
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    // ---- rules -----------------------------------------------------------------------------
+
+    // Player.AllowInterstitial's branches, as Interstitial.Show meets them on its fifth call.
+    [Theory]
+    [InlineData(false, true, 5, 0, false)]   // before the tutorial is done: never
+    [InlineData(true, true, 1, 0, true)]     // allowed once: always
+    [InlineData(true, false, 3, 1, true)]    // stage 3 past half its target
+    [InlineData(true, false, 3, 0, false)]   // stage 3 at exactly half
+    [InlineData(true, false, 4, -1, true)]   // past stage 3
+    [InlineData(true, false, 1, -2, true)]   // cleared once
+    [InlineData(true, false, 2, -1, false)]  // none of these
+    public void InterstitialIsAllowedByTheRules(bool tutorial, bool sticky, int stage, int sales, bool shown)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            // sales: above or at half the stage's target (1 / 0), none (-1), or none with one clear (-2).
+            var player = new Models.Player { tutorial = tutorial, alreadyAllowInterstitial = sticky };
+            while (player.Stage < stage) player.NextStage();
+            if (sales >= 0) player.SalesAmount = player.CurrentStageData._ClearSalesAmount / 2 + sales;
+            if (sales == -2) player.ClearCount.Value = 1;
+            Models.GameData.SharedInstance.player = player;
+
+            var interstitial = GameRun.Find<Ad.Interstitial>();
+            for (int i = 0; i < 4; i++) interstitial.Show();
+            Assert.DoesNotContain("[AppLovin] ShowInterstitial", Engine.Log);
+            interstitial.Show();
+            Assert.Equal(shown, Engine.Log.Contains("[AppLovin] ShowInterstitial"));
+        }
+    }
+
+    // PercentageAd's bands (admob, nend, imobile; Google past them and for any other language) and
+    // RectangleAd's (google, nend; i-mobile past them), with the same three numbers.
+    [Theory]
+    [InlineData(100, 0, 0, "Japanese", "Google", "Google")]
+    [InlineData(0, 100, 0, "Japanese", "Nend", "Nend")]
+    [InlineData(0, 0, 100, "Japanese", "iMobile", "iMobile")]
+    [InlineData(0, 0, 0, "Japanese", "Google", "iMobile")]
+    [InlineData(0, 100, 0, "English", "Google", "Nend")]
+    public void BannerAndRectangleNetworksFollowTheRemoteBands(int first, int nend, int imobile, string language, string banner, string rectangle)
+    {
+        using (var run = BeforeMainStarts(language))
+        {
+            AnswerAll(0);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageAdmobBanner", "Percentage", first);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendBanner", "Percentage", nend);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileBanner", "Percentage", imobile);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageGoogleRectangle", "Percentage", first);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendRectangle", "Percentage", nend);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileRectangle", "Percentage", imobile);
+            run.Wait(2);
+            Assert.Equal(banner, Chosen("PercentageAd"));
+            Assert.Equal(rectangle, Chosen("RectangleAd"));
+        }
+    }
+
+    // PercentageAdInterstitial's bands (chartboost, nend, imobile; Google past them; chartboost or Google
+    // for any other language), and the nend and i-mobile controls showing themselves when chosen.
+    [Theory]
+    [InlineData(100, 0, 0, 0, "Japanese", "ChartboostInterstitial", null)]
+    [InlineData(0, 100, 0, 0, "Japanese", "NendAdInterstitialControl", "NendAdInterstitialControl AdShown")]
+    [InlineData(0, 0, 100, 0, "Japanese", "imobelInterstitialControl", "imobelInterstitialControl imobileSdkAdsSpotDidClose imobile-interstitial-android")]
+    [InlineData(0, 0, 0, 100, "Japanese", "GoogleInterstitial", null)]
+    [InlineData(0, 100, 0, 100, "English", "ChartboostInterstitial", null)]
+    [InlineData(100, 100, 0, 0, "English", "GoogleInterstitial", null)]
+    public void InterstitialNetworkFollowsTheRemoteBands(int chartboost, int nend, int imobile, int notJapanese, string language, string chosen, string shown)
+    {
+        using (var run = BeforeMainStarts(language))
+        {
+            AnswerAll(0);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageChartboostInterstitial", "Percentage", chartboost);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendInterstitial", "Percentage", nend);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileInterstitial", "Percentage", imobile);
+            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNotJapaneseChartboostInterstitial", "Percentage", notJapanese);
+            run.Wait(2);
+            var picker = GameRun.Find<PercentageAdInterstitial>().transform;
+            var networks = new[] { "GoogleInterstitial", "ChartboostInterstitial", "NendAdInterstitialControl", "imobelInterstitialControl" };
+            Assert.Equal(new[] { chosen }, networks.Where(n => picker.Find(n).gameObject.activeSelf));
+            if (shown != null) Assert.Contains(shown, Engine.Log);
+            AssertNoShopOrAdErrors();
+        }
+    }
+
+    // ---- helpers ---------------------------------------------------------------------------
+
+    static void OpenShopFromAffaire(GameRun run)
+    {
+        Assert.Equal("", run.Do("click AffaireButton"));
+        run.Wait(1);
+        Assert.Equal("", run.Do("send Affaire(Clone) OnBuyClick"));
+        run.Wait(1);
+        Assert.NotNull(GameRun.Find<Views.InAppPurchase>());
+    }
+
+    static Views.InAppPurchaseListItem Item(string sku)
+    {
+        return UnityEngine.Object.FindObjectsOfType<Views.InAppPurchaseListItem>().Single(i => i.Row._AndroidID == sku);
+    }
+
+    static string Label(Component item, string name) { return item.transform.Find(name).GetComponent<Text>().text; }
+
+    static GameObject Stamp(GameObject item) { return item.transform.Find("zumiStamp").gameObject; }
+
+    // The one active network child of a picker (PercentageAd, RectangleAd).
+    static string Chosen(string picker)
+    {
+        return GameRun.Named(picker).transform.Cast<Transform>().Single(t => t.gameObject.activeSelf).name;
+    }
+
+    static string[] AdLines(int from)
+    {
+        return Engine.Log.Skip(from).Where(l => l.StartsWith("[GoogleAds] banner") || l.StartsWith("[Nend] banner") || l.StartsWith("[i-mobile] banner")).ToArray();
+    }
+
+    // A saved player (prologue and tutorial done) whose app has just loaded Main: every root is awake and
+    // no Start has run yet, so a test can answer for the remote ad server before the switches ask it.
+    static GameRun BeforeMainStarts(string language = null)
+    {
+        var run = new GameRun(language);
+        run.WaitFor(() => run.Scene == "Prologue", 30);
+        run.Player.prologue = true;
+        run.Player.tutorial = true;
+        run.Player.Save();
+        run.Start();
+        run.WaitFor(() => run.Scene == "Main", 30);
+        return run;
+    }
+
+    // The server's answer to one switch; the switch's own request is then not sent.
+    static void Answer<T>(string name, string property, object value) where T : MonoBehaviour
+    {
+        var checker = GameRun.Named(name).GetComponents<T>().Single();
+        checker.enabled = false;
+        typeof(T).GetProperty(property).SetValue(checker, value);
+        typeof(T).GetProperty("Initialized").SetValue(checker, true);
+    }
+
+    static void AnswerAll(int percentage)
+    {
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>()) Answer<RemoteAdPercentageChecker>(c.name, "Percentage", percentage);
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>()) Answer<RemoteAdVisibleChecker>(c.name, "Status", false);
+    }
+
+    // Offline the switches' requests fail, after the real time a failed request takes.
+    static void WaitForRemoteSwitches(GameRun run)
+    {
+        Func<bool> done = () => UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>().All(c => c.Initialized)
+            && UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>().All(c => c.Initialized);
+        var clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 30)
+        {
+            Engine.Step();
+            Thread.Sleep(5);
+        }
+        Assert.True(done(), "remote ad switches still waiting");
+        run.Wait(2);
+    }
+
+    // The app has been away that many minutes since it paused (AdsController stamps the pause time).
+    static void AwayFor(int minutes)
+    {
+        var ads = GameRun.Find<AdsController>();
+        var field = typeof(AdsController).GetField("lastTime", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        field.SetValue(ads, DateTime.Now.AddMinutes(-minutes));
+    }
+
+    static void AssertNoShopOrAdErrors()
+    {
+        var parts = new[] { "InAppPurchase", "AndroidStoreManager", "AndroidAlreadyOwnedDialog", "AdsController", "PercentageAd", "RectangleAd", "Interstitial", "IconManager", "VungleAd", "RemoteAd" };
+        Assert.DoesNotContain(Engine.Errors, e => parts.Any(e.Contains));
+    }
+
+    sealed class Watcher : IObserver<bool>
+    {
+        readonly Action<bool> next;
+        public Watcher(Action<bool> next) { this.next = next; }
+        public void OnNext(bool value) { next(value); }
+        public void OnError(Exception error) { throw error; }
+        public void OnCompleted() { }
+    }
+}
