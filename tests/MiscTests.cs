@@ -349,7 +349,7 @@ public class MiscTests
             var tutorial = GameRun.Named("Tutorial").transform;
             Assert.Equal(0, GameRun.Named("TutorialSibling").transform.GetSiblingIndex());
             Assert.Equal(1, tutorial.GetSiblingIndex());
-            Assert.Null(GameRun.Named("TutorialSibling").GetComponent<Controllers.Tutorial>());
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<Controllers.Tutorial>());
         }
     }
 }

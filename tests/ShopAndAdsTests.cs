@@ -81,18 +81,17 @@ public class ShopAndAdsTests
         {
             var experience = run.Player.Experience;
             run.Player.OrderOfTheBoss = 0;
-            OpenShopFromAffaire(run);
             Action buy;
             if (sku == Charge)
             {
                 // Not listed in the shop: with no boss order left, the challenge's recovery dialog buys it.
-                Assert.Equal("", run.Do("send Affaire(Clone) OnCloseClick"));
                 Assert.Equal("", run.Do("click ChallengeButton"));
                 run.Wait(1);
                 buy = GameRun.Find<Views.ChallengeRecovery>().OnPurchase;
             }
             else
             {
+                OpenShopFromAffaire(run);
                 buy = Item(sku).OnClick;
             }
             AndroidInAppPurchaseManager.NextPurchaseResponse = response;
@@ -192,7 +191,7 @@ public class ShopAndAdsTests
     {
         using (var run = BeforeMainStarts())
         {
-            AnswerAll(0);
+            AnswerAll();
             Answer<RemoteAdVisibleChecker>("RemoteAdIcon", "Status", on);
             run.Wait(2);
             var icon = GameRun.Find<Ad.IconManager>().transform.Find("NendIconAndroid").GetComponent<NendUnityPlugin.AD.NendAdIcon>();
@@ -279,7 +278,7 @@ public class ShopAndAdsTests
     {
         using (var run = BeforeMainStarts(language))
         {
-            AnswerAll(0);
+            AnswerAll();
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageAdmobBanner", "Percentage", first);
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendBanner", "Percentage", nend);
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileBanner", "Percentage", imobile);
@@ -305,7 +304,7 @@ public class ShopAndAdsTests
     {
         using (var run = BeforeMainStarts(language))
         {
-            AnswerAll(0);
+            AnswerAll();
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageChartboostInterstitial", "Percentage", chartboost);
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendInterstitial", "Percentage", nend);
             Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileInterstitial", "Percentage", imobile);
@@ -373,9 +372,10 @@ public class ShopAndAdsTests
         typeof(T).GetProperty("Initialized").SetValue(checker, true);
     }
 
-    static void AnswerAll(int percentage)
+    // Every switch answered as offline (no percentage, off), before a test changes some of them.
+    static void AnswerAll()
     {
-        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>()) Answer<RemoteAdPercentageChecker>(c.name, "Percentage", percentage);
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>()) Answer<RemoteAdPercentageChecker>(c.name, "Percentage", 0);
         foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>()) Answer<RemoteAdVisibleChecker>(c.name, "Status", false);
     }
 

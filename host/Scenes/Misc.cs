@@ -27,10 +27,13 @@ public static partial class GameScenes
         var tutorial = GameObject.Find("Tutorial");
         new GameObject("TutorialSibling").AddComponent<TutorialSibling>().transform.SetParent(canvas.transform, false);
         tutorial.transform.SetParent(canvas.transform, false);
-        foreach (var page in new[] { tutorial, GameObject.Find("TutorialFever") })
+        var fever = GameObject.Find("TutorialFever");
+        foreach (var page in new[] { tutorial, fever })
         {
             page.transform.Find("background").gameObject.AddComponent<PassThrough>();
         }
+        // The fever page's close button is on the page.
+        fever.transform.Find("background/Close");
 
         // The startup message asks its own checker; the iOS one is dropped on Android (Platform).
         var updateMessage = Object.FindObjectOfType<UpdateMessage>();
@@ -46,6 +49,7 @@ public static partial class GameScenes
         var debugWindow = Object.FindObjectOfType<Controllers.DebugWindow>();
         debugWindow.transform.Find("Group/Scroll View").gameObject.AddComponent<ScrollRect>();
         debugWindow.showButton.onClick.AddListener(debugWindow.OnClickShowButton);
+        debugWindow.showButton.GetComponentInChildren<Text>().text = "Debug";
         var item = Resources.Load<Views.DebugItem>("Prefabs/DebugItem");
         if (item.GetComponents<Button>().Length == 0)
         {

@@ -77,6 +77,8 @@ namespace Views
 			var time = distance / 240.0f;
 
 			var tween = transform.DOMove(finish, time);
+			// The hidden button comes back once the item has arrived, so it can be picked up.
+			tween.OnComplete(() => button.gameObject.SetActive(true));
 
 
 			//歩きアニメーション処理.

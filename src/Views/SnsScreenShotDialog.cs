@@ -24,16 +24,18 @@ namespace Views
 		}
 
 		/// <summary>
-		/// Sets the message before capturing; the Line button gets neither message nor texture.
+		/// Sets the message before capturing.
 		/// </summary>
 		protected void SetScreenShot(string message, System.Action<Texture2D> callBack)
 		{
 			facebook.message = message;
 			twitter.message = message;
+			line.message = message;
 			// The capture finishes later, so the textures are set only when the callback runs.
 			screenShot.Execute((texture) => {
 				facebook.texture = texture;
 				twitter.texture = texture;
+				line.texture = texture;
 				callBack(texture);
 			});
 		}

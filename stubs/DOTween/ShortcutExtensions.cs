@@ -1,12 +1,23 @@
-// Stand-in for DOTween (DG.Tweening: ShortcutExtensions.DOMove, Tweener): moves a Transform's position
-// to a point over a time, with DOTween's default ease (out-quad), advanced with Time.deltaTime by a
-// hidden runner (DontDestroyOnLoad, made again when it compares equal to null). A tween whose
-// Transform is destroyed stops. Only what src/ calls.
+// Stand-in for DOTween (DG.Tweening: ShortcutExtensions.DOMove, Tweener, TweenSettingsExtensions.OnComplete):
+// moves a Transform's position to a point over a time, with DOTween's default ease (out-quad), advanced with
+// Time.deltaTime by a hidden runner (DontDestroyOnLoad, made again when it compares equal to null), and calls
+// its OnComplete callback when it ends. A tween whose Transform is destroyed stops. Only what src/ calls.
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace DG.Tweening
 {
+    public delegate void TweenCallback();
+
+    public static class TweenSettingsExtensions
+    {
+        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tweener
+        {
+            t.onComplete = action;
+            return t;
+        }
+    }
+
     public static class ShortcutExtensions
     {
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
@@ -26,6 +37,7 @@ namespace DG.Tweening
         Vector3 from;
         float elapsed;
         bool started;
+        internal TweenCallback onComplete;
 
         internal Tweener(Transform target, Vector3 to, float duration, bool snapping)
         {
@@ -50,7 +62,9 @@ namespace DG.Tweening
             var position = new Vector3(from.x + (to.x - from.x) * eased, from.y + (to.y - from.y) * eased, from.z + (to.z - from.z) * eased);
             if (snapping) position = new Vector3((float)System.Math.Round(position.x), (float)System.Math.Round(position.y), (float)System.Math.Round(position.z));
             target.position = position;
-            return t < 1f;
+            if (t < 1f) return true;
+            if (onComplete != null) onComplete();
+            return false;
         }
     }
 

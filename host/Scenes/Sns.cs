@@ -1,0 +1,80 @@
+// Main scene data of SNS sharing (issue 10), as the scene file and the prefabs would hold it: the
+// screenshot frame's image (off until the share dialog shows it), the share dialog and the scene's
+// button that opens it, the drop item (its button on a child) and its dialog, and the share buttons of
+// these dialogs and of the staff failure dialog, each wired to SNSButton.OnClick. A share button carries
+// SnsCollection (cards for sharing); the drop item dialog's ("share for fever") carry SnsFever too.
+// Prefabs are kept until the engine is reset, so each is set up once.
+using System;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+public static partial class GameScenes
+{
+    static partial void MainSns()
+    {
+        var frame = GameObject.FindWithTag("ScreenShotFrame").GetComponent<Image>();
+        frame.enabled = false;
+
+        // The share dialog: a screenshot in its ShareImage, three share buttons and OK.
+        Engine.RegisterPrefab("Prefabs/SnsDialog", null, typeof(Views.ScreenShot), typeof(Views.SnsDialog));
+        var snsDialog = Resources.Load<Views.SnsDialog>("Prefabs/SnsDialog");
+        SnsLabel(snsDialog.transform, "SnsTitleLabel", "SnsTitle");
+        ShareButton<FacebookButton>(snsDialog.transform, typeof(Views.SnsCollection));
+        ShareButton<TwitterButton>(snsDialog.transform, typeof(Views.SnsCollection));
+        ShareButton<LineButton>(snsDialog.transform, typeof(Views.SnsCollection));
+        SnsWire(snsDialog.transform.Find("SnsOkButton"), snsDialog.OnOk);
+
+        // The scene's share button opens a fresh dialog on the dialog canvas each time (a dialog
+        // destroys itself on OK), as the code opens its other dialogs.
+        var dialogCanvas = GameObject.FindWithTag("DialogCanvas").transform;
+        Root("SnsButton", null, typeof(Button)).GetComponent<Button>().onClick.AddListener(() =>
+        {
+            var dialog = UnityEngine.Object.Instantiate(snsDialog);
+            dialog.transform.SetParent(dialogCanvas, false);
+        });
+
+        // The drop item: the walking image on its root, the button that picks it up on a child.
+        Engine.RegisterPrefab("Prefabs/SnsDropItem", null, typeof(Image), typeof(Views.SnsDropItem));
+        var dropItem = Resources.Load<Views.SnsDropItem>("Prefabs/SnsDropItem");
+        var pickUp = dropItem.transform.Find("SnsDropItemButton");
+        if (pickUp.GetComponents<Button>().Length == 0) pickUp.gameObject.AddComponent<Button>();
+
+        // The drop item's dialog: the item's picture in ShareImage, two share buttons and OK.
+        Engine.RegisterPrefab("Prefabs/SnsDropItemDialog", null, typeof(Views.ScreenShot), typeof(Views.SnsDropItemDialog));
+        var dropItemDialog = Resources.Load<Views.SnsDropItemDialog>("Prefabs/SnsDropItemDialog");
+        SnsLabel(dropItemDialog.transform, "SnsDropItemTitleLabel", "SnsDropItemTitle");
+        ShareButton<FacebookButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
+        ShareButton<TwitterButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
+        SnsWire(dropItemDialog.transform.Find("SnsDropItemOkButton"), dropItemDialog.OnOk);
+
+        // The staff failure dialog shares its screenshot too.
+        var staffFailed = Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed");
+        ShareButton<FacebookButton>(staffFailed.transform, typeof(Views.SnsCollection));
+        ShareButton<TwitterButton>(staffFailed.transform, typeof(Views.SnsCollection));
+        ShareButton<LineButton>(staffFailed.transform, typeof(Views.SnsCollection));
+    }
+
+    // A share button of a dialog prefab: a child named after its class, whose Button posts
+    // (Instantiate aims the copy's call at the copied component).
+    static void ShareButton<T>(Transform dialog, params Type[] components) where T : Common.SNSButton
+    {
+        var go = dialog.Find(typeof(T).Name).gameObject;
+        if (go.GetComponents<T>().Length > 0) return;
+        var share = go.AddComponent<T>();
+        go.AddComponent<Button>().onClick.AddListener(share.OnClick);
+        foreach (var component in components) go.AddComponent(component);
+    }
+
+    static void SnsWire(Transform button, UnityEngine.Events.UnityAction handler)
+    {
+        if (button.GetComponents<Button>().Length > 0) return;
+        button.gameObject.AddComponent<Button>().onClick.AddListener(handler);
+    }
+
+    // A dialog's title label with the text id that its TextLocalize holds.
+    static void SnsLabel(Transform dialog, string name, string id)
+    {
+        Set(dialog.Find(name).GetComponent<TextLocalize>(), "defaultId", id);
+    }
+}

@@ -1,0 +1,57 @@
+// The Main scene's stage flow (issue 4): the main story's panel, the random story's panel, the dark
+// overlay of a staff failure, the StaffFailed dialog prefab and the fever logo prefab, as the scene
+// and prefab files would hold them.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class GameScenes
+{
+    static partial void MainStageFlow()
+    {
+        // The main story between stages: a panel (Group, hidden until a story plays) with the
+        // picture, the line, the black that covers it at the end, a tap anywhere that completes the
+        // typing, and the Next button that shows once the line is typed out.
+        var mainStory = GameObject.FindWithTag("MainStory").GetComponent<Controllers.MainStory>();
+        var group = mainStory.transform.Find("Group");
+        foreach (var name in new[] { "CenterImage", "Text", "Black" }) group.Find(name);
+        FlowButton(group, "Tap", mainStory.OnClick);
+        FlowButton(group, "Next", mainStory.OnNext).SetActive(false);
+
+        // The random story's panel waits above the screen until a story slides it in.
+        var randomStory = GameObject.FindWithTag("RandomStory").transform;
+        ((RectTransform)randomStory.Find("Group")).anchoredPosition = new Vector2(0, 190);
+
+        // The overlay that darkens the stage behind a failing staff member: off and clear.
+        var clickFailBlack = GameObject.FindWithTag("ClickFailBlack").GetComponent<Image>();
+        clickFailBlack.enabled = false;
+        clickFailBlack.color = new Color(0, 0, 0, 0);
+
+        // The StaffFailed dialog: the cause on the first page; the OK button (its label "next",
+        // then "change jobs") turns to the second page with the rates and the bonus, then closes.
+        var failed = Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed").transform;
+        var ok = failed.Find("OkButton");
+        if (ok.GetComponents<Button>().Length == 0)
+        {
+            ok.gameObject.AddComponent<Button>().onClick.AddListener(failed.GetComponent<Views.StaffFailed>().OnOk);
+        }
+        FlowLabel(ok, "OkLabel", "ChallengeFailedNextButton");
+        FlowLabel(failed, "NextLabel", "ChallengeFailedNextBonus").gameObject.SetActive(false);
+
+        // A fever logo slides its first child across the screen.
+        Resources.Load<Views.FeverLogo>("Prefabs/FeverLogo").transform.Find("Logo");
+    }
+
+    static GameObject FlowButton(Transform parent, string name, UnityEngine.Events.UnityAction onClick)
+    {
+        var go = parent.Find(name).gameObject;
+        go.AddComponent<Button>().onClick.AddListener(onClick);
+        return go;
+    }
+
+    static TextLocalize FlowLabel(Transform parent, string name, string id)
+    {
+        var label = parent.Find(name).GetComponent<TextLocalize>();
+        Set(label, "defaultId", id);
+        return label;
+    }
+}
