@@ -1,7 +1,8 @@
 // The start: does what the Unity player does for this game and no more. It registers the scenes,
 // loads "Splash", and then runs the frames that the typed commands ask for, one command a line:
 //   wait SECONDS        run the game for that long (frames of a fixed step)
-//   click NAME          press the Button of the active object of that name (its onClick)
+//   click NAME          press the Button of the active object of that name (its onClick); the first
+//                       that can be pressed when several share the name, or NAME#N for the Nth of them
 //   send NAME METHOD [ARG]  call a public method of a component of that object, as a scene's button would
 //   pause / resume      the app goes to the background / comes back (OnApplicationPause)
 //   screen              print the scene, the text of every active Text and the buttons that can be pressed
@@ -52,8 +53,8 @@ public static class Host
                 Engine.Run(float.Parse(argument, CultureInfo.InvariantCulture));
                 return "";
             case "click":
-                var button = Find(argument)?.GetComponents<Button>().FirstOrDefault();
-                if (button == null || !button.interactable || !button.isActiveAndEnabled) return "no button " + argument;
+                var button = Objects(argument).SelectMany(o => o.GetComponents<Button>()).FirstOrDefault(b => b.interactable && b.isActiveAndEnabled);
+                if (button == null) return "no button " + argument;
                 button.onClick.Invoke();
                 return "";
             case "send":
@@ -74,14 +75,21 @@ public static class Host
         }
     }
 
-    static GameObject Find(string name)
+    // The active objects of that name; NAME#N is the Nth of them (list items share their name).
+    static GameObject[] Objects(string name)
     {
-        return Engine.LiveObjects().FirstOrDefault(o => o.name == name);
+        var hash = name.LastIndexOf('#');
+        int index;
+        if (hash > 0 && int.TryParse(name.Substring(hash + 1), out index))
+        {
+            return Engine.LiveObjects().Where(o => o.name == name.Substring(0, hash)).Skip(index - 1).Take(1).ToArray();
+        }
+        return Engine.LiveObjects().Where(o => o.name == name).ToArray();
     }
 
     static string Send(string name, string method, string argument)
     {
-        var target = Find(name);
+        var target = Objects(name).FirstOrDefault();
         if (target == null) return "no object " + name;
         foreach (var component in target.GetComponents<MonoBehaviour>())
         {

@@ -37,6 +37,9 @@ public static partial class GameScenes
         FlowLabel(ok, "OkLabel", "ChallengeFailedNextButton");
         FlowLabel(failed, "NextLabel", "ChallengeFailedNextBonus").gameObject.SetActive(false);
 
+        // The staff animator: the failure plays once, then the staff stands idle.
+        UnityEngine.StandIn.Engine.AnimatorExits["Fail"] = "Idle";
+
         // A fever logo slides its first child across the screen.
         Resources.Load<Views.FeverLogo>("Prefabs/FeverLogo").transform.Find("Logo");
     }

@@ -1,0 +1,257 @@
+// SNS sharing (issue 10): the screenshot share dialog and its frame, the share of the failure and card
+// dialogs, fever and cards by sharing, and the drop item that walks onto a new stage.
+using System.Collections.Generic;
+using System.Linq;
+using Google2u;
+using UniRx;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class SnsTests
+{
+    // The posts that each service's share button made so far.
+    static readonly Dictionary<string, List<KeyValuePair<string, Texture2D>>> Posts = new Dictionary<string, List<KeyValuePair<string, Texture2D>>>
+    {
+        { "FacebookButton", Facebook.Unity.FacebookShare.Posts },
+        { "TwitterButton", Twitter.TwitterShare.Posts },
+        { "LineButton", LINE.LineShare.Posts },
+    };
+
+    static string Localized(string id) { return Localize.SharedInstance.GetText(id); }
+
+    static GameObject Banner { get { return GameObject.FindWithTag("Ads").transform.Find("Banner").gameObject; } }
+
+    static GameObject Footer { get { return GameObject.FindWithTag("FooterCanvas").transform.Find("BottomButtons").gameObject; } }
+
+    // Presses a dialog's share button and gives what it posted.
+    static KeyValuePair<string, Texture2D> Share(Component dialog, string button)
+    {
+        var posts = Posts[button];
+        var count = posts.Count;
+        dialog.transform.Find(button).GetComponent<Button>().onClick.Invoke();
+        Assert.Equal(count + 1, posts.Count);
+        return posts.Last();
+    }
+
+    // Clears the stage before the given one, as sales reaching the target do; the stage manager
+    // fades out, loads the next stage and starts its story.
+    static void ClearTo(GameRun run, int stage, int clearCount)
+    {
+        var player = run.Player;
+        player.ClearCount.Value = clearCount;
+        while (player.Stage < stage - 1) player.NextStage();
+        player.SalesAmount = player.CurrentStageData._ClearSalesAmount;
+        run.WaitFor(() => player.Stage == stage, 5);
+        run.Wait(1);
+    }
+
+    // Picks up the drop item once it has walked in and gives the dialog it opens.
+    static Views.SnsDropItemDialog PickUp(GameRun run)
+    {
+        var button = GameRun.Find<Views.SnsDropItem>().transform.Find("SnsDropItemButton").gameObject;
+        run.WaitFor(() => button.activeInHierarchy, 5);
+        Assert.Equal("", run.Do("click SnsDropItemButton"));
+        run.Wait(1);
+        return GameRun.Find<Views.SnsDropItemDialog>();
+    }
+
+    [Fact]
+    public void TheShareDialogFramesTheScreenHidesBannerAndFooterPostsTextAndScreenshotAndOkRestores()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var frame = GameRun.Find<ScreenShotFrame>().GetComponent<Image>();
+            Assert.False(frame.enabled);
+            Assert.Equal("", run.Do("click SnsButton"));
+            run.Wait(1);
+
+            var dialog = GameRun.Find<Views.SnsDialog>();
+            Assert.True(frame.enabled);
+            Assert.Equal("frame01", frame.sprite.name);
+            Assert.False(Banner.activeSelf);
+            Assert.False(Footer.activeSelf);
+            var screenshot = dialog.transform.Find("ShareImage").GetComponent<Image>().sprite.texture;
+            Assert.Equal(Screen.width, screenshot.width);
+            var texts = Enumerable.Range(1, 6).Select(i => Localized("SnsStageRandom0" + i + "Android")).ToList();
+            foreach (var button in Posts.Keys)
+            {
+                var post = Share(dialog, button);
+                Assert.NotEmpty(post.Key);
+                Assert.Contains(post.Key, texts);
+                Assert.Same(screenshot, post.Value);
+            }
+
+            Assert.Equal("", run.Do("click SnsOkButton"));
+            run.Wait(1);
+            Assert.True(dialog == null);
+            Assert.False(frame.enabled);
+            Assert.True(Banner.activeSelf);
+            Assert.True(Footer.activeSelf);
+            run.AssertNoErrors();
+        }
+    }
+
+    [Fact]
+    public void TheFailureAndCardDialogsShareTheirTextWithTheirScreenshot()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            // A staff member's failure opens its dialog as the staff generator does.
+            var staff = run.Player.GetStaff(Staff.rowIds.Staff01);
+            var failed = Object.Instantiate(Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed"));
+            failed.Initialize(staff);
+            failed.transform.SetParent(GameObject.FindWithTag("DialogCanvas").transform);
+            run.Wait(1);
+            var text = string.Format(Localized("SnsStaffFailedAndroid"), Localized(staff.Row._TitleLocalizeID));
+            foreach (var button in Posts.Keys)
+            {
+                var post = Share(failed, button);
+                Assert.Equal(text, post.Key);
+                Assert.Equal(Screen.width, post.Value.width);
+            }
+
+            Object.Destroy(failed.gameObject);
+            Assert.Equal("", run.Do("click BlackcardButton"));
+            run.Wait(1);
+            var card = Object.FindObjectsOfType<Views.CollectionListItem>().First(item => item.Row.GetId() == Google2u.Collection.rowIds.Collection05);
+            card.OnClick();
+            run.Wait(1);
+            var detail = GameRun.Find<Views.CollectionDetailDialog>();
+            var twitter = detail.GetComponentInChildren<TwitterButton>();
+            var facebook = detail.GetComponentInChildren<FacebookButton>();
+            text = string.Format(Localized("SnsCollectionAndroid"), Localized(card.Row._LockTitleLocalizeID));
+            Assert.Equal(text, twitter.message);
+            Assert.Equal(text, facebook.message);
+            Assert.Equal(Screen.width, twitter.texture.width);
+            Assert.Same(twitter.texture, facebook.texture);
+            run.AssertNoErrors();
+        }
+    }
+
+    [Fact]
+    public void ASuccessfulPostAddsTheSnsCardsThereAre()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var added = new List<CollectionRow>();
+            run.Player.UpdateCollectionsAsObservable().Subscribe(added.Add);
+            Assert.Equal("", run.Do("click SnsButton"));
+            run.Wait(1);
+            Share(GameRun.Find<Views.SnsDialog>(), "TwitterButton");
+
+            var sns = Google2u.Collection.Instance.GetCollection(Models.CollectionCondition.Sns);
+            Assert.Equal(sns.Count(), added.Count);
+            Assert.All(sns, row => Assert.True(run.Player.IsAddCollection(row)));
+        }
+    }
+
+    [Fact]
+    public void TheDropItemWalksOntoTheNewStageAndItsPickUpOpensItsShare()
+    {
+        using (var run = GameRun.AtMain())
+        {
+            ClearTo(run, 3, 0);
+            var row = SnsItems.Instance.GetRow(SnsItems.rowIds.SnsItem02);
+            var item = GameRun.Find<Views.SnsDropItem>();
+            Assert.Same(row, item.Row);
+            // It has walked to the edge of the ground, where it can be picked up.
+            Assert.True(item.transform.Find("SnsDropItemButton").gameObject.activeSelf);
+            var position = item.transform.position;
+            run.Wait(1);
+            Assert.Equal(position, item.transform.position);
+            Assert.Equal(5f, System.Math.Abs(position.x), 3f);
+            Assert.Contains(item.GetComponent<Image>().sprite.name, row._AnimationFrames);
+
+            var pickUp = GameRun.Named("ItemPickUp").GetComponent<PlaySe>();
+            Assert.Equal("", run.Do("click SnsDropItemButton"));
+            Assert.True(pickUp.IsPlaying);
+            run.Wait(1);
+            Assert.True(item == null);
+            var dialog = GameRun.Find<Views.SnsDropItemDialog>();
+            var image = dialog.transform.Find("ShareImage").GetComponent<Image>().sprite;
+            Assert.Equal(row._PostImageName, image.name);
+            var post = Share(dialog, "FacebookButton");
+            Assert.Equal(Localized(row._AndroidLocalizeId), post.Key);
+            Assert.Same(image.texture, post.Value);
+            run.Wait(1);
+            Assert.True(dialog == null);
+            run.AssertNoErrors();
+        }
+    }
+
+    // Only the drop item of the new stage and the clear count so far walks in.
+    [Theory]
+    [InlineData(3, 0, SnsItems.rowIds.SnsItem02)]
+    [InlineData(3, 1, null)]
+    [InlineData(5, 1, SnsItems.rowIds.SnsItem03)]
+    [InlineData(5, 0, null)]
+    [InlineData(2, 0, null)]
+    public void ADropItemWalksInOnlyWhereItsStageAndClearCountMatch(int stage, int clearCount, SnsItems.rowIds? expected)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            ClearTo(run, stage, clearCount);
+            var item = GameRun.Find<Views.SnsDropItem>();
+            if (expected == null)
+            {
+                Assert.True(item == null);
+            }
+            else
+            {
+                Assert.Same(SnsItems.Instance.GetRow(expected.Value), item.Row);
+            }
+        }
+    }
+
+    // The drop item's share ends a stage fever with fever, only when the stage fever was on as its
+    // dialog opened; the main story's end starts the stage fever.
+    [Theory]
+    [InlineData(true, true)]
+    [InlineData(false, false)]
+    public void SharingTheDropItemGivesFeverOnlyDuringTheStageFever(bool storyEnds, bool fever)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var player = run.Player;
+            ClearTo(run, 3, 0);
+            if (storyEnds)
+            {
+                run.Wait(15);
+                Assert.Equal("", run.Do("send MainStory OnNext"));
+                run.Wait(3);
+            }
+            Assert.Equal(storyEnds, player.StageFever);
+            Assert.False(player.CanFever);
+
+            var dialog = PickUp(run);
+            if (!storyEnds) player.StageFever = true;
+            Share(dialog, "TwitterButton");
+            Assert.Equal(fever, player.CanFever);
+            Assert.Equal(!fever, player.StageFever);
+        }
+    }
+
+    // The frame shown is one whose required staff are all owned: a frame row's "True" columns.
+    [Theory]
+    [InlineData(1, new[] { "frame01" })]
+    [InlineData(3, new[] { "frame01", "frame02" })]
+    [InlineData(5, new[] { "frame01", "frame02", "frame03" })]
+    public void TheFrameIsChosenFromThoseTheOwnedStaffAllow(int staffOwned, string[] frames)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            var player = run.Player;
+            player.EarnExperience(1000000);
+            foreach (var row in Staff.Instance.Rows.Skip(1).Take(staffOwned - 1)) player.AddNewStaff(row);
+            var frame = GameRun.Find<ScreenShotFrame>();
+            var shown = new HashSet<string>();
+            for (int i = 0; i < 60; i++)
+            {
+                frame.Show();
+                shown.Add(frame.GetComponent<Image>().sprite.name);
+            }
+            Assert.Equal(frames, shown.OrderBy(name => name));
+        }
+    }
+}
