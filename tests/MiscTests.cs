@@ -11,24 +11,21 @@ using Xunit;
 
 public class MiscTests
 {
-    // Taps the tutorial page (a tap ends the typing, the next one goes on) until the condition holds.
-    static void TapUntil(GameRun run, Func<bool> condition, float maxSeconds = 60)
+    // Taps the tutorial page every 0.5 s (a tap ends the typing, the next one goes on), for the given
+    // time or until the condition holds.
+    static void Tap(GameRun run, float seconds, Func<bool> until = null)
     {
-        for (float t = 0; t < maxSeconds && !condition(); t += 0.5f)
+        for (float t = 0; t < seconds && (until == null || !until()); t += 0.5f)
         {
             run.Do("click background");
             run.Wait(0.5f);
         }
-        Assert.True(condition(), "not reached by tapping");
     }
 
-    static void Tap(GameRun run, float seconds)
+    static void TapUntil(GameRun run, Func<bool> condition)
     {
-        for (float t = 0; t < seconds; t += 0.5f)
-        {
-            run.Do("click background");
-            run.Wait(0.5f);
-        }
+        Tap(run, 60, condition);
+        Assert.True(condition(), "not reached by tapping");
     }
 
     // ... until the tutorial asks for that line.

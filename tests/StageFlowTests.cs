@@ -66,7 +66,7 @@ public class StageFlowTests
             this.enter = constants._StaffFailEnterPercentage;
             this.percentages = staff._Percentages;
             constants._StaffFailEnterPercentage = enter;
-            staff._Percentages = percentages.ToList();
+            if (percentages.Length > 0) staff._Percentages = percentages.ToList();
         }
 
         public void Dispose()
@@ -79,6 +79,8 @@ public class StageFlowTests
     [Fact]
     public void ReachingTheClearSalesPlaysTheNextStagesMainStoryAndNextFadesIntoItWithStageFever()
     {
+        // Whatever the seed, the tap doesn't try a failure.
+        using (new FailOdds(0))
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
@@ -87,8 +89,10 @@ public class StageFlowTests
             Tap(run);
             Assert.True(Playing("BlackMeterFull"));
             // The model changes once the screen is black.
+            run.Wait(0.5f);
+            Assert.True(GameRun.Find<Views.ScreenFade>().GetComponent<Image>().enabled);
             Assert.Equal(1, player.Stage);
-            run.Wait(1.5f);
+            run.Wait(1);
 
             Assert.Equal(2, player.Stage);
             Assert.Equal(0, player.SalesAmount);
@@ -118,7 +122,7 @@ public class StageFlowTests
     [Fact]
     public void AStaffFailureThatIsSurvivedResumesPlayWithAFreshStaffMemberAtTheSameSpot()
     {
-        using (var odds = new FailOdds(101, 100, 100))
+        using (new FailOdds(101, 100, 100))
         using (var run = GameRun.AtMain())
         {
             var staff = Tap(run);
@@ -139,8 +143,9 @@ public class StageFlowTests
             Assert.Equal(0, run.Player.SalesAmount);
             Assert.Equal(0, run.Player.Repeat.Value);
 
-            // Play goes on: taps pay again, and a new staff member walks in after the spawn time.
-            odds.Dispose();
+            // Play goes on: taps (that try no failure now) pay again, and a new staff member walks
+            // in after the spawn time.
+            Google2u.Constants.Instance.Rows[0]._StaffFailEnterPercentage = 0;
             Tap(run);
             Assert.Equal(Sale, run.Player.SalesAmount);
             run.Wait(Google2u.Constants.Instance.Rows[0]._StaffSpawnTime + 1);
@@ -290,6 +295,7 @@ public class StageFlowTests
     [Fact]
     public void SalesPassingAStepPlayTheNextUnseenStoryOfTheStageAndMarkItSeen()
     {
+        using (new FailOdds(0))
         using (var run = AtStage(2))
         {
             var player = run.Player;

@@ -41,6 +41,12 @@ public static partial class GameScenes
         android.GetComponent<Platform>().showPlatform = Platform.ShowPlatform.ANDROID;
         var ios = Root("RemoteAdUpdateMessageIOS", null, typeof(RemoteAdVisibleChecker), typeof(Platform));
         ios.GetComponent<Platform>().showPlatform = Platform.ShowPlatform.IOS;
+        foreach (var checker in new[] { android, ios })
+        {
+            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "appName", "app");
+            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "version", "1.0.0");
+            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "type", checker == android ? "UpdateMessageAndroid" : "UpdateMessageIOS");
+        }
         Set(updateMessage, "android", android.GetComponent<RemoteAdVisibleChecker>());
         Set(updateMessage, "ios", ios.GetComponent<RemoteAdVisibleChecker>());
 

@@ -1,7 +1,7 @@
 // Main scene data of SNS sharing (issue 10), as the scene file and the prefabs would hold it: the
 // screenshot frame's image (off until the share dialog shows it), the share dialog and the scene's
 // button that opens it, the drop item (its button on a child) and its dialog, and the share buttons of
-// these dialogs and of the staff failure dialog, each wired to SNSButton.OnClick. A share button carries
+// these dialogs and of the staff failure, failed challenge and card dialogs, each wired to SNSButton.OnClick. A share button carries
 // SnsCollection (cards for sharing); the drop item dialog's ("share for fever") carry SnsFever too.
 // Prefabs are kept until the engine is reset, so each is set up once.
 using System;
@@ -48,11 +48,18 @@ public static partial class GameScenes
         ShareButton<TwitterButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
         SnsWire(dropItemDialog.transform.Find("SnsDropItemOkButton"), dropItemDialog.OnOk);
 
-        // The staff failure dialog shares its screenshot too.
-        var staffFailed = Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed");
-        ShareButton<FacebookButton>(staffFailed.transform, typeof(Views.SnsCollection));
-        ShareButton<TwitterButton>(staffFailed.transform, typeof(Views.SnsCollection));
-        ShareButton<LineButton>(staffFailed.transform, typeof(Views.SnsCollection));
+        // The staff failure, failed challenge and collection card dialogs share their screenshot too.
+        foreach (var shared in new Component[]
+        {
+            Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed"),
+            Resources.Load<Views.ChallengeFailed>("Prefabs/ChallengeFailed"),
+            Resources.Load<Views.CollectionDetailDialog>("Prefabs/CollectionDetailDialog"),
+        })
+        {
+            ShareButton<FacebookButton>(shared.transform, typeof(Views.SnsCollection));
+            ShareButton<TwitterButton>(shared.transform, typeof(Views.SnsCollection));
+            ShareButton<LineButton>(shared.transform, typeof(Views.SnsCollection));
+        }
     }
 
     // A share button of a dialog prefab: a child named after its class, whose Button posts
