@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public static class AppLovin
 {
@@ -43,7 +44,7 @@ public static class AppLovin
     {
         Debug.Log("[AppLovin] LoadRewardedInterstitial");
         rewardedReady = true;
-        AppLovinStandInRunner.Later(() => Send("LOADEDREWARDED"));
+        Engine.Later(() => Send("LOADEDREWARDED"));
     }
 
     public static bool IsIncentInterstitialReady()
@@ -61,10 +62,10 @@ public static class AppLovin
         }
         Debug.Log("[AppLovin] ShowRewardedInterstitial");
         rewardedReady = false;
-        AppLovinStandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             Send("REWARDAPPROVEDINFO");
-            AppLovinStandInRunner.Later(() => Send("HIDDENREWARDED"));
+            Engine.Later(() => Send("HIDDENREWARDED"));
         });
     }
 
@@ -98,28 +99,5 @@ public static class AppLovin
                 break;
             }
         }
-    }
-}
-
-// Runs the AppLovin callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
-internal sealed class AppLovinStandInRunner : MonoBehaviour
-{
-    static AppLovinStandInRunner runner;
-
-    internal static void Later(Action callback)
-    {
-        if (runner == null)
-        {
-            var go = new GameObject("[AppLovin stand-in]");
-            DontDestroyOnLoad(go);
-            runner = go.AddComponent<AppLovinStandInRunner>();
-        }
-        runner.StartCoroutine(Run(callback));
-    }
-
-    static IEnumerator Run(Action callback)
-    {
-        yield return null;
-        callback();
     }
 }

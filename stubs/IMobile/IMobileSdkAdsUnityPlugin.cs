@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class IMobileSdkAdsUnityPlugin
 {
@@ -44,10 +45,10 @@ public class IMobileSdkAdsUnityPlugin
     public static void show(string spotId)
     {
         Debug.Log("[i-mobile] show " + spotId);
-        IMobileStandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             Notify("imobileSdkAdsSpotDidShow", spotId);
-            IMobileStandInRunner.Later(() => Notify("imobileSdkAdsSpotDidClose", spotId));
+            Engine.Later(() => Notify("imobileSdkAdsSpotDidClose", spotId));
         });
     }
 
@@ -83,28 +84,5 @@ public class IMobileSdkAdsUnityPlugin
                 }
             }
         }
-    }
-}
-
-// Runs the i-mobile callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
-internal sealed class IMobileStandInRunner : MonoBehaviour
-{
-    static IMobileStandInRunner runner;
-
-    internal static void Later(Action callback)
-    {
-        if (runner == null)
-        {
-            var go = new GameObject("[i-mobile stand-in]");
-            DontDestroyOnLoad(go);
-            runner = go.AddComponent<IMobileStandInRunner>();
-        }
-        runner.StartCoroutine(Run(callback));
-    }
-
-    static IEnumerator Run(Action callback)
-    {
-        yield return null;
-        callback();
     }
 }

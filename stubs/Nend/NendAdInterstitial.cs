@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using NendUnityPlugin.Common;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace NendUnityPlugin.AD
 {
@@ -33,7 +34,7 @@ namespace NendUnityPlugin.AD
         public void Load(string apiKey, string spotId)
         {
             Debug.Log("[Nend] interstitial Load " + spotId);
-            NendStandInRunner.Later(() =>
+            Engine.Later(() =>
             {
                 loadedSpots.Add(spotId);
                 Debug.Log("[Nend] interstitial loaded " + spotId);
@@ -52,7 +53,7 @@ namespace NendUnityPlugin.AD
                 return;
             }
             Debug.Log("[Nend] interstitial Show " + spotId);
-            NendStandInRunner.Later(() =>
+            Engine.Later(() =>
             {
                 if (AdShown != null)
                 {

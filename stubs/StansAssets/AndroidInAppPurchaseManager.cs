@@ -3,6 +3,7 @@
 // frame later as the events "on_billing_setup_finished", "on_retrieve_produc_finished" and "on_product_purchased".
 // Only what src/ calls.
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseManager>
 {
@@ -30,13 +31,13 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
     public void loadStore()
     {
         Debug.Log("[Android Native] billing loadStore");
-        SA_StandInRunner.Later(() => dispatch("on_billing_setup_finished", new BillingResult(RESULT_OK, "Setup successful.", null)));
+        Engine.Later(() => dispatch("on_billing_setup_finished", new BillingResult(RESULT_OK, "Setup successful.", null)));
     }
 
     public void retrieveProducDetails()
     {
         Debug.Log("[Android Native] billing retrieveProducDetails");
-        SA_StandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             foreach (var sku in AndroidNativeSettings.Instance.InAppProducts)
             {
@@ -81,7 +82,7 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
             _inventory.purchases.Add(bought);
         }
         var message = response == RESULT_OK ? "Success" : response == RESULT_ITEM_ALREADY_OWNED ? "Item Already Owned" : response == RESULT_USER_CANCELED ? "User canceled" : "Error";
-        SA_StandInRunner.Later(() => dispatch("on_product_purchased", new BillingResult(response, message, bought)));
+        Engine.Later(() => dispatch("on_product_purchased", new BillingResult(response, message, bought)));
     }
 
     public void consume(string SKU)

@@ -2,6 +2,7 @@
 // calls OnComplete as if the user pressed the button. Only what src/ calls.
 using System;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class AndroidMessage
 {
@@ -15,7 +16,7 @@ public class AndroidMessage
     {
         Debug.Log("[Android Native] message \"" + title + "\" \"" + message + "\" [" + ok + "]");
         var dialog = new AndroidMessage();
-        SA_StandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             if (dialog.OnComplete != null)
             {

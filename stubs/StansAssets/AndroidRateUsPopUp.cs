@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class AndroidRateUsPopUp
 {
@@ -38,7 +39,7 @@ public class AndroidRateUsPopUp
         NextAnswer = AndroidDialogResult.RATED;
         Debug.Log("[Android Native] rate-us popup \"" + title + "\" (" + url + ") -> " + answer);
         SA_StandInRunner.Current.rateUsAsked.Add(popUp);
-        SA_StandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             if (popUp.OnComplete != null)
             {

@@ -1,6 +1,5 @@
-// Stand-in helper for the Stan's Assets stand-ins (no plug-in counterpart): runs billing and dialog callbacks one
-// frame later, as the native side would, from a hidden DontDestroyOnLoad object made again after an engine reset.
-// It also keeps the rate-us requests of the current run (AndroidRateUsPopUp.Asked), so a reset clears them.
+// Stand-in helper for the Stan's Assets stand-ins (no plug-in counterpart): a hidden DontDestroyOnLoad object,
+// made again after an engine reset, that keeps the rate-us requests of the current run (AndroidRateUsPopUp.Asked).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,14 +25,4 @@ internal sealed class SA_StandInRunner : MonoBehaviour
         }
     }
 
-    internal static void Later(Action callback)
-    {
-        Current.StartCoroutine(Run(callback));
-    }
-
-    static IEnumerator Run(Action callback)
-    {
-        yield return null;
-        callback();
-    }
 }

@@ -44,6 +44,7 @@ namespace UnityEngine.StandIn
         static readonly List<Component> tickers = new List<Component>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<Invocation> invokes = new List<Invocation>();
+        static readonly List<KeyValuePair<int, Action>> later = new List<KeyValuePair<int, Action>>();
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         static readonly List<string> sceneOrder = new List<string>();
@@ -71,6 +72,7 @@ namespace UnityEngine.StandIn
             tickers.Clear();
             coroutines.Clear();
             invokes.Clear();
+            later.Clear();
             pendingDestroy.Clear();
             scenes.Clear();
             sceneOrder.Clear();
@@ -779,8 +781,19 @@ namespace UnityEngine.StandIn
             invokes.Add(new Invocation { owner = owner, method = method, due = Time + delay, frame = Frame });
         }
 
+        // For the plug-in stand-ins: a callback that a native SDK would send back on a later frame.
+        internal static void Later(Action callback)
+        {
+            later.Add(new KeyValuePair<int, Action>(Frame, callback));
+        }
+
         static void RunInvokes()
         {
+            foreach (var call in later.Where(c => c.Key < Frame).ToList())
+            {
+                later.Remove(call);
+                Guard(call.Value);
+            }
             foreach (var call in invokes.ToList())
             {
                 if (call.owner.destroyed) { invokes.Remove(call); continue; }

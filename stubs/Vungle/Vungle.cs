@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public static class Vungle
 {
@@ -24,7 +25,7 @@ public static class Vungle
     public static void playAd(bool incentivized = false, string user = "", int orientation = 6)
     {
         Debug.Log("[Vungle] playAd (incentivized " + incentivized + ")");
-        VungleStandInRunner.Later(() =>
+        Engine.Later(() =>
         {
             Debug.Log("[Vungle] ad viewed " + AdDuration + " of " + AdDuration + " s");
             if (onAdViewedEvent != null)
@@ -32,28 +33,5 @@ public static class Vungle
                 onAdViewedEvent(AdDuration, AdDuration);
             }
         });
-    }
-}
-
-// Runs the Vungle callbacks one frame later from a hidden DontDestroyOnLoad object, made again after an engine reset.
-internal sealed class VungleStandInRunner : MonoBehaviour
-{
-    static VungleStandInRunner runner;
-
-    internal static void Later(Action callback)
-    {
-        if (runner == null)
-        {
-            var go = new GameObject("[Vungle stand-in]");
-            DontDestroyOnLoad(go);
-            runner = go.AddComponent<VungleStandInRunner>();
-        }
-        runner.StartCoroutine(Run(callback));
-    }
-
-    static IEnumerator Run(Action callback)
-    {
-        yield return null;
-        callback();
     }
 }
