@@ -185,6 +185,42 @@ public static partial class GameScenes
         foreach (var name in names) Root(name, "Se", typeof(PlaySe));
     }
 
+    // A button of the scene or of a prefab wired to a handler (Instantiate aims a prefab copy's call at
+    // the copied component). Prefabs are kept until the engine is reset: one wired before stays so.
+    static GameObject Wire(Transform button, UnityEngine.Events.UnityAction handler)
+    {
+        if (button.GetComponents<Button>().Length == 0) button.gameObject.AddComponent<Button>().onClick.AddListener(handler);
+        return button.gameObject;
+    }
+
+    // A label with the text id that its TextLocalize holds.
+    static TextLocalize Label(Transform parent, string name, string id)
+    {
+        var label = parent.Find(name).GetComponent<TextLocalize>();
+        Set(label, "defaultId", id);
+        return label;
+    }
+
+    // A share button: a child named after its class, whose Button posts, with the components given.
+    static T ShareButton<T>(Transform parent, params Type[] components) where T : Common.SNSButton
+    {
+        var go = parent.Find(typeof(T).Name).gameObject;
+        if (go.GetComponents<T>().Length > 0) return go.GetComponent<T>();
+        var share = go.AddComponent<T>();
+        Wire(go.transform, share.OnClick);
+        foreach (var component in components) go.AddComponent(component);
+        return share;
+    }
+
+    // A remote switch's request: the app, its version and what is asked.
+    static void Request(Component checker, string type)
+    {
+        Set(checker, "appName", "app");
+        Set(checker, "version", "1.0.0");
+        Set(checker, "type", type);
+        if (checker is RemoteAdPercentageChecker) Set(checker, "fallBackURL", "http://studio.example/works.html");
+    }
+
     // A footer button whose onClick the scene wires to the component's handler.
     static void Button<T>(Transform parent, string name, string tag, Func<T, UnityEngine.Events.UnityAction> handler) where T : Component
     {

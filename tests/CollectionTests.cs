@@ -14,10 +14,6 @@ public class CollectionTests
 
     static StaffRow StaffRow(Staff.rowIds id) { return Staff.Instance.GetRow(id); }
 
-    static string Text(Component dialog, string label) { return dialog.transform.Find(label).GetComponent<Text>().text; }
-
-    static string Localized(string id) { return Localize.SharedInstance.GetText(id); }
-
     // Opens the collection from the footer and gives its cards in list order.
     static Views.CollectionListItem[] OpenCollection(GameRun run)
     {
@@ -105,8 +101,8 @@ public class CollectionTests
             Card(items, CollectionRowIds.Collection03).OnClick();
             run.Wait(1);
             var dialog = GameRun.Find<Views.CollectionLockDialog>();
-            Assert.Equal(Localized("CollectionHint03"), Text(dialog, "hintLabel2"));
-            Assert.Equal(Localized("CollectionLockTitle03"), Text(dialog, "lockTitleLabel"));
+            Assert.Equal(GameRun.Text("CollectionHint03"), GameRun.TextOf(dialog, "hintLabel2"));
+            Assert.Equal(GameRun.Text("CollectionLockTitle03"), GameRun.TextOf(dialog, "lockTitleLabel"));
             Assert.False(dialog.transform.Find("Review").gameObject.activeSelf);
             Assert.Null(GameRun.Find<Views.CollectionDetailDialog>());
             Assert.Equal("", run.Do("click LockOkButton"));
@@ -119,7 +115,7 @@ public class CollectionTests
             run.Wait(1);
             dialog = GameRun.Find<Views.CollectionLockDialog>();
             Assert.Same(Row(CollectionRowIds.Collection01), dialog.Row);
-            Assert.Equal(Localized("CollectionHint01"), Text(dialog, "hintLabel2"));
+            Assert.Equal(GameRun.Text("CollectionHint01"), GameRun.TextOf(dialog, "hintLabel2"));
             Assert.True(dialog.transform.Find("Review").gameObject.activeSelf);
             Assert.Equal("", run.Do("click ReviewButton"));
             run.Wait(1);
@@ -143,8 +139,8 @@ public class CollectionTests
             card.OnClick();
             run.Wait(1);
             var dialog = GameRun.Find<Views.CollectionDetailDialog>();
-            Assert.Equal(Localized("CollectionTitle05"), Text(dialog, "titleLabel"));
-            Assert.Equal(Localized("CollectionDescription05"), Text(dialog, "descriptionLabel"));
+            Assert.Equal(GameRun.Text("CollectionTitle05"), GameRun.TextOf(dialog, "titleLabel"));
+            Assert.Equal(GameRun.Text("CollectionDescription05"), GameRun.TextOf(dialog, "descriptionLabel"));
             Assert.True(player.IsUnlockCollection(Row(CollectionRowIds.Collection05)));
             Assert.Same(Views.ResourcesSpriteUtility.GetSpriteFromResourcesPrefab("TexturePrefabs/CollectionList", "bc_05_card"), card.GetComponent<Image>().sprite);
             Assert.True(NewBadge);
@@ -173,8 +169,7 @@ public class CollectionTests
             Assert.Null(GameRun.Find<Controllers.Collection>());
             Assert.Empty(Object.FindObjectsOfType<Views.CollectionListItem>());
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.True(run.Player.IsUnlockCollection(Row(CollectionRowIds.Collection11)));
             Assert.False(run.Player.IsUnlockCollection(Row(CollectionRowIds.Collection05)));
         }

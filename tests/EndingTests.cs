@@ -151,7 +151,7 @@ public class EndingTests
             var dialogs = PlayStory(run, ending, "Main", true);
 
             int bonus = Constant._BlackEndExperience;
-            Assert.Equal(new[] { string.Format(Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ClearBonus), bonus) }, dialogs);
+            Assert.Equal(new[] { string.Format(GameRun.Text(Google2u.Localize.rowIds.ClearBonus), bonus) }, dialogs);
             Assert.NotSame(gameData, Models.GameData.SharedInstance);
             var player = run.Player;
             Assert.Equal(experience + bonus, player.Experience);
@@ -190,8 +190,8 @@ public class EndingTests
             var row = Constant;
             int bonus = ending == "GoldEnd" ? row._GoldEndExperience : ending == "PlatinaEnd" ? row._PlatinumEndExperience
                 : ending == "WhiteEnd" ? row._WhiteEndExperience : row._BlackEndExperience;
-            var expected = new List<string> { string.Format(Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ClearBonus), bonus) };
-            if (notice != null) expected.Add(Localize.SharedInstance.GetText((Google2u.Localize.rowIds)Enum.Parse(typeof(Google2u.Localize.rowIds), notice)));
+            var expected = new List<string> { string.Format(GameRun.Text(Google2u.Localize.rowIds.ClearBonus), bonus) };
+            if (notice != null) expected.Add(GameRun.Text(notice));
             Assert.Equal(expected, dialogs);
             if (ending == "BlackEnd") Assert.Subset(heard, new HashSet<string> { "BlackEndRun", "BlackEndKnock", "BlackEndOpenTheDoor", "BlackEndHandCuffs" });
             run.Wait(1);

@@ -35,18 +35,32 @@ public sealed class GameRun : IDisposable
         Engine.Echo = false;
     }
 
+    // A new start on the same save data, up to the load of Main.
+    public void StartToMain()
+    {
+        Start();
+        WaitFor(() => Scene == "Main", 30);
+    }
+
     // A started app that has reached Main with a saved player (prologue done; the tutorial too
-    // unless asked otherwise), its fade-in over.
-    public static GameRun AtMain(bool tutorialDone = true, string language = null, bool debugBuild = false)
+    // unless asked otherwise; on the stage asked), its fade-in over.
+    public static GameRun AtMain(bool tutorialDone = true, string language = null, bool debugBuild = false, int stage = 1)
+    {
+        var run = MainLoaded(tutorialDone, language, debugBuild, stage);
+        run.Wait(5);
+        return run;
+    }
+
+    // The same just as Main has loaded: every root is awake and no Start has run yet.
+    public static GameRun MainLoaded(bool tutorialDone = true, string language = null, bool debugBuild = false, int stage = 1)
     {
         var run = new GameRun(language, debugBuild);
-        run.WaitFor(() => Engine.ActiveScene == "Prologue", 30);
+        run.WaitFor(() => run.Scene == "Prologue", 30);
         run.Player.prologue = true;
         run.Player.tutorial = tutorialDone;
+        while (run.Player.Stage < stage) run.Player.NextStage();
         run.Player.Save();
-        run.Start();
-        run.WaitFor(() => Engine.ActiveScene == "Main", 30);
-        run.Wait(5);
+        run.StartToMain();
         return run;
     }
 
@@ -69,11 +83,68 @@ public sealed class GameRun : IDisposable
         Assert.True(condition(), "condition not met after " + maxSeconds + " s in scene " + Engine.ActiveScene);
     }
 
+    // Offline the remote ad switches' requests fail, after the real time a failed request takes.
+    public void WaitForRemoteSwitches()
+    {
+        Func<bool> done = () => UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>().All(c => c.Initialized)
+            && UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>().All(c => c.Initialized);
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 30)
+        {
+            Engine.Step();
+            System.Threading.Thread.Sleep(5);
+        }
+        Assert.True(done(), "remote ad switches still waiting");
+        Wait(2);
+    }
+
     public static T Find<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>(); }
 
     public static GameObject Named(string name) { return Engine.LiveObjects().FirstOrDefault(o => o.name == name); }
 
+    // The text of a Localize row (an id or its name) in the player's language.
+    public static string Text(object id) { return Localize.SharedInstance.GetText(id.ToString()); }
+
+    // The text of a label under a dialog or an item.
+    public static string TextOf(Component parent, string name) { return parent.transform.Find(name).GetComponent<UnityEngine.UI.Text>().text; }
+
+    public static bool Playing(string se) { return Named(se).GetComponent<PlaySe>().IsPlaying; }
+
+    // The remote ad server's answer to one switch, given before its Start: its own request is then not sent.
+    public static void Answer<T>(string name, string property, object value) where T : MonoBehaviour
+    {
+        var checker = Named(name).GetComponents<T>().Single();
+        checker.enabled = false;
+        typeof(T).GetProperty(property).SetValue(checker, value);
+        typeof(T).GetProperty("Initialized").SetValue(checker, true);
+    }
+
     public void AssertNoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
+
+    // The chance (of 101) that a tap on a staff member tries a failure, and the first staff type's
+    // survival rates, for one test (put back afterwards): a tap draws from the shared Random, whose
+    // draws shift with the real time the remote ad switches take.
+    public sealed class FailOdds : IDisposable
+    {
+        readonly Google2u.ConstantsRow constants = Google2u.Constants.Instance.Rows[0];
+        readonly Google2u.StaffRow staff = Google2u.Staff.Instance.Rows[0];
+        readonly int enter;
+        readonly System.Collections.Generic.List<float> percentages;
+
+        public FailOdds(int enter, params float[] percentages)
+        {
+            this.enter = constants._StaffFailEnterPercentage;
+            this.percentages = staff._Percentages;
+            constants._StaffFailEnterPercentage = enter;
+            if (percentages.Length > 0) staff._Percentages = percentages.ToList();
+        }
+
+        public void Dispose()
+        {
+            constants._StaffFailEnterPercentage = enter;
+            staff._Percentages = percentages;
+        }
+    }
 
     public void Dispose()
     {

@@ -96,8 +96,7 @@ public class MenusTests
             Assert.True(GameObject.FindWithTag("FooterAffaire").GetComponent<Button>().interactable);
             run.AssertNoErrors();
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(pp, run.Player.Experience);
         }
     }
@@ -327,12 +326,11 @@ public class MenusTests
     }
 
     // With no order left the Recovery dialog opens: the video adds one order when it completes; the purchase
-    // adds three only when billing answers paid (unpaid unless the test sets the answer).
+    // asks billing, which answers unpaid: nothing is added (a paid refill: ShopAndAdsTests).
     [Theory]
-    [InlineData("RecoveryVideoButton", null, 1)]
-    [InlineData("RecoveryPurchaseButton", null, 0)]
-    [InlineData("RecoveryPurchaseButton", 0, 3)]
-    public void RecoveryDialogRefillsOrdersByVideoOrPaidPurchase(string button, int? billing, int orders)
+    [InlineData("RecoveryVideoButton", 1)]
+    [InlineData("RecoveryPurchaseButton", 0)]
+    public void RecoveryDialogRefillsOrdersByVideoButNotByUnpaidPurchase(string button, int orders)
     {
         using (var run = GameRun.AtMain())
         {
@@ -342,7 +340,6 @@ public class MenusTests
 
             Click(run, "ChallengeButton");
             Assert.Null(GameRun.Named("StartOkButton"));
-            AndroidInAppPurchaseManager.NextPurchaseResponse = billing;
             Click(run, button);
             run.Wait(2);
 
@@ -357,11 +354,8 @@ public class MenusTests
     [InlineData(4, 3)]
     public void OrdersOfTheBossStayWithinZeroAndThree(int set, int kept)
     {
-        using (var run = GameRun.AtMain())
-        {
-            run.Player.OrderOfTheBoss = set;
-            Assert.Equal(kept, run.Player.OrderOfTheBoss);
-        }
+        var player = new Models.Player { OrderOfTheBoss = set };
+        Assert.Equal(kept, player.OrderOfTheBoss);
     }
 
     [Fact]

@@ -2,8 +2,6 @@
 // message, the debug window and the menu walkers, run from the start as the host joins them.
 using System;
 using System.Linq;
-using System.Diagnostics;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -32,11 +30,6 @@ public class MiscTests
     static void TapTo(GameRun run, Google2u.Localize.rowIds line)
     {
         TapUntil(run, () => Engine.Log.Contains(line.ToString()));
-    }
-
-    static string Text(Google2u.Localize.rowIds id)
-    {
-        return Localize.SharedInstance.GetText(id);
     }
 
     // A debug window item, pressed as the host presses a button.
@@ -68,8 +61,7 @@ public class MiscTests
             Assert.True(GameRun.Named("group").activeSelf);
             run.AssertNoErrors();
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.True(run.Player.tutorial);
         }
     }
@@ -108,7 +100,7 @@ public class MiscTests
             run.WaitFor(() => run.Player.CanFever, 320);
             run.Wait(5);
             Assert.True(page.activeSelf);
-            Assert.Equal(Text(Google2u.Localize.rowIds.TutorialFever), GameRun.Named("TutorialFever").transform.Find("text").GetComponent<Text>().text);
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.TutorialFever), GameRun.Named("TutorialFever").transform.Find("text").GetComponent<Text>().text);
 
             Assert.Equal("", run.Do("click Close"));
             run.Wait(1);
@@ -116,8 +108,7 @@ public class MiscTests
             Assert.True(run.Player.tutorialFever);
             run.AssertNoErrors();
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             run.Wait(1);
             Assert.True(run.Player.tutorialFever);
             Assert.Null(GameRun.Named("TutorialFever"));
@@ -127,14 +118,8 @@ public class MiscTests
     [Fact]
     public void LoginBonusShowsTheDaysSoFarAndPlaysToday()
     {
-        using (var run = new GameRun(debugBuild: true))
+        using (var run = GameRun.MainLoaded(debugBuild: true))
         {
-            run.WaitFor(() => run.Scene == "Prologue", 30);
-            run.Player.prologue = true;
-            run.Player.tutorial = true;
-            run.Player.Save();
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
             Assert.True(run.Player.IsGetLoginBonus);
             var group = GameRun.Find<LoginBonus>().transform.Find("group").gameObject;
             Func<int, bool> stamp = day => group.transform.Find("Stamp0" + day).gameObject.activeSelf;
@@ -175,7 +160,7 @@ public class MiscTests
 
             var popUp = Assert.Single(AndroidRateUsPopUp.Asked);
             Assert.Equal("market://details?id=app.example", popUp.Url);
-            Assert.Equal(Text(Google2u.Localize.rowIds.ReviewTitle), popUp.Title);
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.ReviewTitle), popUp.Title);
             Assert.True(run.Player.IsAddCollection(Google2u.Collection.rowIds.Collection01.GetRow()));
             Assert.True(PlayerPrefs.HasKey("REVIEW_KEY"));
             Assert.False(GameRun.Find<Ad.Interstitial>().Block);
@@ -196,7 +181,6 @@ public class MiscTests
             if (answeredBefore) PlayerPrefs.SetInt("REVIEW_KEY", 1);
             AndroidRateUsPopUp.NextAnswer = answer;
             PlayMainStory(run);
-            AndroidRateUsPopUp.NextAnswer = AndroidDialogResult.RATED;
 
             Assert.Equal(asked ? 1 : 0, AndroidRateUsPopUp.Asked.Count);
             Assert.Equal(answeredBefore, PlayerPrefs.HasKey("REVIEW_KEY"));
@@ -217,7 +201,7 @@ public class MiscTests
                 Google2u.Localize.rowIds.NotificationSixHour, Google2u.Localize.rowIds.NotificationThreeDays,
                 Google2u.Localize.rowIds.NotificationSevenDays, Google2u.Localize.rowIds.NotificationFourTeenDays,
                 Google2u.Localize.rowIds.NotificationThirtyDays, Google2u.Localize.rowIds.NotificationFiftyFever,
-            }.Select(Text), scheduled.Select(n => n.message));
+            }.Select(id => GameRun.Text(id)), scheduled.Select(n => n.message));
             Assert.InRange(scheduled[5].seconds, 1, 3000);
 
             run.Do("resume");
@@ -231,28 +215,17 @@ public class MiscTests
         using (var run = GameRun.AtMain())
         {
             // Offline the checker ends off (its request fails, in real time): no message.
-            var offline = GameRun.Named("RemoteAdUpdateMessageAndroid").GetComponent<RemoteAdVisibleChecker>();
-            var clock = Stopwatch.StartNew();
-            while (!offline.Initialized && clock.Elapsed.TotalSeconds < 30)
-            {
-                Thread.Sleep(10);
-                run.Wait(0.1f);
-            }
-            Assert.True(offline.Initialized);
-            Assert.False(offline.Status);
-            run.Wait(1);
+            run.WaitForRemoteSwitches();
+            Assert.False(GameRun.Named("RemoteAdUpdateMessageAndroid").GetComponent<RemoteAdVisibleChecker>().Status);
             Assert.DoesNotContain(Engine.Log, l => l.StartsWith("[Android Native] message"));
             Assert.Null(GameRun.Named("RemoteAdUpdateMessageIOS"));
 
             // The checker answers on before the message asks: the message shows, and closing it removes the object.
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
-            var checker = GameRun.Named("RemoteAdUpdateMessageAndroid").GetComponent<RemoteAdVisibleChecker>();
-            typeof(RemoteAdVisibleChecker).GetProperty("Status").SetValue(checker, true);
-            typeof(RemoteAdVisibleChecker).GetProperty("Initialized").SetValue(checker, true);
+            run.StartToMain();
+            GameRun.Answer<RemoteAdVisibleChecker>("RemoteAdUpdateMessageAndroid", "Status", true);
             run.Wait(1);
             var shown = Assert.Single(Engine.Log, l => l.StartsWith("[Android Native] message"));
-            Assert.Contains(Text(Google2u.Localize.rowIds.Close), shown);
+            Assert.Contains(GameRun.Text(Google2u.Localize.rowIds.Close), shown);
             Assert.Null(GameRun.Named("UpdateMessage"));
         }
     }
@@ -325,15 +298,22 @@ public class MiscTests
     {
         using (var run = new GameRun())
         {
+            // The skins are read in once for the process, a frame after the first walker's Start, so
+            // the first walker of the process stays unskinned: the walkers of a second start are watched.
             run.WaitFor(() => run.Scene == "Loading", 30);
-            run.WaitFor(() => UnityEngine.Object.FindObjectsOfType<Views.MenuStaff>().Length >= 2, 3);
             run.Wait(0.1f);
-            var walker = UnityEngine.Object.FindObjectsOfType<Views.MenuStaff>()[1];
+            run.Start();
+            // The first walker sets out as Loading opens; whatever the seed, the next one follows within
+            // 2 s, while Loading (at least 2 s) still shows.
+            run.WaitFor(() => run.Scene == "Loading", 30);
+            run.Wait(0.1f);
+            var walker = GameRun.Find<Views.MenuStaff>();
             var x = Math.Abs(walker.transform.localPosition.x);
             Assert.InRange(x, 450, 500);
             run.Wait(0.5f);
             Assert.True(Math.Abs(walker.transform.localPosition.x) < x - 50);
             Assert.Equal("01_idle", walker.GetComponent<Image>().sprite.name);
+            run.WaitFor(() => UnityEngine.Object.FindObjectsOfType<Views.MenuStaff>().Length == 2, 1.5f);
             run.AssertNoErrors();
         }
     }

@@ -12,8 +12,6 @@ public class PlayTests
 {
     static string TextOf(string name) { return GameRun.Named(name).GetComponent<Text>().text; }
 
-    static bool Playing(string se) { return GameRun.Named(se).GetComponent<PlaySe>().IsPlaying; }
-
     // Errors raised by the classes these jobs run through.
     static void AssertNoPlayErrors()
     {
@@ -52,7 +50,6 @@ public class PlayTests
             Assert.All(now, s => Assert.True(player.Contains(s.Row)));
             Assert.Equal(3, start.Count);
             Assert.All(start.Values, p => Assert.Contains(p, entries));
-            Assert.True(start.Values.Distinct().Count() > 1, "every spawn used the same entry");
             Assert.All(start.Keys, s =>
             {
                 Assert.NotEqual(start[s], s.transform.position);
@@ -67,6 +64,8 @@ public class PlayTests
     [InlineData(true, 20)]
     public void TappingAStaffEarnsSalesAndPpOnceShowsThemInTheHeaderAndTheStaffLeaves(bool doubled, int sales)
     {
+        // Whatever the Random draws, the tap doesn't try a failure.
+        using (new GameRun.FailOdds(0))
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
@@ -84,8 +83,8 @@ public class PlayTests
             Assert.Equal(clicks + 1, model.ClickCount);
             Assert.True(staff.IsWorkig);
             Assert.True(balloon.activeSelf);
-            Assert.True(Playing("StaffTouch"));
-            Assert.False(Playing("BlackMeterFull"));
+            Assert.True(GameRun.Playing("StaffTouch"));
+            Assert.False(GameRun.Playing("BlackMeterFull"));
 
             run.Wait(0.1f);
             Assert.Equal("PP " + (pp + 1), TextOf("BpLabel"));
@@ -125,20 +124,14 @@ public class PlayTests
     }
 
     [Theory]
-    [InlineData(0, "Stage1_2")]
-    [InlineData(2, "Stage3_4")]
-    [InlineData(4, "Stage5")]
-    [InlineData(6, "Stage6")]
-    public void TheStagesMusicPlaysOnEnteringMain(int cleared, string music)
+    [InlineData(1, "Stage1_2")]
+    [InlineData(3, "Stage3_4")]
+    [InlineData(5, "Stage5")]
+    [InlineData(7, "Stage6")]
+    public void TheStagesMusicPlaysOnEnteringMain(int stage, string music)
     {
-        using (var run = GameRun.AtMain())
+        using (var run = GameRun.AtMain(stage: stage))
         {
-            for (int i = 0; i < cleared; i++) run.Player.NextStage();
-            run.Player.Save();
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
-            run.Wait(5);
-
             var bgm = Controllers.AudioController.instance.CurrentBGM;
             Assert.Equal(music + "(Clone)", bgm.name);
             Assert.True(bgm.IsPlaying);

@@ -2,9 +2,7 @@
 // icon and video ads, analytics. The remote ad server is unreachable here: a job test lets the switches'
 // requests fail as they do offline; a rule test answers for the server before a switch asks it.
 using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -27,7 +25,7 @@ public class ShopAndAdsTests
             var items = UnityEngine.Object.FindObjectsOfType<Views.InAppPurchaseListItem>();
             Assert.Equal(Google2u.InAppPurchase.Instance.Rows.Where(r => r._ListItem).Select(r => r._AndroidID).OrderBy(s => s),
                 items.Select(i => i.Row._AndroidID).OrderBy(s => s));
-            Assert.All(items, i => Assert.Equal("\uFFE5120", Label(i, "Price")));
+            Assert.All(items, i => Assert.Equal("\uFFE5120", GameRun.TextOf(i, "Price")));
             Assert.False(Stamp(GameRun.Named("DoubleListItem")).activeSelf);
             Assert.Equal("", run.Do("click ShopClose"));
             run.Wait(1);
@@ -108,8 +106,7 @@ public class ShopAndAdsTests
             if (sku == Pack) Assert.Contains(Engine.Log, l => l.StartsWith("[IGAWorks] Adbrix purchase ") && l.Contains(" " + sku + " PP 120 x1 JP_JPY PP"));
             Assert.False(GameRun.Find<Ad.Interstitial>().Block);
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(sku == Pack ? experience + 1000 : experience, run.Player.Experience);
             Assert.Equal(sku == Double, run.Player.DoubleEarnExperience);
             Assert.Equal(sku == Charge ? 3 : 0, run.Player.OrderOfTheBoss);
@@ -122,7 +119,7 @@ public class ShopAndAdsTests
     {
         using (var run = GameRun.AtMain())
         {
-            WaitForRemoteSwitches(run);
+            run.WaitForRemoteSwitches();
             // Offline every band is empty: the banner falls back to Google, the rectangle to i-mobile.
             Assert.Equal("Google", Chosen("PercentageAd"));
             Assert.Equal("iMobile", Chosen("RectangleAd"));
@@ -189,10 +186,10 @@ public class ShopAndAdsTests
     [InlineData(true)]
     public void IconAdFollowsTheMenusOnlyWhenItsSwitchIsOn(bool on)
     {
-        using (var run = BeforeMainStarts())
+        using (var run = GameRun.MainLoaded())
         {
             AnswerAll();
-            Answer<RemoteAdVisibleChecker>("RemoteAdIcon", "Status", on);
+            GameRun.Answer<RemoteAdVisibleChecker>("RemoteAdIcon", "Status", on);
             run.Wait(2);
             var icon = GameRun.Find<Ad.IconManager>().transform.Find("NendIconAndroid").GetComponent<NendUnityPlugin.AD.NendAdIcon>();
             Assert.Equal(on, icon.gameObject.activeSelf);
@@ -267,24 +264,24 @@ public class ShopAndAdsTests
     }
 
     // PercentageAd's bands (admob, nend, imobile; Google past them and for any other language) and
-    // RectangleAd's (google, nend; i-mobile past them), with the same three numbers.
+    // RectangleAd's (google, nend; i-mobile past them), with the same three numbers. Past all bands:
+    // the offline job test above.
     [Theory]
     [InlineData(100, 0, 0, "Japanese", "Google", "Google")]
     [InlineData(0, 100, 0, "Japanese", "Nend", "Nend")]
     [InlineData(0, 0, 100, "Japanese", "iMobile", "iMobile")]
-    [InlineData(0, 0, 0, "Japanese", "Google", "iMobile")]
     [InlineData(0, 100, 0, "English", "Google", "Nend")]
     public void BannerAndRectangleNetworksFollowTheRemoteBands(int first, int nend, int imobile, string language, string banner, string rectangle)
     {
-        using (var run = BeforeMainStarts(language))
+        using (var run = GameRun.MainLoaded(language: language))
         {
             AnswerAll();
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageAdmobBanner", "Percentage", first);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendBanner", "Percentage", nend);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileBanner", "Percentage", imobile);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageGoogleRectangle", "Percentage", first);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendRectangle", "Percentage", nend);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileRectangle", "Percentage", imobile);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageAdmobBanner", "Percentage", first);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendBanner", "Percentage", nend);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileBanner", "Percentage", imobile);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageGoogleRectangle", "Percentage", first);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendRectangle", "Percentage", nend);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileRectangle", "Percentage", imobile);
             run.Wait(2);
             Assert.Equal(banner, Chosen("PercentageAd"));
             Assert.Equal(rectangle, Chosen("RectangleAd"));
@@ -302,13 +299,13 @@ public class ShopAndAdsTests
     [InlineData(100, 100, 0, 0, "English", "GoogleInterstitial", null)]
     public void InterstitialNetworkFollowsTheRemoteBands(int chartboost, int nend, int imobile, int notJapanese, string language, string chosen, string shown)
     {
-        using (var run = BeforeMainStarts(language))
+        using (var run = GameRun.MainLoaded(language: language))
         {
             AnswerAll();
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageChartboostInterstitial", "Percentage", chartboost);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendInterstitial", "Percentage", nend);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileInterstitial", "Percentage", imobile);
-            Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNotJapaneseChartboostInterstitial", "Percentage", notJapanese);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageChartboostInterstitial", "Percentage", chartboost);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendInterstitial", "Percentage", nend);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileInterstitial", "Percentage", imobile);
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNotJapaneseChartboostInterstitial", "Percentage", notJapanese);
             run.Wait(2);
             var picker = GameRun.Find<PercentageAdInterstitial>().transform;
             var networks = new[] { "GoogleInterstitial", "ChartboostInterstitial", "NendAdInterstitialControl", "imobelInterstitialControl" };
@@ -334,8 +331,6 @@ public class ShopAndAdsTests
         return UnityEngine.Object.FindObjectsOfType<Views.InAppPurchaseListItem>().Single(i => i.Row._AndroidID == sku);
     }
 
-    static string Label(Component item, string name) { return item.transform.Find(name).GetComponent<Text>().text; }
-
     static GameObject Stamp(GameObject item) { return item.transform.Find("zumiStamp").gameObject; }
 
     // The one active network child of a picker (PercentageAd, RectangleAd).
@@ -349,49 +344,11 @@ public class ShopAndAdsTests
         return Engine.Log.Skip(from).Where(l => l.StartsWith("[GoogleAds] banner") || l.StartsWith("[Nend] banner") || l.StartsWith("[i-mobile] banner")).ToArray();
     }
 
-    // A saved player (prologue and tutorial done) whose app has just loaded Main: every root is awake and
-    // no Start has run yet, so a test can answer for the remote ad server before the switches ask it.
-    static GameRun BeforeMainStarts(string language = null)
-    {
-        var run = new GameRun(language);
-        run.WaitFor(() => run.Scene == "Prologue", 30);
-        run.Player.prologue = true;
-        run.Player.tutorial = true;
-        run.Player.Save();
-        run.Start();
-        run.WaitFor(() => run.Scene == "Main", 30);
-        return run;
-    }
-
-    // The server's answer to one switch; the switch's own request is then not sent.
-    static void Answer<T>(string name, string property, object value) where T : MonoBehaviour
-    {
-        var checker = GameRun.Named(name).GetComponents<T>().Single();
-        checker.enabled = false;
-        typeof(T).GetProperty(property).SetValue(checker, value);
-        typeof(T).GetProperty("Initialized").SetValue(checker, true);
-    }
-
     // Every switch answered as offline (no percentage, off), before a test changes some of them.
     static void AnswerAll()
     {
-        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>()) Answer<RemoteAdPercentageChecker>(c.name, "Percentage", 0);
-        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>()) Answer<RemoteAdVisibleChecker>(c.name, "Status", false);
-    }
-
-    // Offline the switches' requests fail, after the real time a failed request takes.
-    static void WaitForRemoteSwitches(GameRun run)
-    {
-        Func<bool> done = () => UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>().All(c => c.Initialized)
-            && UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>().All(c => c.Initialized);
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 30)
-        {
-            Engine.Step();
-            Thread.Sleep(5);
-        }
-        Assert.True(done(), "remote ad switches still waiting");
-        run.Wait(2);
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>()) GameRun.Answer<RemoteAdPercentageChecker>(c.name, "Percentage", 0);
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>()) GameRun.Answer<RemoteAdVisibleChecker>(c.name, "Status", false);
     }
 
     // The app has been away that many minutes since it paused (AdsController stamps the pause time).

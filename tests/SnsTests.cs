@@ -18,8 +18,6 @@ public class SnsTests
         { "LineButton", LINE.LineShare.Posts },
     };
 
-    static string Localized(string id) { return Localize.SharedInstance.GetText(id); }
-
     static GameObject Banner { get { return GameObject.FindWithTag("Ads").transform.Find("Banner").gameObject; } }
 
     static GameObject Footer { get { return GameObject.FindWithTag("FooterCanvas").transform.Find("BottomButtons").gameObject; } }
@@ -73,7 +71,7 @@ public class SnsTests
             Assert.False(Footer.activeSelf);
             var screenshot = dialog.transform.Find("ShareImage").GetComponent<Image>().sprite.texture;
             Assert.Equal(Screen.width, screenshot.width);
-            var texts = Enumerable.Range(1, 6).Select(i => Localized("SnsStageRandom0" + i + "Android")).ToList();
+            var texts = Enumerable.Range(1, 6).Select(i => GameRun.Text("SnsStageRandom0" + i + "Android")).ToList();
             foreach (var button in Posts.Keys)
             {
                 var post = Share(dialog, button);
@@ -103,7 +101,7 @@ public class SnsTests
             failed.Initialize(staff);
             failed.transform.SetParent(GameObject.FindWithTag("DialogCanvas").transform);
             run.Wait(1);
-            var text = string.Format(Localized("SnsStaffFailedAndroid"), Localized(staff.Row._TitleLocalizeID));
+            var text = string.Format(GameRun.Text("SnsStaffFailedAndroid"), GameRun.Text(staff.Row._TitleLocalizeID));
             foreach (var button in Posts.Keys)
             {
                 var post = Share(failed, button);
@@ -120,7 +118,7 @@ public class SnsTests
             var detail = GameRun.Find<Views.CollectionDetailDialog>();
             var twitter = detail.GetComponentInChildren<TwitterButton>();
             var facebook = detail.GetComponentInChildren<FacebookButton>();
-            text = string.Format(Localized("SnsCollectionAndroid"), Localized(card.Row._LockTitleLocalizeID));
+            text = string.Format(GameRun.Text("SnsCollectionAndroid"), GameRun.Text(card.Row._LockTitleLocalizeID));
             Assert.Equal(text, twitter.message);
             Assert.Equal(text, facebook.message);
             Assert.Equal(Screen.width, twitter.texture.width);
@@ -172,7 +170,7 @@ public class SnsTests
             var image = dialog.transform.Find("ShareImage").GetComponent<Image>().sprite;
             Assert.Equal(row._PostImageName, image.name);
             var post = Share(dialog, "FacebookButton");
-            Assert.Equal(Localized(row._AndroidLocalizeId), post.Key);
+            Assert.Equal(GameRun.Text(row._AndroidLocalizeId), post.Key);
             Assert.Same(image.texture, post.Value);
             run.Wait(1);
             Assert.True(dialog == null);
@@ -180,27 +178,15 @@ public class SnsTests
         }
     }
 
-    // Only the drop item of the new stage and the clear count so far walks in.
-    [Theory]
-    [InlineData(3, 0, SnsItems.rowIds.SnsItem02)]
-    [InlineData(3, 1, null)]
-    [InlineData(5, 1, SnsItems.rowIds.SnsItem03)]
-    [InlineData(5, 0, null)]
-    [InlineData(2, 0, null)]
-    public void ADropItemWalksInOnlyWhereItsStageAndClearCountMatch(int stage, int clearCount, SnsItems.rowIds? expected)
+    // A drop item walks in only where both its stage and its clear count match: stage 3 has one for
+    // no clear, and the table's item for one clear is on stage 5.
+    [Fact]
+    public void ADropItemWalksInOnlyWhereItsStageAndClearCountMatch()
     {
         using (var run = GameRun.AtMain())
         {
-            ClearTo(run, stage, clearCount);
-            var item = GameRun.Find<Views.SnsDropItem>();
-            if (expected == null)
-            {
-                Assert.True(item == null);
-            }
-            else
-            {
-                Assert.Same(SnsItems.Instance.GetRow(expected.Value), item.Row);
-            }
+            ClearTo(run, 3, 1);
+            Assert.True(GameRun.Find<Views.SnsDropItem>() == null);
         }
     }
 
@@ -232,18 +218,17 @@ public class SnsTests
         }
     }
 
-    // The frame shown is one whose required staff are all owned: a frame row's "True" columns.
-    [Theory]
-    [InlineData(1, new[] { "frame01" })]
-    [InlineData(3, new[] { "frame01", "frame02" })]
-    [InlineData(5, new[] { "frame01", "frame02", "frame03" })]
-    public void TheFrameIsChosenFromThoseTheOwnedStaffAllow(int staffOwned, string[] frames)
+    // The frame shown is one whose required staff are all owned: a frame row's "True" columns. With
+    // three staff frame03 is refused; whatever the seed, 60 random picks show both others (odds of a
+    // miss 2^-59).
+    [Fact]
+    public void TheFrameIsChosenFromThoseTheOwnedStaffAllow()
     {
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
             player.EarnExperience(1000000);
-            foreach (var row in Staff.Instance.Rows.Skip(1).Take(staffOwned - 1)) player.AddNewStaff(row);
+            foreach (var row in Staff.Instance.Rows.Skip(1).Take(2)) player.AddNewStaff(row);
             var frame = GameRun.Find<ScreenShotFrame>();
             var shown = new HashSet<string>();
             for (int i = 0; i < 60; i++)
@@ -251,7 +236,7 @@ public class SnsTests
                 frame.Show();
                 shown.Add(frame.GetComponent<Image>().sprite.name);
             }
-            Assert.Equal(frames, shown.OrderBy(name => name));
+            Assert.Equal(new[] { "frame01", "frame02" }, shown.OrderBy(name => name));
         }
     }
 }

@@ -24,8 +24,7 @@ public class SpineTests
             run.Player.prologue = true;
             run.Player.tutorial = true;
             run.Do("pause");
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             run.AssertNoErrors();
         }
     }
@@ -48,8 +47,7 @@ public class SpineTests
             long timer = player.orderOfTheBossRecoverTimer.Binary;
             run.Do("pause");
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             var loaded = run.Player;
             Assert.NotSame(player, loaded);
             Assert.Equal(experience, loaded.Experience);
@@ -72,8 +70,7 @@ public class SpineTests
         {
             run.Player.EarnExperience(500);
             run.Do("pause");
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.True(run.Player.prologue);
             Assert.False(run.Player.tutorial);
             Assert.Equal(0, run.Player.Experience);
@@ -91,14 +88,12 @@ public class SpineTests
             ES2.Save<long>(DateTime.Now.AddDays(-1).ToBinary(), "savedata?tag=lastLoginTime");
             ES2.Save<int>(0, "savedata?tag=experience");
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(LoginBonusData.LoginBonusItem[6], run.Player.Experience);
             Assert.True(run.Player.IsGetLoginBonus);
             Assert.Equal(0, ES2.Load<int>("savedata?tag=loginCount"));
 
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(LoginBonusData.LoginBonusItem[6], run.Player.Experience);
             Assert.False(run.Player.IsGetLoginBonus);
         }
@@ -119,16 +114,14 @@ public class SpineTests
             run.Do("pause");
             ES2.Save<int>(0, "savedata?tag=orderOfTheBoss");
             ES2.Save<long>(DateTime.Now.AddSeconds(-RecoveryTime * 2.5).ToBinary(), "savedata?tag=orderOfTheBossRecoverTimer");
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(2, run.Player.OrderOfTheBoss);
             Assert.InRange(run.Player.orderOfTheBossRecoverTimer.Progress.TotalSeconds, RecoveryTime * 0.4, RecoveryTime * 0.6);
 
             // Away for five intervals: capped at three, the timer stopped.
             run.Do("pause");
             ES2.Save<long>(DateTime.Now.AddSeconds(-RecoveryTime * 5).ToBinary(), "savedata?tag=orderOfTheBossRecoverTimer");
-            run.Start();
-            run.WaitFor(() => run.Scene == "Main", 30);
+            run.StartToMain();
             Assert.Equal(3, run.Player.OrderOfTheBoss);
             Assert.False(run.Player.orderOfTheBossRecoverTimer.IsValid);
         }

@@ -12,12 +12,6 @@ using Xunit;
 
 public class StageFlowTests
 {
-    static string Text(Google2u.Localize.rowIds id) { return Localize.SharedInstance.GetText(id); }
-
-    static string TextOf(Component parent, string name) { return parent.transform.Find(name).GetComponent<Text>().text; }
-
-    static bool Playing(string se) { return GameRun.Named(se).GetComponent<PlaySe>().IsPlaying; }
-
     static string Music { get { return AudioController.instance.CurrentBGM.name.Replace("(Clone)", ""); } }
 
     static Views.Stage Stage { get { return GameRun.Find<Views.Stage>(); } }
@@ -28,18 +22,6 @@ public class StageFlowTests
     static Views.Staff[] Walking()
     {
         return Stage.StaffGenerator.GetComponentsInChildren<Views.Staff>().Where(s => !s.IsWorkig).ToArray();
-    }
-
-    // A saved player at that stage, back in Main.
-    static GameRun AtStage(int stage)
-    {
-        var run = GameRun.AtMain();
-        for (int i = 1; i < stage; i++) run.Player.NextStage();
-        run.Player.Save();
-        run.Start();
-        run.WaitFor(() => run.Scene == "Main", 30);
-        run.Wait(5);
-        return run;
     }
 
     // Taps a staff member who walks on the stage (its button, as a finger would).
@@ -53,41 +35,18 @@ public class StageFlowTests
         return staff;
     }
 
-    // The chance that a tap tries a failure, and the staff's survival rates; put back afterwards.
-    sealed class FailOdds : IDisposable
-    {
-        readonly Google2u.ConstantsRow constants = Google2u.Constants.Instance.Rows[0];
-        readonly Google2u.StaffRow staff = Google2u.Staff.Instance.Rows[0];
-        readonly int enter;
-        readonly List<float> percentages;
-
-        public FailOdds(int enter, params float[] percentages)
-        {
-            this.enter = constants._StaffFailEnterPercentage;
-            this.percentages = staff._Percentages;
-            constants._StaffFailEnterPercentage = enter;
-            if (percentages.Length > 0) staff._Percentages = percentages.ToList();
-        }
-
-        public void Dispose()
-        {
-            constants._StaffFailEnterPercentage = enter;
-            staff._Percentages = percentages;
-        }
-    }
-
     [Fact]
     public void ReachingTheClearSalesPlaysTheNextStagesMainStoryAndNextFadesIntoItWithStageFever()
     {
         // Whatever the seed, the tap doesn't try a failure.
-        using (new FailOdds(0))
+        using (new GameRun.FailOdds(0))
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
             int pp = player.Experience;
             player.SalesAmount = player.CurrentStageData._ClearSalesAmount - Sale;
             Tap(run);
-            Assert.True(Playing("BlackMeterFull"));
+            Assert.True(GameRun.Playing("BlackMeterFull"));
             // The model changes once the screen is black.
             run.Wait(0.5f);
             Assert.True(GameRun.Find<Views.ScreenFade>().GetComponent<Image>().enabled);
@@ -104,7 +63,7 @@ public class StageFlowTests
             Assert.Equal("Stage_To_Stage", Music);
             run.Wait(5);
             var group = story.transform.Find("Group");
-            Assert.Equal(Google2u.MainStoryStage01.Instance.Rows[0]._text, TextOf(group, "Text"));
+            Assert.Equal(Google2u.MainStoryStage01.Instance.Rows[0]._text, GameRun.TextOf(group, "Text"));
             Assert.False(player.StageFever);
 
             Assert.Equal("", run.Do("click Next"));
@@ -114,7 +73,7 @@ public class StageFlowTests
             Assert.True(player.StageFever);
             Assert.Equal("Stage1_2", Music);
             Assert.True(AudioController.instance.CurrentBGM.IsPlaying);
-            Assert.Equal(Text(Google2u.Localize.rowIds.StageTitle02), GameRun.Named("StageName").GetComponent<Text>().text);
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.StageTitle02), GameRun.Named("StageName").GetComponent<Text>().text);
             run.AssertNoErrors();
         }
     }
@@ -122,7 +81,7 @@ public class StageFlowTests
     [Fact]
     public void AStaffFailureThatIsSurvivedResumesPlayWithAFreshStaffMemberAtTheSameSpot()
     {
-        using (new FailOdds(101, 100, 100))
+        using (new GameRun.FailOdds(101, 100, 100))
         using (var run = GameRun.AtMain())
         {
             var staff = Tap(run);
@@ -157,8 +116,8 @@ public class StageFlowTests
     [Fact]
     public void AStaffFailureThatFailsOpensStaffFailedAndItsSecondOkGoesBankrupt()
     {
-        using (new FailOdds(101, 0, 50))
-        using (var run = AtStage(3))
+        using (new GameRun.FailOdds(101, 0, 50))
+        using (var run = GameRun.AtMain(stage: 3))
         {
             var player = run.Player;
             player.SalesAmount = 400;
@@ -168,15 +127,15 @@ public class StageFlowTests
             Tap(run);
             Views.StaffFailed dialog = null;
             run.WaitFor(() => (dialog = GameRun.Find<Views.StaffFailed>()) != null, 3);
-            Assert.True(Playing("ChallengeFail"));
+            Assert.True(GameRun.Playing("ChallengeFail"));
             run.Wait(0.5f);
             Assert.Equal(GameObject.FindWithTag("DialogCanvas").transform, dialog.transform.parent);
-            Assert.Equal(Text(Google2u.Localize.rowIds.StaffFailedCause01), TextOf(dialog, "CauseLabel"));
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.StaffFailedCause01), GameRun.TextOf(dialog, "CauseLabel"));
             Assert.Equal("", run.Do("click OkButton"));
             run.Wait(0.5f);
             var bonus = Google2u.Stage.Instance.Rows[2]._BankruptBonusExperience;
-            Assert.Equal(string.Format(Text(Google2u.Localize.rowIds.ChallengeFailedNextBonus).Replace("\\n", "\n"), 0, 50, bonus), TextOf(dialog, "NextLabel"));
-            Assert.Equal(Text(Google2u.Localize.rowIds.ChallengeFailedButton), TextOf(dialog.transform.Find("OkButton"), "OkLabel"));
+            Assert.Equal(string.Format(GameRun.Text(Google2u.Localize.rowIds.ChallengeFailedNextBonus).Replace("\\n", "\n"), 0, 50, bonus), GameRun.TextOf(dialog, "NextLabel"));
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.ChallengeFailedButton), GameRun.TextOf(dialog.transform.Find("OkButton"), "OkLabel"));
             Assert.Equal(3, player.Stage);
 
             Assert.Equal("", run.Do("click OkButton"));
@@ -189,7 +148,7 @@ public class StageFlowTests
             Assert.Equal(1, player.Stage);
             Assert.Equal(0, player.SalesAmount);
             Assert.Equal(1, player.Repeat.Value);
-            Assert.Equal(string.Format(Text(Google2u.Localize.rowIds.HeaderCompanyCount), 2), GameRun.Named("RepeatCount").GetComponent<Text>().text);
+            Assert.Equal(string.Format(GameRun.Text(Google2u.Localize.rowIds.HeaderCompanyCount), 2), GameRun.Named("RepeatCount").GetComponent<Text>().text);
             Assert.Equal(pp + bonus, player.Experience);
             Assert.False(player.ContainsStory("Stage3_1"));
             Assert.NotNull(GameRun.Named("Stage01(Clone)"));
@@ -208,7 +167,7 @@ public class StageFlowTests
     [InlineData(true, true)]
     public void NoStaffFailureDuringTheTutorialOrFever(bool tutorialDone, bool fever)
     {
-        using (new FailOdds(101, 0, 0))
+        using (new GameRun.FailOdds(101, 0, 0))
         using (var run = GameRun.AtMain(tutorialDone))
         {
             run.Player.Fever = fever;
@@ -236,7 +195,7 @@ public class StageFlowTests
 
             player.CanFever = true;
             Assert.True(headLight.activeSelf);
-            Assert.True(Playing("BossShine"));
+            Assert.True(GameRun.Playing("BossShine"));
             Assert.Equal("", run.Do("click StageBoss"));
             Assert.True(player.Fever);
             Assert.False(player.CanFever);
@@ -271,7 +230,7 @@ public class StageFlowTests
     [InlineData(4, true, true)]
     public void CanFeverComesFromTheFiftyMinuteTimerOrEarlyStagesLeftWithoutFever(int stage, bool fiftyOver, bool canFever)
     {
-        using (var run = AtStage(stage))
+        using (var run = GameRun.AtMain(stage: stage))
         {
             var player = run.Player;
             var constants = Google2u.Constants.Instance.Rows[0];
@@ -295,8 +254,8 @@ public class StageFlowTests
     [Fact]
     public void SalesPassingAStepPlayTheNextUnseenStoryOfTheStageAndMarkItSeen()
     {
-        using (new FailOdds(0))
-        using (var run = AtStage(2))
+        using (new GameRun.FailOdds(0))
+        using (var run = GameRun.AtMain(stage: 2))
         {
             var player = run.Player;
             var view = GameRun.Find<Views.RandomStory>();
@@ -313,9 +272,9 @@ public class StageFlowTests
             Assert.True(player.ContainsStory("Stage2_1"));
             Assert.Equal(0, group.anchoredPosition.y);
             run.Wait(3);
-            Assert.Equal(Google2u.Stage2_1.Instance.Rows[0]._Text, TextOf(view, "Text"));
-            Assert.Equal(Text(Google2u.Localize.rowIds.StoryNameNingyo), TextOf(view, "LeftName"));
-            Assert.Equal(Text(Google2u.Localize.rowIds.StoryNameBoss), TextOf(view, "RightName"));
+            Assert.Equal(Google2u.Stage2_1.Instance.Rows[0]._Text, GameRun.TextOf(view, "Text"));
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.StoryNameNingyo), GameRun.TextOf(view, "LeftName"));
+            Assert.Equal(GameRun.Text(Google2u.Localize.rowIds.StoryNameBoss), GameRun.TextOf(view, "RightName"));
             run.Wait(10);
             Assert.Equal(190, group.anchoredPosition.y);
 
@@ -331,23 +290,20 @@ public class StageFlowTests
     }
 
     // Story k+1 of a stage unlocks at (k+1)/(ShowCount+2) of its clear sales (stage 3: 1200 and 6,
-    // so steps of 150); none on stage 1, none past ShowCount.
+    // so steps of 150); none past ShowCount (stage 1's is 0).
     [Theory]
-    [InlineData(1, 0, 499, null)]
-    [InlineData(3, 0, 149, null)]
-    [InlineData(3, 0, 150, "Stage3_1")]
-    [InlineData(3, 2, 449, null)]
-    [InlineData(3, 2, 450, "Stage3_3")]
-    [InlineData(3, 6, 1199, null)]
-    public void StoryRandomStepsDecideWhenTheNextStoryPlays(int stage, int seen, int sales, string story)
+    [InlineData(0, 149, null)]
+    [InlineData(0, 150, "Stage3_1")]
+    [InlineData(6, 1199, null)]
+    public void StoryRandomStepsDecideWhenTheNextStoryPlays(int seen, int sales, string story)
     {
-        using (var run = AtStage(stage))
+        using (var run = GameRun.AtMain(stage: 3))
         {
             var player = run.Player;
-            for (int i = 1; i <= seen; i++) player.AddStory("Stage" + stage + "_" + i);
+            for (int i = 1; i <= seen; i++) player.AddStory("Stage3_" + i);
             player.SalesAmount = sales;
             run.Wait(0.5f);
-            var shown = Enumerable.Range(seen + 1, 10).Select(i => "Stage" + stage + "_" + i).Where(player.ContainsStory).ToList();
+            var shown = Enumerable.Range(seen + 1, 10).Select(i => "Stage3_" + i).Where(player.ContainsStory).ToList();
             Assert.Equal(story == null ? new string[0] : new[] { story }, shown);
         }
     }

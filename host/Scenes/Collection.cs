@@ -3,7 +3,6 @@
 // dialogs' labels (each with the text id it shows until the dialog sets the card's own), the lock
 // dialog's review group (off; the dialog shows it for the first card) and the footer button's "New"
 // badge. Prefabs are kept until the engine is reset, so each is set up once.
-using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -12,20 +11,6 @@ public static partial class GameScenes
 {
     static partial void MainCollection()
     {
-        // A label of a prefab with the text id that its TextLocalize holds.
-        void Label(GameObject prefab, string name, string id)
-        {
-            Set(prefab.transform.Find(name).GetComponent<TextLocalize>(), "defaultId", id);
-        }
-
-        // A button of a prefab wired to a handler of the prefab's component (Instantiate aims the copy's
-        // call at the copied component).
-        void Wire(Transform button, UnityEngine.Events.UnityAction handler)
-        {
-            if (button.GetComponents<Button>().Length > 0) return;
-            button.gameObject.AddComponent<Button>().onClick.AddListener(handler);
-        }
-
         Engine.RegisterPrefab("Prefabs/CollectionListItem", null, typeof(Views.CollectionListItem));
         var listItem = Resources.Load<Views.CollectionListItem>("Prefabs/CollectionListItem");
         Wire(listItem.transform, listItem.OnClick);
@@ -35,20 +20,20 @@ public static partial class GameScenes
         Wire(window.transform.Find("CollectionBuyButton"), window.OnBuyClick);
 
         var lockDialog = Resources.Load<Views.CollectionLockDialog>("Prefabs/CollectionLockDialog");
-        Label(lockDialog.gameObject, "hintLabel2", "CollectionHint01");
-        Label(lockDialog.gameObject, "lockTitleLabel", "CollectionLockTitle01");
+        Label(lockDialog.transform, "hintLabel2", "CollectionHint01");
+        Label(lockDialog.transform, "lockTitleLabel", "CollectionLockTitle01");
         Wire(lockDialog.transform.Find("LockOkButton"), lockDialog.OnOk);
         var review = lockDialog.transform.Find("Review");
         review.gameObject.SetActive(false);
         Wire(review.Find("ReviewButton"), lockDialog.OnReviewClick);
 
         var detailDialog = Resources.Load<Views.CollectionDetailDialog>("Prefabs/CollectionDetailDialog");
-        Label(detailDialog.gameObject, "titleLabel", "CollectionTitle01");
-        Label(detailDialog.gameObject, "descriptionLabel", "CollectionDescription01");
+        Label(detailDialog.transform, "titleLabel", "CollectionTitle01");
+        Label(detailDialog.transform, "descriptionLabel", "CollectionDescription01");
         Wire(detailDialog.transform.Find("DetailOkButton"), detailDialog.OnOk);
 
         // The footer button's badge, labelled so that the screen shows it while it is on.
-        var blackcard = Engine.LiveObjects().First(o => o.name == "BlackcardButton");
+        var blackcard = GameObject.Find("BlackcardButton");
         blackcard.transform.Find("New").gameObject.AddComponent<Text>().text = "New";
     }
 }

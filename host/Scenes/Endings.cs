@@ -11,17 +11,9 @@ public static partial class GameScenes
     // Next button, hidden until a line is typed out, goes on to the next line.
     static void StoryButtons(Controllers.StoryBase story, UnityEngine.Events.UnityAction onNext)
     {
-        StoryButton(story.gameObject, "Tap", story.OnClick);
+        Wire(story.transform.Find("Tap"), story.OnClick);
         if (onNext == null) return;
-        var next = StoryButton(story.gameObject, "Next", onNext);
-        next.SetActive(false);
-    }
-
-    static GameObject StoryButton(GameObject parent, string name, UnityEngine.Events.UnityAction onClick)
-    {
-        var go = StoryChild(parent, name);
-        go.AddComponent<Button>().onClick.AddListener(onClick);
-        return go;
+        Wire(story.transform.Find("Next"), onNext).SetActive(false);
     }
 
     static GameObject StoryChild(GameObject parent, string name)
@@ -49,9 +41,7 @@ public static partial class GameScenes
         }
         StoryButtons(story, null);
         // The share button that the ending hides before its last lines.
-        var sns = StoryChild(controller, "TwitterButton").AddComponent<TwitterButton>();
-        sns.gameObject.AddComponent<Button>().onClick.AddListener(sns.OnClick);
-        Set(story, "snsButton", sns);
+        Set(story, "snsButton", ShareButton<TwitterButton>(controller.transform));
         if (story is Controllers.GoldEnd)
         {
             // The first bone shows from the start; the others are shown in turn.
@@ -104,8 +94,8 @@ public static partial class GameScenes
         return new AnimationClipSM_Lite.UserTrigger { frame = frame, tag = tag };
     }
 
-    // The ending choices: their cards in a group that is hidden until shown, the Lock over the White
-    // card, and the Block over everything.
+    // The ending choices: their cards in a group that is hidden until shown, and the Lock over the
+    // White card (the Block over everything is a blank child made on the spot).
     static partial void EndingPrefabs()
     {
         Engine.RegisterPrefab("Prefabs/EndingSelect", null, typeof(Views.EndingSelect));
@@ -118,12 +108,10 @@ public static partial class GameScenes
         StoryChild(white, "Lock");
         StoryChild(StoryChild(group, "Black"), "BlackCard").AddComponent<Button>();
         StoryChild(StoryChild(group, "Next"), "NextCard").AddComponent<Button>();
-        StoryChild(select, "Block");
         var select2 = Resources.Load<GameObject>("Prefabs/EndingSelect2");
         group = StoryChild(select2, "Group");
         group.SetActive(false);
         StoryChild(StoryChild(group, "President"), "PresidentCard").AddComponent<Button>();
         StoryChild(StoryChild(group, "Employee"), "EmployeeCard").AddComponent<Button>();
-        StoryChild(select2, "Block");
     }
 }

@@ -5,26 +5,11 @@
 // button. Prefabs are kept until the engine is reset, so each is set up once.
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 
 public static partial class GameScenes
 {
     static partial void MainMenus()
     {
-        // A label of a prefab with the text id that its TextLocalize holds.
-        void Label(Component prefab, string name, string id)
-        {
-            Set(prefab.transform.Find(name).GetComponent<TextLocalize>(), "defaultId", id);
-        }
-
-        // A button of a prefab wired to a handler of the prefab's component (Instantiate aims the copy's
-        // call at the copied component).
-        Transform Wire(Transform button, UnityEngine.Events.UnityAction handler)
-        {
-            if (button.GetComponents<Button>().Length == 0) button.gameObject.AddComponent<Button>().onClick.AddListener(handler);
-            return button;
-        }
-
         // A list of the menu: its component on a child that the menu turns on when chosen.
         void List<T>(Component menu, string name) where T : Component
         {
@@ -43,7 +28,7 @@ public static partial class GameScenes
         List<Views.NewStaff>(affaire, "NewStaff");
         List<Views.AddStaff>(affaire, "AddStaff");
         List<Views.Challenge>(affaire, "Challenge");
-        Wire(affaire.transform.Find("Back"), affaire.OnBack).gameObject.SetActive(false);
+        Wire(affaire.transform.Find("Back"), affaire.OnBack).SetActive(false);
         Wire(affaire.transform.Find("PrivacyPolicy"), affaire.OnClickPrivacyPolicyButton);
         Wire(affaire.transform.Find("AffaireBuyButton"), affaire.OnBuyClick);
         Wire(affaire.transform.Find("AffaireFreeButton"), affaire.OnFreeClick);
@@ -53,14 +38,14 @@ public static partial class GameScenes
         Engine.RegisterPrefab("Prefabs/NewStaffListItem", null, typeof(Views.NewStaffListItem));
         var newStaffItem = Resources.Load<Views.NewStaffListItem>("Prefabs/NewStaffListItem");
         Wire(newStaffItem.transform, newStaffItem.OnClick);
-        Label(newStaffItem, "Price", "NewStaffListItemPrice");
-        Label(newStaffItem, "Sales", "NewStaffListItemSales");
+        Label(newStaffItem.transform, "Price", "NewStaffListItemPrice");
+        Label(newStaffItem.transform, "Sales", "NewStaffListItemSales");
 
         Engine.RegisterPrefab("Prefabs/AddStaffListItem", null, typeof(Views.AddStaffListItem));
         var addStaffItem = Resources.Load<Views.AddStaffListItem>("Prefabs/AddStaffListItem");
         Wire(addStaffItem.transform, addStaffItem.OnClick);
-        Label(addStaffItem, "Price", "AddStaffListItemPrice");
-        Label(addStaffItem, "Description", "AddStaffListItemDescription");
+        Label(addStaffItem.transform, "Price", "AddStaffListItemPrice");
+        Label(addStaffItem.transform, "Description", "AddStaffListItemDescription");
 
         Engine.RegisterPrefab("Prefabs/ChallengeListItem", null, typeof(Views.ChallengeListItem));
         var challengeItem = Resources.Load<Views.ChallengeListItem>("Prefabs/ChallengeListItem");

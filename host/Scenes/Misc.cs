@@ -17,8 +17,7 @@ public static partial class GameScenes
             stamps[i].AddComponent<Animation>();
         }
         Set(loginBonus, "stamps", stamps);
-        var close = loginBonus.transform.Find("group/LoginBonusClose").gameObject.AddComponent<Button>();
-        close.onClick.AddListener(loginBonus.Close);
+        Wire(loginBonus.transform.Find("group/LoginBonusClose"), loginBonus.Close);
 
         // The first-run tutorial sits in a canvas that TutorialSibling orders (a plain object: its
         // checks must not make components on the spot). A tutorial page lets a tap through where it
@@ -41,12 +40,8 @@ public static partial class GameScenes
         android.GetComponent<Platform>().showPlatform = Platform.ShowPlatform.ANDROID;
         var ios = Root("RemoteAdUpdateMessageIOS", null, typeof(RemoteAdVisibleChecker), typeof(Platform));
         ios.GetComponent<Platform>().showPlatform = Platform.ShowPlatform.IOS;
-        foreach (var checker in new[] { android, ios })
-        {
-            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "appName", "app");
-            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "version", "1.0.0");
-            Set(checker.GetComponent<RemoteAdVisibleChecker>(), "type", checker == android ? "UpdateMessageAndroid" : "UpdateMessageIOS");
-        }
+        Request(android.GetComponent<RemoteAdVisibleChecker>(), "UpdateMessageAndroid");
+        Request(ios.GetComponent<RemoteAdVisibleChecker>(), "UpdateMessageIOS");
         Set(updateMessage, "android", android.GetComponent<RemoteAdVisibleChecker>());
         Set(updateMessage, "ios", ios.GetComponent<RemoteAdVisibleChecker>());
 
@@ -57,10 +52,7 @@ public static partial class GameScenes
         debugWindow.showButton.onClick.AddListener(debugWindow.OnClickShowButton);
         debugWindow.showButton.GetComponentInChildren<Text>().text = "Debug";
         var item = Resources.Load<Views.DebugItem>("Prefabs/DebugItem");
-        if (item.GetComponents<Button>().Length == 0)
-        {
-            item.gameObject.AddComponent<Button>().onClick.AddListener(item.OnClick);
-        }
+        Wire(item.transform, item.OnClick);
         debugWindow.prefab = item;
     }
 
@@ -75,7 +67,6 @@ public static partial class GameScenes
         }
         UnityEngine.StandIn.Engine.RegisterAssetNames("TexturePrefabs/Dolls", dolls);
         var prefab = Resources.Load<Views.MenuStaff>("Prefabs/MenuStaff");
-        prefab.GetComponent<Views.StaffAnimationSkinning>();
         Set(Root("MenuStaffs", null, typeof(Controllers.MenuStaffs)).GetComponent<Controllers.MenuStaffs>(), "prefab", prefab);
     }
 }

@@ -11,10 +11,10 @@ public static partial class GameScenes
     {
         // The header: lap count, PP and the caption of the sales meter; the PP label of HeaderExpLabel.
         var header = GameObject.Find("Header").transform;
-        PlayLabel(header, "RepeatCount", "HeaderCompanyCount");
-        PlayLabel(header, "BpLabel", "HeaderBp");
-        PlayLabel(header, "SalesLabel", "HeaderSales");
-        PlayLabel(header, "expLabel", "HeaderBp");
+        Label(header, "RepeatCount", "HeaderCompanyCount");
+        Label(header, "BpLabel", "HeaderBp");
+        Label(header, "SalesLabel", "HeaderSales");
+        Label(header, "expLabel", "HeaderBp");
 
         // Each stage prefab's boss: normal and fever sprites, three each (front, blink half, blink).
         for (int stage = 1; stage <= 8; stage++)
@@ -36,11 +36,6 @@ public static partial class GameScenes
             source.clip = Resources.Load<AudioClip>(path);
             source.loop = true;
         }
-    }
-
-    static void PlayLabel(Transform parent, string name, string id)
-    {
-        Set(parent.Find(name).gameObject.AddComponent<TextLocalize>(), "defaultId", id);
     }
 
     static Sprite[] PlaySprites(string name, int count)

@@ -2,10 +2,8 @@
 // shop's prefabs, the remote ad switches' request parameters, the banner and rectangle networks under their pickers
 // (each network's object off until its picker chooses it), AdsController's references to them, the
 // interstitial networks under PercentageAdInterstitial, the icon's layout and the video ad's app ids.
-using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 using LightGameFramework.IMobileAds;
 using Miveno.GoogleAds;
 using NendUnityPlugin.AD;
@@ -17,25 +15,17 @@ public static partial class GameScenes
     static partial void ShopPrefabs()
     {
         Engine.RegisterPrefab("Prefabs/InAppPurchase", null, typeof(Controllers.InAppPurchase), typeof(Views.InAppPurchase));
-        Engine.RegisterPrefab("Prefabs/InAppPurchaseListItem", null, typeof(Views.InAppPurchaseListItem), typeof(Button));
+        Engine.RegisterPrefab("Prefabs/InAppPurchaseListItem", null, typeof(Views.InAppPurchaseListItem));
         Engine.RegisterPrefab("Prefabs/AndroidAlreadyOwnedDialog", null, typeof(Views.AndroidAlreadyOwnedDialog));
         var shop = Resources.Load<Controllers.InAppPurchase>("Prefabs/InAppPurchase");
-        var close = shop.transform.Find("ShopClose").gameObject.AddComponent<Button>();
-        close.onClick.AddListener(shop.OnCloseClick);
+        Wire(shop.transform.Find("ShopClose"), shop.OnCloseClick);
         var item = Resources.Load<Views.InAppPurchaseListItem>("Prefabs/InAppPurchaseListItem");
-        item.GetComponent<Button>().onClick.AddListener(item.OnClick);
-        var stamp = typeof(Views.InAppPurchaseListItem).GetField("zumiStamp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        ((GameObject)stamp.GetValue(item)).SetActive(false);
+        Wire(item.transform, item.OnClick);
+        item.transform.Find("zumiStamp").gameObject.SetActive(false);
     }
 
     static partial void MainShopAndAds()
     {
-        // An existing root of the scene (GameScenes.MainScene made it).
-        GameObject SceneRoot(string name)
-        {
-            return Engine.LiveObjects().First(o => o.name == name && o.transform.parent == null);
-        }
-
         // A child of the scene object, off unless asked.
         GameObject Child(GameObject parent, string name, bool active, params System.Type[] components)
         {
@@ -43,15 +33,6 @@ public static partial class GameScenes
             go.transform.SetParent(parent.transform, false);
             go.SetActive(active);
             return go;
-        }
-
-        // A remote switch's request: the app, its version and what is asked.
-        void Request(Component checker, string type)
-        {
-            Set(checker, "appName", "app");
-            Set(checker, "version", "1.0.0");
-            Set(checker, "type", type);
-            if (checker is RemoteAdPercentageChecker) Set(checker, "fallBackURL", "http://studio.example/works.html");
         }
 
         RemoteAdPercentageChecker Percentage(string name, string type)
@@ -62,15 +43,15 @@ public static partial class GameScenes
         }
 
         // Remote switches of the icon ad, the campaign and the interstitial networks.
-        Request(SceneRoot("RemoteAdIcon").GetComponent<RemoteAdVisibleChecker>(), "Icon");
-        Request(SceneRoot("RemoteAdCampaignAndroid").GetComponent<RemoteAdVisibleChecker>(), "CampaignAndroid");
-        Request(SceneRoot("RemoteAdPercentageChartboostInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialChartboost");
-        Request(SceneRoot("RemoteAdPercentageNotJapaneseChartboostInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialNotJapaneseChartboost");
-        Request(SceneRoot("RemoteAdPercentageIMobileInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialIMobile");
-        Request(SceneRoot("RemoteAdPercentageNendInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialNend");
+        Request(GameObject.Find("RemoteAdIcon").GetComponent<RemoteAdVisibleChecker>(), "Icon");
+        Request(GameObject.Find("RemoteAdCampaignAndroid").GetComponent<RemoteAdVisibleChecker>(), "CampaignAndroid");
+        Request(GameObject.Find("RemoteAdPercentageChartboostInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialChartboost");
+        Request(GameObject.Find("RemoteAdPercentageNotJapaneseChartboostInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialNotJapaneseChartboost");
+        Request(GameObject.Find("RemoteAdPercentageIMobileInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialIMobile");
+        Request(GameObject.Find("RemoteAdPercentageNendInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialNend");
 
         // Banner: one network under PercentageAd, by the remote percentages.
-        var banner = SceneRoot("PercentageAd");
+        var banner = GameObject.Find("PercentageAd");
         var googleBanner = Child(banner, "Google", false, typeof(GoogleAdsBannerAd));
         var nendBanner = Child(banner, "Nend", false, typeof(NendAdBanner));
         var imobileBanner = Child(banner, "iMobile", false, typeof(IMobileAdsBannerAd));
@@ -80,7 +61,7 @@ public static partial class GameScenes
         Set(percentageAd, "imobilePercentage", Percentage("RemoteAdPercentageIMobileBanner", "BannerIMobile"));
 
         // Rectangle: one network under RectangleAd; the Google and nend ads sit off inside their parents.
-        var rectangle = SceneRoot("RectangleAd");
+        var rectangle = GameObject.Find("RectangleAd");
         var googleRectParent = Child(rectangle, "Google", false);
         var googleRectangle = Child(googleRectParent, "GoogleRectangle", false, typeof(GoogleAdsBannerAd));
         var nendRectParent = Child(rectangle, "Nend", false);
@@ -91,7 +72,7 @@ public static partial class GameScenes
         Set(rectangleAd, "nendPercentage", Percentage("RemoteAdPercentageNendRectangle", "RectangleNend"));
         Set(rectangleAd, "imobilePercentage", Percentage("RemoteAdPercentageIMobileRectangle", "RectangleIMobile"));
 
-        var ads = SceneRoot("AdsController").GetComponent<AdsController>();
+        var ads = GameObject.Find("AdsController").GetComponent<AdsController>();
         Set(ads, "googleBannerAd", googleBanner.GetComponent<GoogleAdsBannerAd>());
         Set(ads, "nendBannerAd", nendBanner.GetComponent<NendAdBanner>());
         Set(ads, "imobileBannerAd", imobileBanner.GetComponent<IMobileAdsBannerAd>());
@@ -105,12 +86,12 @@ public static partial class GameScenes
 
         // Interstitial: one network under PercentageAdInterstitial; the nend and i-mobile controls show
         // themselves when switched on.
-        var interstitials = SceneRoot("PercentageAdInterstitial");
-        var nendInterstitial = SceneRoot("NendAdInterstitialControl");
+        var interstitials = GameObject.Find("PercentageAdInterstitial");
+        var nendInterstitial = GameObject.Find("NendAdInterstitialControl");
         nendInterstitial.transform.SetParent(interstitials.transform, false);
         nendInterstitial.SetActive(false);
         Set(nendInterstitial.GetComponent<NendAdInterstitialControl>(), "autoShow", true);
-        var imobileInterstitial = SceneRoot("imobelInterstitialControl");
+        var imobileInterstitial = GameObject.Find("imobelInterstitialControl");
         imobileInterstitial.transform.SetParent(interstitials.transform, false);
         imobileInterstitial.SetActive(false);
         var imobileControl = imobileInterstitial.GetComponent<imobelInterstitialControl>();
@@ -125,7 +106,7 @@ public static partial class GameScenes
 
         // Icon ad: the nend icon (off until the remote switch allows it) placed at the "Icon" rectangle of
         // the 1334-high layout.
-        var icon = SceneRoot("IconManager");
+        var icon = GameObject.Find("IconManager");
         Child(icon, "NendIconAndroid", false, typeof(NendAdIcon));
         var iconRect = (RectTransform)Child(icon, "Icon", true).transform;
         iconRect.sizeDelta = new Vector2(120, 120);
@@ -133,7 +114,7 @@ public static partial class GameScenes
         Child(icon, "Canvas", true);
 
         // Video ad: the app ids of the Vungle account.
-        var vungle = SceneRoot("VungleAd").GetComponent<VungleAd>();
+        var vungle = GameObject.Find("VungleAd").GetComponent<VungleAd>();
         Set(vungle, "android", "vungle-android");
         Set(vungle, "ios", "vungle-ios");
     }

@@ -4,7 +4,6 @@
 // these dialogs and of the staff failure, failed challenge and card dialogs, each wired to SNSButton.OnClick. A share button carries
 // SnsCollection (cards for sharing); the drop item dialog's ("share for fever") carry SnsFever too.
 // Prefabs are kept until the engine is reset, so each is set up once.
-using System;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -19,16 +18,16 @@ public static partial class GameScenes
         // The share dialog: a screenshot in its ShareImage, three share buttons and OK.
         Engine.RegisterPrefab("Prefabs/SnsDialog", null, typeof(Views.ScreenShot), typeof(Views.SnsDialog));
         var snsDialog = Resources.Load<Views.SnsDialog>("Prefabs/SnsDialog");
-        SnsLabel(snsDialog.transform, "SnsTitleLabel", "SnsTitle");
+        Label(snsDialog.transform, "SnsTitleLabel", "SnsTitle");
         ShareButton<FacebookButton>(snsDialog.transform, typeof(Views.SnsCollection));
         ShareButton<TwitterButton>(snsDialog.transform, typeof(Views.SnsCollection));
         ShareButton<LineButton>(snsDialog.transform, typeof(Views.SnsCollection));
-        SnsWire(snsDialog.transform.Find("SnsOkButton"), snsDialog.OnOk);
+        Wire(snsDialog.transform.Find("SnsOkButton"), snsDialog.OnOk);
 
         // The scene's share button opens a fresh dialog on the dialog canvas each time (a dialog
         // destroys itself on OK), as the code opens its other dialogs.
         var dialogCanvas = GameObject.FindWithTag("DialogCanvas").transform;
-        Root("SnsButton", null, typeof(Button)).GetComponent<Button>().onClick.AddListener(() =>
+        Wire(Root("SnsButton", null).transform, () =>
         {
             var dialog = UnityEngine.Object.Instantiate(snsDialog);
             dialog.transform.SetParent(dialogCanvas, false);
@@ -43,10 +42,10 @@ public static partial class GameScenes
         // The drop item's dialog: the item's picture in ShareImage, two share buttons and OK.
         Engine.RegisterPrefab("Prefabs/SnsDropItemDialog", null, typeof(Views.ScreenShot), typeof(Views.SnsDropItemDialog));
         var dropItemDialog = Resources.Load<Views.SnsDropItemDialog>("Prefabs/SnsDropItemDialog");
-        SnsLabel(dropItemDialog.transform, "SnsDropItemTitleLabel", "SnsDropItemTitle");
+        Label(dropItemDialog.transform, "SnsDropItemTitleLabel", "SnsDropItemTitle");
         ShareButton<FacebookButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
         ShareButton<TwitterButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
-        SnsWire(dropItemDialog.transform.Find("SnsDropItemOkButton"), dropItemDialog.OnOk);
+        Wire(dropItemDialog.transform.Find("SnsDropItemOkButton"), dropItemDialog.OnOk);
 
         // The staff failure, failed challenge and collection card dialogs share their screenshot too.
         foreach (var shared in new Component[]
@@ -60,28 +59,5 @@ public static partial class GameScenes
             ShareButton<TwitterButton>(shared.transform, typeof(Views.SnsCollection));
             ShareButton<LineButton>(shared.transform, typeof(Views.SnsCollection));
         }
-    }
-
-    // A share button of a dialog prefab: a child named after its class, whose Button posts
-    // (Instantiate aims the copy's call at the copied component).
-    static void ShareButton<T>(Transform dialog, params Type[] components) where T : Common.SNSButton
-    {
-        var go = dialog.Find(typeof(T).Name).gameObject;
-        if (go.GetComponents<T>().Length > 0) return;
-        var share = go.AddComponent<T>();
-        go.AddComponent<Button>().onClick.AddListener(share.OnClick);
-        foreach (var component in components) go.AddComponent(component);
-    }
-
-    static void SnsWire(Transform button, UnityEngine.Events.UnityAction handler)
-    {
-        if (button.GetComponents<Button>().Length > 0) return;
-        button.gameObject.AddComponent<Button>().onClick.AddListener(handler);
-    }
-
-    // A dialog's title label with the text id that its TextLocalize holds.
-    static void SnsLabel(Transform dialog, string name, string id)
-    {
-        Set(dialog.Find(name).GetComponent<TextLocalize>(), "defaultId", id);
     }
 }

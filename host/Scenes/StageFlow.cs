@@ -14,8 +14,8 @@ public static partial class GameScenes
         var mainStory = GameObject.FindWithTag("MainStory").GetComponent<Controllers.MainStory>();
         var group = mainStory.transform.Find("Group");
         foreach (var name in new[] { "CenterImage", "Text", "Black" }) group.Find(name);
-        FlowButton(group, "Tap", mainStory.OnClick);
-        FlowButton(group, "Next", mainStory.OnNext).SetActive(false);
+        Wire(group.Find("Tap"), mainStory.OnClick);
+        Wire(group.Find("Next"), mainStory.OnNext).SetActive(false);
 
         // The random story's panel waits above the screen until a story slides it in.
         var randomStory = GameObject.FindWithTag("RandomStory").transform;
@@ -29,32 +29,14 @@ public static partial class GameScenes
         // The StaffFailed dialog: the cause on the first page; the OK button (its label "next",
         // then "change jobs") turns to the second page with the rates and the bonus, then closes.
         var failed = Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed").transform;
-        var ok = failed.Find("OkButton");
-        if (ok.GetComponents<Button>().Length == 0)
-        {
-            ok.gameObject.AddComponent<Button>().onClick.AddListener(failed.GetComponent<Views.StaffFailed>().OnOk);
-        }
-        FlowLabel(ok, "OkLabel", "ChallengeFailedNextButton");
-        FlowLabel(failed, "NextLabel", "ChallengeFailedNextBonus").gameObject.SetActive(false);
+        var ok = Wire(failed.Find("OkButton"), failed.GetComponent<Views.StaffFailed>().OnOk).transform;
+        Label(ok, "OkLabel", "ChallengeFailedNextButton");
+        Label(failed, "NextLabel", "ChallengeFailedNextBonus").gameObject.SetActive(false);
 
         // The staff animator: the failure plays once, then the staff stands idle.
         UnityEngine.StandIn.Engine.AnimatorExits["Fail"] = "Idle";
 
         // A fever logo slides its first child across the screen.
         Resources.Load<Views.FeverLogo>("Prefabs/FeverLogo").transform.Find("Logo");
-    }
-
-    static GameObject FlowButton(Transform parent, string name, UnityEngine.Events.UnityAction onClick)
-    {
-        var go = parent.Find(name).gameObject;
-        go.AddComponent<Button>().onClick.AddListener(onClick);
-        return go;
-    }
-
-    static TextLocalize FlowLabel(Transform parent, string name, string id)
-    {
-        var label = parent.Find(name).GetComponent<TextLocalize>();
-        Set(label, "defaultId", id);
-        return label;
     }
 }

@@ -11,8 +11,8 @@ namespace UnityUtility
 
         /// <summary>
         /// The live instance, found in the scene and cached; null when there is none. The cached
-        /// instance is kept across scene loads (the game's data lives on from scene to scene, and
-        /// each scene's own copy destroys itself as a duplicate).
+        /// instance is kept across scene loads, so the game's data lives on from scene to scene
+        /// (GameData destroys each later scene's copy as a duplicate).
         /// </summary>
         public static T SharedInstance
         {

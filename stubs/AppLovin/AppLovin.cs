@@ -3,9 +3,6 @@
 // up and sends "REWARDAPPROVEDINFO" on the next frame and "HIDDENREWARDED" on the frame after. Events go to
 // onAppLovinEventReceived(string) on the GameObject named in SetUnityAdListener. The plain interstitial only logs.
 // Only what src/ calls.
-using System;
-using System.Collections;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
 
@@ -72,32 +69,6 @@ public static class AppLovin
     static void Send(string ev)
     {
         Debug.Log("[AppLovin] event " + ev + " -> " + listener);
-        var go = listener == null ? null : GameObject.Find(listener);
-        if (go == null)
-        {
-            Debug.Log("[AppLovin] no active listener object named " + listener);
-            return;
-        }
-        foreach (var component in go.GetComponents<MonoBehaviour>())
-        {
-            for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-            {
-                var m = type.GetMethod("onAppLovinEventReceived", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
-                    null, new[] { typeof(string) }, null);
-                if (m == null)
-                {
-                    continue;
-                }
-                try
-                {
-                    m.Invoke(component, new object[] { ev });
-                }
-                catch (TargetInvocationException e)
-                {
-                    Debug.LogException(e.InnerException);
-                }
-                break;
-            }
-        }
+        Engine.SendMessage(listener, "onAppLovinEventReceived", ev);
     }
 }

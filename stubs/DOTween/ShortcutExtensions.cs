@@ -4,6 +4,7 @@
 // its OnComplete callback when it ends. A tween whose Transform is destroyed stops. Only what src/ calls.
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace DG.Tweening
 {
@@ -20,9 +21,9 @@ namespace DG.Tweening
 
     public static class ShortcutExtensions
     {
-        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
+        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
         {
-            var tween = new Tweener(target, endValue, duration, snapping);
+            var tween = new Tweener(target, endValue, duration);
             DOTweenRunner.Instance.tweens.Add(tween);
             return tween;
         }
@@ -33,18 +34,16 @@ namespace DG.Tweening
         readonly Transform target;
         readonly Vector3 to;
         readonly float duration;
-        readonly bool snapping;
         Vector3 from;
         float elapsed;
         bool started;
         internal TweenCallback onComplete;
 
-        internal Tweener(Transform target, Vector3 to, float duration, bool snapping)
+        internal Tweener(Transform target, Vector3 to, float duration)
         {
             this.target = target;
             this.to = to;
             this.duration = duration;
-            this.snapping = snapping;
         }
 
         // False once the tween has ended.
@@ -58,10 +57,7 @@ namespace DG.Tweening
             }
             elapsed += deltaTime;
             float t = duration <= 0f ? 1f : Mathf.Clamp01(elapsed / duration);
-            float eased = t * (2f - t);
-            var position = new Vector3(from.x + (to.x - from.x) * eased, from.y + (to.y - from.y) * eased, from.z + (to.z - from.z) * eased);
-            if (snapping) position = new Vector3((float)System.Math.Round(position.x), (float)System.Math.Round(position.y), (float)System.Math.Round(position.z));
-            target.position = position;
+            target.position = Vector3.Lerp(from, to, t * (2f - t));
             if (t < 1f) return true;
             if (onComplete != null) onComplete();
             return false;
@@ -75,16 +71,7 @@ namespace DG.Tweening
 
         internal static DOTweenRunner Instance
         {
-            get
-            {
-                if (instance == null)
-                {
-                    var go = new GameObject("DOTweenRunner");
-                    DontDestroyOnLoad(go);
-                    instance = go.AddComponent<DOTweenRunner>();
-                }
-                return instance;
-            }
+            get { return Engine.Hidden(ref instance, "DOTweenRunner"); }
         }
 
         void Update()

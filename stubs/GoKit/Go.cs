@@ -2,6 +2,7 @@
 // hidden runner (DontDestroyOnLoad, made again when it compares equal to null); only what src/ calls.
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public static class Go
 {
@@ -16,16 +17,7 @@ public static class Go
 
     internal static GoKitRunner Runner
     {
-        get
-        {
-            if (runner == null)
-            {
-                var go = new GameObject("GoKitRunner");
-                Object.DontDestroyOnLoad(go);
-                runner = go.AddComponent<GoKitRunner>();
-            }
-            return runner;
-        }
+        get { return Engine.Hidden(ref runner, "GoKitRunner"); }
     }
 }
 

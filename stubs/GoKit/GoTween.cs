@@ -1,7 +1,6 @@
 // Stand-in for GoKit (GoTween): tweens the properties named in its GoTweenConfig on the target,
 // linearly from the values they have when the tween starts. `new GoTween(...)` waits for play() or a
 // chain; only what src/ calls.
-using System;
 using UnityEngine;
 
 public class GoTween : AbstractGoTween
@@ -12,12 +11,11 @@ public class GoTween : AbstractGoTween
     float elapsed;
     bool started;
 
-    public GoTween(object target, float duration, GoTweenConfig config, Action<AbstractGoTween> onComplete = null)
+    public GoTween(object target, float duration, GoTweenConfig config)
     {
         this.target = target;
         this.duration = duration;
         this.config = config;
-        if (onComplete != null) setOnCompleteHandler(onComplete);
     }
 
     internal override Step Advance(float deltaTime)

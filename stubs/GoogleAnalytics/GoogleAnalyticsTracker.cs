@@ -4,10 +4,6 @@ using UnityEngine;
 
 public class GoogleAnalyticsTracker
 {
-    public GoogleAnalyticsTracker()
-    {
-    }
-
     // The screen name of the last TrackAppview call (null before the first), for tests.
     public string LastScreenName { get; private set; }
 

@@ -1,11 +1,8 @@
 // Stand-in for the i-mobile SDK's Unity plug-in (global IMobileSdkAdsUnityPlugin): calls log; show(spotId) makes
 // every observer registered with addObserver(name) get imobileSdkAdsSpotDidShow(spotId) on the next frame and
 // imobileSdkAdsSpotDidClose(spotId) on the frame after, sent to the GameObject of that name. Only what src/ calls.
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
 
@@ -56,33 +53,7 @@ public class IMobileSdkAdsUnityPlugin
     {
         foreach (var name in observers.Distinct().ToArray())
         {
-            var go = GameObject.Find(name);
-            if (go == null)
-            {
-                Debug.Log("[i-mobile] " + method + ": no active object named " + name);
-                continue;
-            }
-            foreach (var component in go.GetComponents<MonoBehaviour>())
-            {
-                for (var type = component.GetType(); type != null && type != typeof(MonoBehaviour); type = type.BaseType)
-                {
-                    var m = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
-                        null, new[] { typeof(string) }, null);
-                    if (m == null)
-                    {
-                        continue;
-                    }
-                    try
-                    {
-                        m.Invoke(component, new object[] { spotId });
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        Debug.LogException(e.InnerException);
-                    }
-                    break;
-                }
-            }
+            Engine.SendMessage(name, method, spotId);
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the maio video component (global MaioUser, on the GameObject named "MaioUser"): a video can always be
 // shown; Show plays it to the end and raises Maio.OnFinishedAd (not skipped) on the next frame. Only what src/ calls.
-using System.Collections;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class MaioUser : MonoBehaviour
 {
@@ -16,13 +16,10 @@ public class MaioUser : MonoBehaviour
     public void Show()
     {
         Debug.Log("[maio] Show");
-        StartCoroutine(Finish());
-    }
-
-    IEnumerator Finish()
-    {
-        yield return null;
-        Debug.Log("[maio] video finished");
-        Maio.RaiseFinishedAd(string.Empty, PlaytimeSeconds, false, string.Empty);
+        Engine.Later(() =>
+        {
+            Debug.Log("[maio] video finished");
+            Maio.RaiseFinishedAd(string.Empty, PlaytimeSeconds, false, string.Empty);
+        });
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for SmoothMoves (BoneAnimation): plays one clip at a time, clip 0 by itself when the object
 // becomes active. Each frame the playing clip's state advances by speed * fps * Time.deltaTime frames,
-// calls the registered UserTriggerDelegates for the user triggers it passes, and a clip that does not
-// loop stops at its last frame (isPlaying turns false, the frame stays there). Playing an index beyond
+// calls the registered UserTriggerDelegates for the user triggers it passes, and a clip stops at its
+// last frame (isPlaying turns false, the frame stays there). Playing an index beyond
 // the clip data adds blank clips up to it. mAnimation is the object's UnityEngine.Animation; the clips do
 // not play through it, so it never reports them playing (a seek through it changes nothing).
 // Only what src/ calls.
@@ -74,13 +74,6 @@ namespace SmoothMoves
             {
                 state.frame = to;
                 FireTriggers(clip, from, to, false);
-                return;
-            }
-            if (clip.loop)
-            {
-                state.frame = clip.frameCount > 0f ? to % clip.frameCount : 0f;
-                FireTriggers(clip, from, clip.frameCount, false);
-                FireTriggers(clip, 0f, state.frame, false);
                 return;
             }
             state.frame = clip.frameCount;

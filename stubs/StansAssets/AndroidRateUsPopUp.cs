@@ -26,15 +26,11 @@ public class AndroidRateUsPopUp
     }
 
     public string Title { get; private set; }
-    public string Message { get; private set; }
     public string Url { get; private set; }
-    public string Yes { get; private set; }
-    public string Later { get; private set; }
-    public string No { get; private set; }
 
     public static AndroidRateUsPopUp Create(string title, string message, string url, string yes, string later, string no)
     {
-        var popUp = new AndroidRateUsPopUp { Title = title, Message = message, Url = url, Yes = yes, Later = later, No = no };
+        var popUp = new AndroidRateUsPopUp { Title = title, Url = url };
         var answer = NextAnswer;
         NextAnswer = AndroidDialogResult.RATED;
         Debug.Log("[Android Native] rate-us popup \"" + title + "\" (" + url + ") -> " + answer);

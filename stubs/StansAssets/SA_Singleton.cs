@@ -2,6 +2,7 @@
 // GameObject made on first use (and made again after an engine reset). Only what src/ calls.
 using UnionAssets.FLE;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 public class SA_Singleton<T> : EventDispatcher where T : MonoBehaviour
 {
@@ -11,13 +12,7 @@ public class SA_Singleton<T> : EventDispatcher where T : MonoBehaviour
     {
         get
         {
-            if (_instance == null)
-            {
-                var go = new GameObject(typeof(T).Name);
-                DontDestroyOnLoad(go);
-                _instance = go.AddComponent<T>();
-            }
-            return _instance;
+            return Engine.Hidden(ref _instance, typeof(T).Name);
         }
     }
 }

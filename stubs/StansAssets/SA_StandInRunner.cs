@@ -1,9 +1,8 @@
 // Stand-in helper for the Stan's Assets stand-ins (no plug-in counterpart): a hidden DontDestroyOnLoad object,
 // made again after an engine reset, that keeps the rate-us requests of the current run (AndroidRateUsPopUp.Asked).
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 internal sealed class SA_StandInRunner : MonoBehaviour
 {
@@ -15,14 +14,7 @@ internal sealed class SA_StandInRunner : MonoBehaviour
     {
         get
         {
-            if (current == null)
-            {
-                var go = new GameObject("[Android Native stand-in]");
-                DontDestroyOnLoad(go);
-                current = go.AddComponent<SA_StandInRunner>();
-            }
-            return current;
+            return Engine.Hidden(ref current, "[Android Native stand-in]");
         }
     }
-
 }

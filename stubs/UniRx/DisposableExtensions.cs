@@ -3,7 +3,6 @@
 // already is). Only what src/ calls.
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace UniRx
@@ -25,23 +24,19 @@ namespace UniRx
         }
     }
 
-    // Its list lives outside the component's fields, so a copy made by Instantiate starts empty.
+    // Its list is readonly, so a copy made by Instantiate starts with an empty one of its own.
     internal sealed class ObservableDestroyTrigger : MonoBehaviour
     {
-        static readonly ConditionalWeakTable<ObservableDestroyTrigger, List<IDisposable>> held =
-            new ConditionalWeakTable<ObservableDestroyTrigger, List<IDisposable>>();
+        readonly List<IDisposable> held = new List<IDisposable>();
 
         internal void Add(IDisposable disposable)
         {
-            held.GetOrCreateValue(this).Add(disposable);
+            held.Add(disposable);
         }
 
         void OnDestroy()
         {
-            List<IDisposable> list;
-            if (!held.TryGetValue(this, out list)) return;
-            held.Remove(this);
-            foreach (var disposable in list)
+            foreach (var disposable in held.ToArray())
                 disposable.Dispose();
         }
     }

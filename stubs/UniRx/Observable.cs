@@ -45,7 +45,7 @@ namespace UniRx
         }
 
         // Every frameCount frames, the latest value that came since the last one sent.
-        public static IObservable<T> SampleFrame<T>(this IObservable<T> source, int frameCount, FrameCountType frameCountType = FrameCountType.Update)
+        public static IObservable<T> SampleFrame<T>(this IObservable<T> source, int frameCount)
         {
             return Rx.Create<T>(observer =>
             {
@@ -80,7 +80,7 @@ namespace UniRx
             });
         }
 
-        public static Coroutine StartAsCoroutine<T>(this IObservable<T> source, CancellationToken cancel = default(CancellationToken))
+        public static Coroutine StartAsCoroutine<T>(this IObservable<T> source)
         {
             return UniRxRunner.Instance.StartCoroutine(WaitForCompletion(source));
         }
@@ -105,15 +105,5 @@ namespace UniRx
         internal EventPattern()
         {
         }
-    }
-
-    // The optional argument of StartAsCoroutine; nothing in src/ makes one that can cancel.
-    public struct CancellationToken
-    {
-    }
-
-    public enum FrameCountType
-    {
-        Update
     }
 }

@@ -12,12 +12,12 @@ namespace UniRx
 {
     public static class ObservableWWW
     {
-        public static IObservable<string> Get(string url, Dictionary<string, string> headers = null, IProgress<float> progress = null)
+        public static IObservable<string> Get(string url, IProgress<float> progress = null)
         {
             return Fetch(url, progress, www => www.text);
         }
 
-        public static IObservable<WWW> GetWWW(string url, Dictionary<string, string> headers = null, IProgress<float> progress = null)
+        public static IObservable<WWW> GetWWW(string url, IProgress<float> progress = null)
         {
             return Fetch(url, progress, www => www);
         }

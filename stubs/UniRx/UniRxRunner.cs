@@ -4,6 +4,7 @@
 using System;
 using UniRx.Triggers;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace UniRx
 {
@@ -13,16 +14,7 @@ namespace UniRx
 
         internal static UniRxRunner Instance
         {
-            get
-            {
-                if (instance == null)
-                {
-                    var go = new GameObject("UniRxRunner");
-                    DontDestroyOnLoad(go);
-                    instance = go.AddComponent<UniRxRunner>();
-                }
-                return instance;
-            }
+            get { return Engine.Hidden(ref instance, "UniRxRunner"); }
         }
 
         internal static IObservable<Unit> EveryUpdate()

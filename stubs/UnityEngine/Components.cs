@@ -1,5 +1,5 @@
 // Stand-in for Unity's built-in components as the game calls them: Camera (a top-down orthographic
-// view of the ground), Canvas, CanvasGroup, renderers, MeshFilter, Physics.Raycast (against the
+// view of the ground), Canvas, CanvasGroup, SpriteRenderer, MeshFilter, Physics.Raycast (against the
 // meshes on the ground), Animator (a triggered state plays a blank one-second clip, then follows the
 // controller's exit transition), Animation, AudioSource (a sound plays for its clip's length) and
 // NavMeshAgent (walks toward its destination at its speed).
@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
-        public float orthographicSize { get; set; } = 5f;
+        const float orthographicSize = 5f;
 
         public static Camera main
         {
@@ -41,12 +41,7 @@ namespace UnityEngine
         public bool blocksRaycasts { get; set; } = true;
     }
 
-    public class Renderer : Component
-    {
-        public bool enabled { get; set; } = true;
-    }
-
-    public class SpriteRenderer : Renderer
+    public class SpriteRenderer : Component
     {
         public Sprite sprite { get; set; }
 
@@ -200,7 +195,7 @@ namespace UnityEngine
         }
     }
 
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
+    public enum ObstacleAvoidanceType { NoObstacleAvoidance }
 
     public class NavMeshAgent : Behaviour
     {

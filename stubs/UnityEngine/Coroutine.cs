@@ -1,13 +1,10 @@
 // Stand-in for Unity's coroutine types: Coroutine, the yield instructions and AsyncOperation (scene
 // loads report progress up to 0.9 and wait there for allowSceneActivation). StandIn.Engine runs them.
-using System;
 using System.Collections;
 
 namespace UnityEngine
 {
-    public class YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
@@ -19,37 +16,20 @@ namespace UnityEngine
         internal int advancedFrame = -1;
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForEndOfFrame { }
 
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
-    }
-
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         internal string sceneName;
-        internal bool allowActivation = true;
-        internal float progressValue;
-        internal bool doneValue;
 
-        public bool allowSceneActivation
-        {
-            get { return allowActivation; }
-            set { allowActivation = value; }
-        }
+        public bool allowSceneActivation { get; set; } = true;
 
-        public float progress { get { return progressValue; } }
-
-        public bool isDone { get { return doneValue; } }
+        public float progress { get; internal set; }
     }
 }

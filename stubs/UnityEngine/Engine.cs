@@ -32,9 +32,6 @@ namespace UnityEngine.StandIn
         // The animator controllers' exit transitions: a triggered state that ends goes on to this one.
         public static readonly Dictionary<string, string> AnimatorExits = new Dictionary<string, string>();
 
-        internal static bool CreatingAsset;
-        internal static bool CreatingPlaceholder;
-
         static readonly List<GameObject> objects = new List<GameObject>();
         static List<GameObject> built;
         static int deferDepth;
@@ -217,13 +214,12 @@ namespace UnityEngine.StandIn
                 RunPhase("LateUpdate");
                 foreach (var op in loads.ToList())
                 {
-                    op.progressValue = Math.Min(0.9f, op.progressValue + 0.3f);
-                    if (op.progressValue >= 0.9f && op.allowActivation && pendingScene == null)
+                    op.progress = Math.Min(0.9f, op.progress + 0.3f);
+                    if (op.progress >= 0.9f && op.allowSceneActivation && pendingScene == null)
                     {
                         loads.Remove(op);
                         pendingScene = op.sceneName;
-                        op.progressValue = 1f;
-                        op.doneValue = true;
+                        op.progress = 1f;
                     }
                 }
                 if (pendingScene != null) LoadNow(pendingScene);
@@ -292,19 +288,9 @@ namespace UnityEngine.StandIn
 
         internal static GameObject MakePlaceholder(string name, Transform parent)
         {
-            bool asset = parent != null && parent.gameObject.isAsset;
-            CreatingPlaceholder = true;
-            CreatingAsset = asset;
-            GameObject go;
-            try { go = new GameObject(name); }
-            finally { CreatingPlaceholder = false; CreatingAsset = false; }
+            var go = new GameObject(name, parent != null && parent.gameObject.isAsset, true);
             if (parent != null) go.transform.SetParent(parent, false);
             return go;
-        }
-
-        internal static GameObject MakePlaceholderChild(Transform parent, string name)
-        {
-            return MakePlaceholder(name, parent);
         }
 
         internal static bool CanMake(Type type)
@@ -352,9 +338,9 @@ namespace UnityEngine.StandIn
                 if (type == typeof(string)) value = "";
                 else if (type.IsArray) value = Array.CreateInstance(type.GetElementType(), 0);
                 else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(type);
-                else if (type == typeof(GameObject)) value = MakePlaceholderChild(component.transform, field.Name);
-                else if (typeof(Transform).IsAssignableFrom(type)) value = MakePlaceholderChild(component.transform, field.Name).transform;
-                else if (IsStandIn(type) && CanMake(type)) value = MakePlaceholderChild(component.transform, field.Name).AddComponent(type);
+                else if (type == typeof(GameObject)) value = MakePlaceholder(field.Name, component.transform);
+                else if (typeof(Transform).IsAssignableFrom(type)) value = MakePlaceholder(field.Name, component.transform).transform;
+                else if (IsStandIn(type) && CanMake(type)) value = MakePlaceholder(field.Name, component.transform).AddComponent(type);
                 else if (IsStandIn(type) && typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
                 {
                     value = Resources.Blank(type, field.Name);
@@ -402,8 +388,7 @@ namespace UnityEngine.StandIn
 
         static void CloneObject(GameObject source, Transform parent, Dictionary<Object, Object> map)
         {
-            var go = new GameObject(source.name, false);
-            go.placeholder = source.placeholder;
+            var go = new GameObject(source.name, false, source.placeholder);
             go.tag = source.tag;
             go.layer = source.layer;
             go.activeSelfValue = source.activeSelfValue;
@@ -653,14 +638,7 @@ namespace UnityEngine.StandIn
         {
             var key = type.FullName + ":" + name + ":" + argCount;
             MethodInfo found;
-            if (methodCache.TryGetValue(key, out found)) return found;
-            for (var t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argCount);
-                if (found != null) break;
-            }
-            methodCache[key] = found;
+            if (!methodCache.TryGetValue(key, out found)) methodCache[key] = found = FindMethod(type, name, argCount);
             return found;
         }
 
@@ -730,7 +708,7 @@ namespace UnityEngine.StandIn
             var wait = current as WaitForSeconds;
             if (wait != null) c.resumeTime = Time + wait.seconds;
             var nested = current as IEnumerator;
-            if (nested != null && !(current is CustomYieldInstruction)) c.waitingOn = StartCoroutine(c.owner, nested, null);
+            if (nested != null) c.waitingOn = StartCoroutine(c.owner, nested, null);
         }
 
         static bool Ready(Coroutine c, bool endOfFrame)
@@ -742,10 +720,6 @@ namespace UnityEngine.StandIn
             if (nested != null) return nested.done;
             if (Frame <= c.yieldFrame) return false;
             if (waitingOn is WaitForSeconds) return Time >= c.resumeTime - 0.0001f;
-            var custom = waitingOn as CustomYieldInstruction;
-            if (custom != null) return !custom.keepWaiting;
-            var operation = waitingOn as AsyncOperation;
-            if (operation != null) return operation.isDone;
             return true;
         }
 
@@ -785,6 +759,38 @@ namespace UnityEngine.StandIn
         internal static void Later(Action callback)
         {
             later.Add(new KeyValuePair<int, Action>(Frame, callback));
+        }
+
+        // For the plug-in stand-ins: their hidden object, a T on its own DontDestroyOnLoad GameObject,
+        // made again when it compares equal to null (after a Reset).
+        internal static T Hidden<T>(ref T instance, string name) where T : MonoBehaviour
+        {
+            if (instance == null)
+            {
+                var go = new GameObject(name);
+                Object.DontDestroyOnLoad(go);
+                instance = go.AddComponent<T>();
+            }
+            return instance;
+        }
+
+        // For the plug-in stand-ins: a native SDK's UnitySendMessage, the method (one string argument)
+        // called on each MonoBehaviour of the active GameObject of that name that has it.
+        internal static void SendMessage(string objectName, string method, string argument)
+        {
+            var go = objectName == null ? null : GameObject.Find(objectName);
+            if (go == null)
+            {
+                Debug.Log("SendMessage " + method + ": no active object named " + objectName);
+                return;
+            }
+            foreach (var component in go.GetComponents<MonoBehaviour>())
+            {
+                var found = FindMethod(component.GetType(), method, 1);
+                if (found == null) continue;
+                try { found.Invoke(component, new object[] { argument }); }
+                catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            }
         }
 
         static void RunInvokes()

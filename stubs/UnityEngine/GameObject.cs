@@ -9,7 +9,7 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+    public enum PrimitiveType { Cube }
 
     public sealed class GameObject : Object
     {
@@ -22,13 +22,13 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
 
-        public GameObject(string name) : this(name, Engine.CreatingAsset) { }
+        public GameObject(string name) : this(name, false, false) { }
 
-        internal GameObject(string name, bool asset)
+        internal GameObject(string name, bool asset, bool placeholder)
         {
             SetName(name);
             isAsset = asset;
-            placeholder = Engine.CreatingPlaceholder;
+            this.placeholder = placeholder;
             transformValue = new RectTransform();
             transformValue.Attach(this);
             components.Add(transformValue);
@@ -55,8 +55,6 @@ namespace UnityEngine
             }
         }
 
-        public bool CompareTag(string value) { return tag == value; }
-
         public void SetActive(bool value)
         {
             if (activeSelfValue == value) return;
@@ -71,10 +69,7 @@ namespace UnityEngine
         {
             foreach (RequireComponent require in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (var required in new[] { require.m_Type0, require.m_Type1, require.m_Type2 })
-                {
-                    if (required != null && FindComponent(required) == null) AddComponent(required);
-                }
+                if (FindComponent(require.m_Type0) == null) AddComponent(require.m_Type0);
             }
             var component = Engine.CreateComponent(componentType);
             component.Attach(this);
@@ -93,17 +88,15 @@ namespace UnityEngine
             return null;
         }
 
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+
         // A placeholder answers a lookup of a single component it lacks with a blank one.
-        internal Component FindOrMake(Type type)
+        public Component GetComponent(Type type)
         {
             var found = FindComponent(type);
             if (found == null && placeholder && Engine.CanMake(type)) found = AddComponent(type);
             return found;
         }
-
-        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-
-        public Component GetComponent(Type type) { return FindOrMake(type); }
 
         public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
 
@@ -112,12 +105,7 @@ namespace UnityEngine
             return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
         }
 
-        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
-        }
+        public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 
         public Component GetComponentInChildren(Type type, bool includeInactive = false)
         {
@@ -145,16 +133,6 @@ namespace UnityEngine
             if (!includeInactive && !go.activeSelfValue) return;
             result.AddRange(go.GetComponents(type));
             foreach (var child in go.transform.children.ToArray()) Collect(child.gameObject, type, includeInactive, result);
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            for (var t = transform; t != null; t = t.parent)
-            {
-                var found = t.gameObject.FindComponent(typeof(T));
-                if (found != null) return (T)(object)found;
-            }
-            return default(T);
         }
 
         public static GameObject Find(string name)

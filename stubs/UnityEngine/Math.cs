@@ -11,7 +11,6 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static Vector2 one { get { return new Vector2(1, 1); } }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 
@@ -21,16 +20,10 @@ namespace UnityEngine
             return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
         }
 
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
         public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-        public static bool operator ==(Vector2 a, Vector2 b) { return (a - b).magnitude < 1e-5f; }
-        public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 
-        public override bool Equals(object other) { return other is Vector2 && this == (Vector2)other; }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
         public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
     }
 
@@ -39,15 +32,12 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public static Vector3 up { get { return new Vector3(0, 1, 0); } }
         public static Vector3 down { get { return new Vector3(0, -1, 0); } }
         public static Vector3 right { get { return new Vector3(1, 0, 0); } }
-        public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
-        public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
         public static Vector3 back { get { return new Vector3(0, 0, -1); } }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
@@ -83,7 +73,6 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
         public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
@@ -150,10 +139,6 @@ namespace UnityEngine
             return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
         }
 
-        public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
-        public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public override bool Equals(object other) { return other is Color && this == (Color)other; }
-        public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
@@ -175,11 +160,9 @@ namespace UnityEngine
 
         public static float Ceil(float f) { return (float)Math.Ceiling(f); }
         public static float Exp(float power) { return (float)Math.Exp(power); }
-        public static float Round(float f) { return (float)Math.Round(f); }
         public static float Max(float a, float b) { return a > b ? a : b; }
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static float Clamp01(float value) { return value < 0 ? 0 : value > 1 ? 1 : value; }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
     }
 
     public static class Random

@@ -23,8 +23,6 @@ namespace UnityEngine
         internal virtual string GetName() { return objectName; }
         internal virtual void SetName(string value) { objectName = value ?? ""; }
 
-        public int GetInstanceID() { return instanceId; }
-
         internal static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 
         public static bool operator ==(Object x, Object y)
@@ -57,12 +55,6 @@ namespace UnityEngine
             Engine.ScheduleDestroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj)) return;
-            Engine.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
             var go = target as GameObject ?? (target as Component)?.gameObject;
@@ -72,23 +64,18 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Instantiate((Object)original);
-        }
-
-        public static Object Instantiate(Object original)
-        {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             var go = original as GameObject;
             var component = original as Component;
             if (go == null && component == null)
             {
-                var copy = (Object)original.MemberwiseClone();
+                var copy = (T)original.MemberwiseClone();
                 copy.SetName(original.name + "(Clone)");
                 return copy;
             }
             var source = go ?? component.gameObject;
             var map = Engine.CloneHierarchy(source);
-            return map[original];
+            return (T)map[original];
         }
 
         public static Object FindObjectOfType(Type type)

@@ -65,18 +65,14 @@ namespace UnityEngine
 
         public static AsyncOperation UnloadUnusedAssets()
         {
-            return new AsyncOperation { progressValue = 1, doneValue = true };
+            return new AsyncOperation { progress = 1 };
         }
 
         static GameObject Prefab(string path)
         {
             GameObject prefab;
             if (prefabs.TryGetValue(path, out prefab)) return prefab;
-            Engine.CreatingAsset = true;
-            Engine.CreatingPlaceholder = true;
-            try { prefab = new GameObject(Path.GetFileName(path)); }
-            finally { Engine.CreatingAsset = false; Engine.CreatingPlaceholder = false; }
-            prefabs[path] = prefab;
+            prefabs[path] = prefab = new GameObject(Path.GetFileName(path), true, true);
             KeyValuePair<string, Type[]> spec;
             if (prefabSpecs.TryGetValue(path, out spec))
             {

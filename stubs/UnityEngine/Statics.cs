@@ -18,16 +18,12 @@ namespace UnityEngine
         ChineseTraditional, Unknown
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Time
     {
         public static float deltaTime { get { return Engine.FrameTime; } }
         public static float time { get { return Engine.Time; } }
-        public static int frameCount { get { return Engine.Frame; } }
-        public static float realtimeSinceStartup { get { return Engine.Time; } }
     }
 
     public static class Application
@@ -35,10 +31,8 @@ namespace UnityEngine
         public static string persistentDataPath { get { return Engine.DataPath; } }
         public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
         public static SystemLanguage systemLanguage { get { return Engine.Language; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static bool isEditor { get { return false; } }
         public static string loadedLevelName { get { return Engine.ActiveScene; } }
-        public static int loadedLevel { get { return Engine.ActiveSceneIndex; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
         public static void OpenURL(string url) { Debug.Log("[Application] OpenURL " + url); }
@@ -136,7 +130,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        public Type m_Type0;
 
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
     }

@@ -68,10 +68,6 @@ namespace UnityEngine
             list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
         }
 
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-
         public Transform Find(string name)
         {
             var current = this;
@@ -81,7 +77,7 @@ namespace UnityEngine
                 if (next == null)
                 {
                     if (!current.gameObject.placeholder) return null;
-                    next = Engine.MakePlaceholderChild(current, part).transform;
+                    next = Engine.MakePlaceholder(part, current).transform;
                 }
                 current = next;
             }
@@ -108,8 +104,6 @@ namespace UnityEngine
         }
 
         public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 point)
         {
@@ -136,12 +130,6 @@ namespace UnityEngine
             set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
         }
 
-        public Vector3 anchoredPosition3D
-        {
-            get { return localPosition; }
-            set { localPosition = value; }
-        }
-
-        public Rect rect { get { return new Rect(-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y); } }
+        public Vector3 anchoredPosition3D { get { return localPosition; } }
     }
 }

@@ -41,9 +41,7 @@ namespace UnityEngine.EventSystems
 {
     public class UIBehaviour : MonoBehaviour { }
 
-    public class BaseEventData { }
-
-    public class PointerEventData : BaseEventData { }
+    public class PointerEventData { }
 
     public class TouchInputModule : UIBehaviour { }
 }
@@ -59,9 +57,7 @@ namespace UnityEngine.UI
         public virtual void SetNativeSize() { }
     }
 
-    public class MaskableGraphic : Graphic { }
-
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
         public float fillAmount { get; set; } = 1f;
@@ -74,7 +70,7 @@ namespace UnityEngine.UI
         internal override void FillPlaceholder() { sprite = (Sprite)Resources.Blank(typeof(Sprite), gameObject.name); }
     }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text { get; set; } = "";
     }
@@ -96,7 +92,7 @@ namespace UnityEngine.UI
         public RectTransform content { get; set; }
         public bool vertical { get; set; } = true;
 
-        internal override void FillPlaceholder() { content = (RectTransform)Engine.MakePlaceholderChild(transform, "Content").transform; }
+        internal override void FillPlaceholder() { content = (RectTransform)Engine.MakePlaceholder("Content", transform).transform; }
     }
 
     public class Outline : UIBehaviour { }

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.WWW: a real HTTP GET done in the background (or a read of a local file for
 // file:// URLs and paths, done at once); isDone turns true when it ends, with error set on failure.
-// Images read this way become blank textures of the image's size.
+// Images read this way become blank textures of the image's size. Also the Android bridge
+// (AndroidJavaObject, AndroidJavaClass), which answers the app's package name.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -9,18 +10,15 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         readonly Task<Tuple<byte[], string>> request;
 
         public WWW(string url)
         {
-            this.url = url;
             request = Fetch(url);
         }
-
-        public string url { get; private set; }
 
         public bool isDone { get { return request.IsCompleted; } }
 
@@ -31,10 +29,6 @@ namespace UnityEngine
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
 
         public Texture2D texture { get { return Texture2D.FromImage(bytes); } }
-
-        public override bool keepWaiting { get { return !isDone; } }
-
-        public void Dispose() { }
 
         static async Task<Tuple<byte[], string>> Fetch(string url)
         {

@@ -1,7 +1,6 @@
 // Stand-in for the Vungle SDK's Unity plug-in (global Vungle): an ad is always available; playAd plays it to the end,
 // raising onAdViewedEvent(watched, duration) with watched == duration on the next frame. Only what src/ calls.
 using System;
-using System.Collections;
 using UnityEngine;
 using UnityEngine.StandIn;
 

@@ -5,25 +5,18 @@ using ObdeNex.AttributeLoader.Private;
 namespace ObdeNex.AttributeLoader
 {
     /// <summary>
-    /// An object of the field's type anywhere in the scene; a non-empty name picks the
-    /// GameObject of that name.
+    /// An object of the field's type anywhere in the scene. The game passes only "" as the name,
+    /// so the name is not used.
     /// </summary>
     public class TypeComponentAttribute : SingleFinder
     {
-        private string name;
-
         public TypeComponentAttribute(string name)
         {
-            this.name = name;
         }
 
         protected override UnityEngine.Object LoadObject(Type type)
         {
-            if (string.IsNullOrEmpty(name))
-            {
-                return UnityEngine.Object.FindObjectOfType(type);
-            }
-            return Select(GameObject.Find(name), type);
+            return UnityEngine.Object.FindObjectOfType(type);
         }
     }
 }
