@@ -3,6 +3,7 @@
 // placeholders: a child looked up by name, or a component looked up that a root lacks, is made blank
 // on the spot. Scene files and art are not part of the sources; this is their plainest working form.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -61,6 +62,8 @@ public static partial class GameScenes
         ShopPrefabs();
         // The staff animator: surprised, then carrying the work off.
         Engine.AnimatorExits["Surprise"] = "Carry";
+        // The billing plug-in's settings: the store's products are the ones the game sells.
+        AndroidNativeSettings.Instance.InAppProducts = Google2u.InAppPurchase.Instance.Rows.Select(row => row._AndroidID).ToList();
     }
 
     // What every scene with game data holds.
