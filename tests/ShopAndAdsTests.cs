@@ -159,7 +159,8 @@ public class ShopAndAdsTests
         using (var run = GameRun.AtMain())
         {
             const string shown = "[i-mobile] show imobile-text-android";
-            for (int i = 0; i < 3; i++)
+            // The launch was the first of the three (Unity sends OnApplicationPause(false) as the object starts).
+            for (int i = 0; i < 2; i++)
             {
                 run.Do("pause");
                 AwayFor(4);

@@ -249,11 +249,14 @@ namespace UnityEngine.StandIn
                 bool ran = false;
                 foreach (var b in pendingStart.ToList())
                 {
-                    if (b.destroyed || b.started) { pendingStart.Remove(b); continue; }
+                    // A script whose object is destroyed this frame (a duplicate, in its Awake) never starts.
+                    if (b.destroyed || b.started || pendingDestroy.Any(p => p.Key == b.gameObject && p.Value <= Time + 0.0001f)) { pendingStart.Remove(b); continue; }
                     if (!b.isActiveAndEnabled) continue;
                     pendingStart.Remove(b);
                     b.started = true;
                     ran = true;
+                    // As Unity does, each script hears OnApplicationPause(false) as its object starts.
+                    Send(b, "OnApplicationPause", false);
                     var routine = Send(b, "Start") as IEnumerator;
                     if (routine != null) StartCoroutine(b, routine, null);
                 }

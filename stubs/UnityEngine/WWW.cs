@@ -1,10 +1,16 @@
 // Stand-in for UnityEngine.WWW: a real HTTP GET done in the background (or a read of a local file for
-// file:// URLs and paths, done at once); isDone turns true when it ends, with error set on failure.
+// file:// URLs and paths, done at once); the first look at isDone waits for it to end, so that a run does
+// not depend on how fast the network answers. error is set on failure. Each request has a client of its
+// own, which takes the proxy (HTTP_PROXY, or HttpClient.DefaultProxy) in force when it is made. A host's
+// address is looked up once a run: a name server that answers late now and then would stall a frame.
 // Images read this way become blank textures of the image's size. Also the Android bridge
 // (AndroidJavaObject, AndroidJavaClass), which answers the app's package name.
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -12,7 +18,7 @@ namespace UnityEngine
 {
     public class WWW
     {
-        static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+        static readonly ConcurrentDictionary<string, Task<IPAddress[]>> addresses = new ConcurrentDictionary<string, Task<IPAddress[]>>();
         readonly Task<Tuple<byte[], string>> request;
 
         public WWW(string url)
@@ -20,7 +26,7 @@ namespace UnityEngine
             request = Fetch(url);
         }
 
-        public bool isDone { get { return request.IsCompleted; } }
+        public bool isDone { get { request.Wait(); return true; } }
 
         public string error { get { return isDone ? request.Result.Item2 : null; } }
 
@@ -40,6 +46,7 @@ namespace UnityEngine
                     // A local file is read at once, so that runs don't depend on how fast the disk answers.
                     return Tuple.Create(File.ReadAllBytes(path), (string)null);
                 }
+                using (var client = new HttpClient(new SocketsHttpHandler { ConnectCallback = Connect }) { Timeout = TimeSpan.FromSeconds(10) })
                 using (var response = await client.GetAsync(url).ConfigureAwait(false))
                 {
                     var body = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
@@ -50,6 +57,22 @@ namespace UnityEngine
             catch (Exception e)
             {
                 return Tuple.Create((byte[])null, e.Message);
+            }
+        }
+
+        static async ValueTask<Stream> Connect(SocketsHttpConnectionContext context, System.Threading.CancellationToken token)
+        {
+            var found = await addresses.GetOrAdd(context.DnsEndPoint.Host, Dns.GetHostAddressesAsync).ConfigureAwait(false);
+            var socket = new Socket(SocketType.Stream, ProtocolType.Tcp) { NoDelay = true };
+            try
+            {
+                await socket.ConnectAsync(found, context.DnsEndPoint.Port, token).ConfigureAwait(false);
+                return new NetworkStream(socket, true);
+            }
+            catch
+            {
+                socket.Dispose();
+                throw;
             }
         }
     }
