@@ -86,7 +86,8 @@ public static partial class GameScenes
         Root("StageManager", "StageManager", typeof(Controllers.StageManager));
         Root("ChallengeManager", "ChallengeManager", typeof(Controllers.ChallengeManager));
         Root("CollectionManager", null, typeof(Models.CollectionManager));
-        Root("MainStory", "MainStory", typeof(Controllers.MainStory));
+        // The main story's canvas: it plays over the faded-out screen.
+        Root("MainStory", "MainStory", typeof(Controllers.MainStory), typeof(Canvas));
         var randomStory = Root("RandomStoryController", null, typeof(Controllers.RandomStory));
         randomStory.transform.Find("RandomStory").gameObject.tag = "RandomStory";
         Root("ScreenFade", "ScreenFade", typeof(Views.ScreenFade));
@@ -94,8 +95,8 @@ public static partial class GameScenes
         Root("Interstitial", "Interstitial", typeof(Ad.Interstitial));
         Root("Review", "Review", typeof(Review));
         Root("LoginBonus", "LoginBonusCanvas", typeof(LoginBonus));
-        Root("DialogCanvas", "DialogCanvas");
-        Root("DialogCanvas2", "DialogCanvas2");
+        Root("DialogCanvas", "DialogCanvas", typeof(Canvas));
+        Root("DialogCanvas2", "DialogCanvas2", typeof(Canvas));
         var footer = Root("FooterCanvas", "FooterCanvas").transform.Find("BottomButtons");
         Button<Views.AffaireButton>(footer, "AffaireButton", "FooterAffaire", b => b.OnClick);
         Button<Views.BlackcardButton>(footer, "BlackcardButton", null, b => b.OnClick);
@@ -163,6 +164,16 @@ public static partial class GameScenes
         Se(se);
         Root("Canvas", null, typeof(Canvas));
         EndingData(Root(controller.Name, null, controller));
+    }
+
+    // Marks a full-screen image of a scene or prefab: while it is on, it takes the taps on what it is drawn over.
+    public class ScreenCover : MonoBehaviour { }
+
+    static GameObject Cover(Transform image)
+    {
+        if (image.GetComponents<ScreenCover>().Length == 0) image.gameObject.AddComponent<ScreenCover>();
+        image.GetComponent<Image>();
+        return image.gameObject;
     }
 
     static GameObject Root(string name, string tag, params Type[] components)

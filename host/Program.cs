@@ -2,13 +2,15 @@
 // loads "Splash", and then runs the frames that the typed commands ask for, one command a line:
 //   wait SECONDS        run the game for that long (frames of a fixed step)
 //   click NAME          press the Button of the active object of that name (its onClick); the first
-//                       that can be pressed when several share the name, or NAME#N for the Nth of them
+//                       that can be pressed when several share the name, or NAME#N for the Nth of them;
+//                       a button that an enabled cover is drawn over can't be pressed (Covered)
 //   send NAME METHOD [ARG]  call a public method of a component of that object, as a scene's button would
 //   pause / resume      the app goes to the background / comes back (OnApplicationPause)
 //   screen              print the scene, the text of every active Text and the buttons that can be pressed
 //   scene NAME          load a scene, as a scene's LoadScene component would
 //   quit
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -53,7 +55,7 @@ public static class Host
                 Engine.Run(float.Parse(argument, CultureInfo.InvariantCulture));
                 return "";
             case "click":
-                var button = Objects(argument).SelectMany(o => o.GetComponents<Button>()).FirstOrDefault(b => b.interactable && b.isActiveAndEnabled);
+                var button = Objects(argument).SelectMany(o => o.GetComponents<Button>()).FirstOrDefault(b => b.interactable && b.isActiveAndEnabled && !Covered(b));
                 if (button == null) return "no button " + argument;
                 button.onClick.Invoke();
                 return "";
@@ -73,6 +75,34 @@ public static class Host
             default:
                 return "unknown command " + words[0];
         }
+    }
+
+    // As Unity's raycast: a tap doesn't reach a button that an enabled full-screen image of the scenes
+    // (GameScenes.ScreenCover: the fade, ClickFailBlack, a dialog's or a story's background, the ending
+    // choice's Block) is drawn over. In one root, what comes later is drawn over what comes before, and
+    // children over their parent; a root with a Canvas is drawn over the roots made before it and over
+    // those without one (the world, the scene's own UI), which lie under every cover of another root.
+    static bool Covered(Button button)
+    {
+        var roots = Engine.LiveObjects().Where(o => o.transform.parent == null).ToList();
+        var order = roots.SelectMany(o => Tree(o.transform)).ToList();
+        Func<Transform, GameObject> rootOf = t => { while (t.parent != null) t = t.parent; return t.gameObject; };
+        var target = button.transform;
+        var root = rootOf(target);
+        foreach (var cover in Engine.LiveObjects().Where(o => o.GetComponents<GameScenes.ScreenCover>().Length > 0 && o.GetComponents<Image>().Any(i => i.enabled)))
+        {
+            if (Tree(cover.transform).Contains(target)) continue;
+            var coverRoot = rootOf(cover.transform);
+            bool drawnOver = coverRoot == root ? order.IndexOf(target) > order.IndexOf(cover.transform)
+                : root.GetComponents<Canvas>().Length > 0 && (coverRoot.GetComponents<Canvas>().Length == 0 || roots.IndexOf(root) > roots.IndexOf(coverRoot));
+            if (!drawnOver) return true;
+        }
+        return false;
+    }
+
+    static IEnumerable<Transform> Tree(Transform transform)
+    {
+        return new[] { transform }.Concat(transform.Cast<Transform>().SelectMany(Tree));
     }
 
     // The active objects of that name; NAME#N is the Nth of them (list items share their name).
@@ -116,7 +146,7 @@ public static class Host
         {
             text.Append("\n  ").Append(label.name).Append(": ").Append(label.text.Replace("\n", " / "));
         }
-        var buttons = Engine.LiveObjects().SelectMany(o => o.GetComponents<Button>()).Where(b => b.enabled && b.interactable).Select(b => b.name).Distinct();
+        var buttons = Engine.LiveObjects().SelectMany(o => o.GetComponents<Button>()).Where(b => b.enabled && b.interactable && !Covered(b)).Select(b => b.name).Distinct();
         text.Append("\n  buttons: ").Append(string.Join(", ", buttons));
         return text.ToString();
     }

@@ -1,6 +1,6 @@
 /// <summary>
-/// Display density of the device as Android's DisplayMetrics reports it. These are the values of
-/// a common phone screen at 320 dpi (xhdpi): 2 pixels per density-independent pixel.
+/// Stand-in for the device's display metrics (Android's DisplayMetrics): it answers the fixed values
+/// of one phone screen at 320 dpi (xhdpi), 2 pixels per density-independent pixel.
 /// </summary>
 public static class DisplayMetricsAndroid
 {

@@ -14,10 +14,13 @@ public class SNSController
 
 	/// <summary>
 	/// Captures the current frame into a texture of the screen's size; called after the frame has
-	/// ended. Nothing is rendered here, so the texture stays blank.
+	/// ended.
 	/// </summary>
 	public Texture2D SaveTexture()
 	{
-		return new Texture2D(Screen.width, Screen.height);
+		var texture = new Texture2D(Screen.width, Screen.height);
+		texture.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
+		texture.Apply();
+		return texture;
 	}
 }

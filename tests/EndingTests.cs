@@ -32,7 +32,7 @@ public class EndingTests
         player.SalesAmount = player.CurrentStageData._ClearSalesAmount;
     }
 
-    // Taps through a story until its dialogs, answers each with OK and gives their texts, in order,
+    // Taps through a story until its dialogs, presses each one's OK and gives their texts, in order,
     // once the next scene is loaded.
     static List<string> PlayStory(GameRun run, string story, string nextScene, bool byNext, Action eachFrame = null)
     {
@@ -47,7 +47,7 @@ public class EndingTests
             {
                 dialogs.Add(Field<Text>(dialog, "text").text);
                 answered = dialog;
-                dialog.OnOk();
+                Assert.Equal("", run.Do("click OkButton"));
             }
             else if (Engine.Frame % 20 == 0)
             {
@@ -90,62 +90,26 @@ public class EndingTests
         }
     }
 
-    // Full sales on stage 6: the choice opens over Main, the White card is locked before the first
-    // clear, the Next card is always hidden, and the route goes by the clear count.
+    // Full sales on stage 6: the cards can't be pressed until they have faded in; the White card is
+    // locked before the first clear and Next hidden below two. Black leads to Ending1 and White to
+    // Ending2 (both pay the black ending's experience, as the code reads), then Player.Clear and a new
+    // GameData from its prefab, and Main with the prologue done.
     [Theory]
-    [InlineData(0, true, "Ending1")]
-    [InlineData(1, false, "Ending2")]
-    [InlineData(2, false, "Ending1")]
-    public void StageSixEndingChoiceLocksWhiteBeforeTheFirstClearAndTakesItsRoute(int clearCount, bool whiteLocked, string ending)
-    {
-        using (var run = GameRun.AtMain())
-        {
-            FullSalesOnStage(run, 6, clearCount);
-            run.Wait(0.1f);
-            var select = GameRun.Find<Views.EndingSelect>();
-            Assert.NotNull(select);
-            Assert.Equal(whiteLocked, !Field<Button>(select, "whiteButton").interactable);
-            Assert.Equal(whiteLocked, Field<Image>(select, "lockImage").gameObject.activeSelf);
-            Assert.False(Field<RectTransform>(select, "nextTransform").gameObject.activeSelf);
-
-            run.WaitFor(() => run.Scene != "Main", 5);
-            Assert.Equal(ending, run.Scene);
-        }
-    }
-
-    // Full sales on stage 8: the President card leads to GoldEnd; the Employee card shows from three
-    // clears and leads to PlatinaEnd.
-    [Theory]
-    [InlineData(2, "PresidentCard", "GoldEnd")]
-    [InlineData(3, "EmployeeCard", "PlatinaEnd")]
-    public void StageEightEndingChoiceShowsTheEmployeeCardFromThreeClears(int clearCount, string card, string ending)
-    {
-        using (var run = GameRun.AtMain())
-        {
-            FullSalesOnStage(run, 8, clearCount);
-            run.WaitFor(() => GameRun.Named("PresidentCard") != null, 5);
-            Assert.Equal(clearCount >= 3, GameRun.Named("EmployeeCard") != null);
-            if (clearCount < 3) Assert.Equal("no button EmployeeCard", run.Do("click EmployeeCard"));
-            run.Wait(1.5f);
-
-            Assert.Equal("", run.Do("click " + card));
-            run.WaitFor(() => run.Scene != "Main", 5);
-            Assert.Equal(ending, run.Scene);
-        }
-    }
-
-    // Ending1 and Ending2 (both pay the black ending's experience, as the code reads), then Player.Clear
-    // and a new GameData from its prefab, and Main with the prologue done.
-    [Theory]
-    [InlineData("Ending1")]
-    [InlineData("Ending2")]
-    public void StageSixEndingPaysTheClearBonusClearsThePlayerAndReturnsToMain(string ending)
+    [InlineData(0, "BlackCard", "Ending1")]
+    [InlineData(1, "WhiteCard", "Ending2")]
+    public void StageSixEndingChoiceTakesTheChosenRoutePaysTheClearBonusAndReturnsToMain(int clearCount, string card, string ending)
     {
         using (var run = GameRun.AtMain())
         {
             var gameData = Models.GameData.SharedInstance;
-            FullSalesOnStage(run, 6, ending == "Ending1" ? 0 : 1);
+            FullSalesOnStage(run, 6, clearCount);
             int experience = run.Player.Experience;
+            run.Wait(1.5f);
+            Assert.Equal("no button " + card, run.Do("click " + card));
+            run.Wait(1);
+            Assert.Equal("no button NextCard", run.Do("click NextCard"));
+            if (clearCount == 0) Assert.Equal("no button WhiteCard", run.Do("click WhiteCard"));
+            Assert.Equal("", run.Do("click " + card));
             run.WaitFor(() => run.Scene == ending, 5);
 
             var dialogs = PlayStory(run, ending, "Main", true);
@@ -155,12 +119,39 @@ public class EndingTests
             Assert.NotSame(gameData, Models.GameData.SharedInstance);
             var player = run.Player;
             Assert.Equal(experience + bonus, player.Experience);
-            Assert.Equal(ending == "Ending1" ? 1 : 2, player.ClearCount.Value);
+            Assert.Equal(clearCount + 1, player.ClearCount.Value);
             Assert.Equal(1, player.Stage);
             Assert.Equal(0, player.SalesAmount);
             Assert.True(player.prologue);
             Assert.True(player.IsAddCollection(Collection.Instance.GetRow(Collection.rowIds.Collection03)));
             Assert.Equal(ending == "Ending2", player.IsAddCollection(Collection.Instance.GetRow(Collection.rowIds.Collection04)));
+        }
+    }
+
+    // From two clears the Next card goes on to stage 7 and its story; full sales on stage 8 open the
+    // second choice: President leads to GoldEnd, and Employee, shown from three clears, to PlatinaEnd.
+    [Theory]
+    [InlineData(2, "PresidentCard", "GoldEnd")]
+    [InlineData(3, "EmployeeCard", "PlatinaEnd")]
+    public void NextGoesOnToStageSevenAndStageEightOffersTheSecondChoice(int clearCount, string card, string ending)
+    {
+        using (var run = GameRun.AtMain())
+        {
+            FullSalesOnStage(run, 6, clearCount);
+            run.Wait(2.5f);
+            Assert.Equal("", run.Do("click NextCard"));
+            run.WaitFor(() => GameRun.Named("Stage07(Clone)") != null && GameRun.Find<Controllers.MainStory>().IsPlaying, 5);
+            Assert.Equal(7, run.Player.Stage);
+
+            FullSalesOnStage(run, 8, clearCount);
+            run.WaitFor(() => GameRun.Named("PresidentCard") != null, 5);
+            Assert.Equal(clearCount >= 3, GameRun.Named("EmployeeCard") != null);
+            if (clearCount < 3) Assert.Equal("no button EmployeeCard", run.Do("click EmployeeCard"));
+            run.Wait(1.5f);
+
+            Assert.Equal("", run.Do("click " + card));
+            run.WaitFor(() => run.Scene != "Main", 5);
+            Assert.Equal(ending, run.Scene);
         }
     }
 

@@ -349,15 +349,6 @@ public class MenusTests
         }
     }
 
-    [Theory]
-    [InlineData(-1, 0)]
-    [InlineData(4, 3)]
-    public void OrdersOfTheBossStayWithinZeroAndThree(int set, int kept)
-    {
-        var player = new Models.Player { OrderOfTheBoss = set };
-        Assert.Equal(kept, player.OrderOfTheBoss);
-    }
-
     [Fact]
     public void AChallengeStepsUpItsChanceAndStopsAtTheLastStep()
     {

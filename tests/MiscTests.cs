@@ -1,7 +1,12 @@
 // Issue 8: the tutorials, the login bonus card, the review prompt, the notifications, the startup
-// message, the debug window and the menu walkers, run from the start as the host joins them.
+// message (its switch answered by the remote ad server's stand-in, issue 15), the debug window and the
+// menu walkers, run from the start as the host joins them.
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -53,6 +58,21 @@ public class MiscTests
         {
             TapTo(run, Google2u.Localize.rowIds.TutorialLine06);
             Assert.Equal("", run.Do("click Staff(Clone)"));
+            // The tap pays no PP, so the tutorial waits for its boss order, which pays what its dialog shows.
+            TapTo(run, Google2u.Localize.rowIds.TutorialLine14);
+            Assert.Equal(0, run.Player.Experience);
+            Assert.DoesNotContain("TutorialLine15", Engine.Log);
+            foreach (var button in new[] { "ChallengeButton", "StartOkButton", "ConfirmOkButton", "ManufactureOkButton" })
+            {
+                Assert.Equal("", run.Do("click " + button));
+                run.Wait(1);
+            }
+            run.Wait(3);
+            var paid = Google2u.Constants.Instance.Rows[0]._TutorialEarnExperience;
+            Assert.Equal(string.Format(GameRun.Text(Google2u.Localize.rowIds.ChallengeSucceedDescription), paid), GameRun.Named("DescriptionLabel").GetComponent<Text>().text);
+            Assert.Equal("", run.Do("click SucceedOkButton"));
+            run.Wait(1);
+            Assert.Equal(paid, run.Player.Experience);
             TapUntil(run, () => GameRun.Named("Tutorial") == null);
 
             Assert.True(run.Player.tutorial);
@@ -210,23 +230,48 @@ public class MiscTests
     }
 
     [Fact]
-    public void StartupMessageWaitsForItsCheckerAndShowsOnlyWhenOn()
+    public void StartupMessageShowsOnlyForAPlayedSaveWhenTheServerSwitchesItOn()
     {
-        using (var run = GameRun.AtMain())
+        // The remote ad server's stand-in (stubs/AdServer) on a free port, reached as the proxy.
+        var answers = new Dictionary<string, string> { { "UpdateMessageAndroid", "1" } };
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        var port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        var server = AdServer.Start(port, answers);
+        var proxy = HttpClient.DefaultProxy;
+        HttpClient.DefaultProxy = new WebProxy("http://localhost:" + port);
+        Func<string> shown = () => Engine.Log.SingleOrDefault(l => l.StartsWith("[Android Native] message"));
+        try
         {
-            // Offline the checker ends off (its request fails, in real time): no message.
-            run.WaitForRemoteSwitches();
-            Assert.False(GameRun.Named("RemoteAdUpdateMessageAndroid").GetComponent<RemoteAdVisibleChecker>().Status);
-            Assert.DoesNotContain(Engine.Log, l => l.StartsWith("[Android Native] message"));
-            Assert.Null(GameRun.Named("RemoteAdUpdateMessageIOS"));
+            using (var run = GameRun.AtMain(tutorialDone: false))
+            {
+                // A new player: no message, though on.
+                Assert.True(GameRun.Named("RemoteAdUpdateMessageAndroid").GetComponent<RemoteAdVisibleChecker>().Status);
+                Assert.Null(shown());
+                Assert.Null(GameRun.Named("RemoteAdUpdateMessageIOS"));
 
-            // The checker answers on before the message asks: the message shows, and closing it removes the object.
-            run.StartToMain();
-            GameRun.Answer<RemoteAdVisibleChecker>("RemoteAdUpdateMessageAndroid", "Status", true);
-            run.Wait(1);
-            var shown = Assert.Single(Engine.Log, l => l.StartsWith("[Android Native] message"));
-            Assert.Contains(GameRun.Text(Google2u.Localize.rowIds.Close), shown);
-            Assert.Null(GameRun.Named("UpdateMessage"));
+                // A played save, the answer not a number: read as 0, off.
+                run.Player.tutorial = true;
+                run.Player.Save();
+                answers["UpdateMessageAndroid"] = "on";
+                run.StartToMain();
+                run.Wait(1);
+                Assert.Null(shown());
+
+                // On: one of the five messages with its close button; closing it removes the object.
+                answers["UpdateMessageAndroid"] = "1";
+                run.StartToMain();
+                run.Wait(1);
+                Assert.Contains(Enumerable.Range(1, 5), i => shown().Contains(GameRun.Text("StartUpMessage0" + i)));
+                Assert.EndsWith("[" + GameRun.Text(Google2u.Localize.rowIds.Close) + "]", shown());
+                Assert.Null(GameRun.Named("UpdateMessage"));
+            }
+        }
+        finally
+        {
+            HttpClient.DefaultProxy = proxy;
+            server.Stop();
         }
     }
 

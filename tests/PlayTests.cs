@@ -79,7 +79,7 @@ public class PlayTests
             Assert.Equal("", run.Do("click " + staff.name));
             Assert.Equal("", run.Do("click " + staff.name));
             Assert.Equal(sales, player.SalesAmount);
-            Assert.Equal(pp + 1, player.Experience);
+            Assert.Equal(pp + model.Row._Experience, player.Experience);
             Assert.Equal(clicks + 1, model.ClickCount);
             Assert.True(staff.IsWorkig);
             Assert.True(balloon.activeSelf);
@@ -87,21 +87,17 @@ public class PlayTests
             Assert.False(GameRun.Playing("BlackMeterFull"));
 
             run.Wait(0.1f);
-            Assert.Equal("PP " + (pp + 1), TextOf("BpLabel"));
-            Assert.Equal("PP " + (pp + 1), TextOf("expLabel"));
+            Assert.Equal("PP " + (pp + model.Row._Experience), TextOf("BpLabel"));
+            Assert.Equal("PP " + (pp + model.Row._Experience), TextOf("expLabel"));
             Assert.Equal("+" + sales, GameRun.Named("HeaderGetSalesAmounts(Clone)").GetComponentInChildren<Text>().text);
             run.Wait(1.5f);
             Assert.Null(GameRun.Named("HeaderGetSalesAmounts(Clone)"));
             Assert.Equal(590f * sales / 500, GameRun.Named("SalesMeterCurrent").GetComponent<Image>().rectTransform.sizeDelta.x, 2);
 
-            // Carrying the work, the staff member walks out of the view and is gone.
-            var last = staff.transform.position;
-            run.WaitFor(() =>
-            {
-                if (staff != null) last = staff.transform.position;
-                return staff == null;
-            }, 20);
-            Assert.False(Camera.main.Contain(last));
+            // Carrying the work, the staff member walks out of the view and is gone (where it was at the end).
+            var body = staff.transform;
+            run.WaitFor(() => staff == null, 20);
+            Assert.False(Camera.main.Contain(body.position));
             Assert.Equal(sales, player.SalesAmount);
             AssertNoPlayErrors();
         }

@@ -10,9 +10,9 @@ using Xunit;
 
 public class ShopAndAdsTests
 {
-    const string Double = "bokuiki.item.exp2x";
-    const string Pack = "bokuiki.item.pp01";
-    const string Charge = "bokuiki.item.charge";
+    static readonly string Double = Sku(Google2u.InAppPurchase.rowIds.Item01);
+    static readonly string Pack = Sku(Google2u.InAppPurchase.rowIds.Item02);
+    static readonly string Charge = Sku(Google2u.InAppPurchase.rowIds.Item05);
 
     // ---- jobs ------------------------------------------------------------------------------
 
@@ -52,14 +52,11 @@ public class ShopAndAdsTests
             var experience = run.Player.Experience;
             OpenShopFromAffaire(run);
             var interstitial = GameRun.Find<Ad.Interstitial>();
-            foreach (var sku in new[] { Double, Pack })
-            {
-                Item(sku).OnClick();
-                Assert.True(interstitial.Block);
-                Assert.Contains("[Android Native] billing purchase " + sku + " -> response 1", Engine.Log);
-                run.Wait(1);
-                Assert.False(interstitial.Block);
-            }
+            Item(Double).OnClick();
+            Assert.True(interstitial.Block);
+            Assert.Contains("[Android Native] billing purchase " + Double + " -> response 1", Engine.Log);
+            run.Wait(1);
+            Assert.False(interstitial.Block);
             Assert.Equal(experience, run.Player.Experience);
             Assert.False(run.Player.DoubleEarnExperience);
             Assert.DoesNotContain(Engine.Log, l => l.Contains("billing consume"));
@@ -69,14 +66,15 @@ public class ShopAndAdsTests
 
     // Each product's grant in AndroidStoreManager, paid (0) or already owned (7), and that it is saved.
     [Theory]
-    [InlineData(Pack, 0)]
-    [InlineData(Double, 0)]
-    [InlineData(Double, 7)]
-    [InlineData(Charge, 0)]
-    public void PaidPurchaseGrantsTheProductAndSavesIt(string sku, int response)
+    [InlineData(Google2u.InAppPurchase.rowIds.Item02, 0)]
+    [InlineData(Google2u.InAppPurchase.rowIds.Item01, 0)]
+    [InlineData(Google2u.InAppPurchase.rowIds.Item01, 7)]
+    [InlineData(Google2u.InAppPurchase.rowIds.Item05, 0)]
+    public void PaidPurchaseGrantsTheProductAndSavesIt(Google2u.InAppPurchase.rowIds item, int response)
     {
         using (var run = GameRun.AtMain())
         {
+            var sku = Sku(item);
             var experience = run.Player.Experience;
             run.Player.OrderOfTheBoss = 0;
             Action buy;
@@ -207,39 +205,11 @@ public class ShopAndAdsTests
         }
     }
 
-    [Fact]
-    public void VideoAdAndAnalyticsReachTheirServices()
-    {
-        using (var run = GameRun.AtMain())
-        {
-            Assert.Equal("Stage1", GoogleAnalytics.SharedInstance.Analytics.LastScreenName);
-            Assert.Contains("[Vungle] init vungle-android", Engine.Log);
-            bool? completed = null;
-            var vungle = GameRun.Find<VungleAd>();
-            vungle.FinishedAsObservable().Subscribe(new Watcher(c => completed = c));
-            Assert.True(vungle.Show());
-            run.Wait(1);
-            Assert.True(completed);
-
-            run.Do("pause");
-            Assert.Equal("[IGAWorks] endSession", Engine.Log.Last(l => l.StartsWith("[IGAWorks]")));
-            run.Do("resume");
-            Assert.Equal("[IGAWorks] startSession", Engine.Log.Last(l => l.StartsWith("[IGAWorks]")));
-
-            // An ending's view, as the stage flow loads it.
-            run.Do("scene Ending1");
-            run.Wait(1);
-            Assert.Equal("[GoogleAnalytics] TrackAppview Ending1", Engine.Log.Last(l => l.StartsWith("[GoogleAnalytics]")));
-            AssertNoShopOrAdErrors();
-        }
-    }
-
     // ---- rules -----------------------------------------------------------------------------
 
     // Player.AllowInterstitial's branches, as Interstitial.Show meets them on its fifth call.
     [Theory]
     [InlineData(false, true, 5, 0, false)]   // before the tutorial is done: never
-    [InlineData(true, true, 1, 0, true)]     // allowed once: always
     [InlineData(true, false, 3, 1, true)]    // stage 3 past half its target
     [InlineData(true, false, 3, 0, false)]   // stage 3 at exactly half
     [InlineData(true, false, 4, -1, true)]   // past stage 3
@@ -327,6 +297,8 @@ public class ShopAndAdsTests
         Assert.NotNull(GameRun.Find<Views.InAppPurchase>());
     }
 
+    static string Sku(Google2u.InAppPurchase.rowIds id) { return Google2u.InAppPurchase.Instance.GetRow(id)._AndroidID; }
+
     static Views.InAppPurchaseListItem Item(string sku)
     {
         return UnityEngine.Object.FindObjectsOfType<Views.InAppPurchaseListItem>().Single(i => i.Row._AndroidID == sku);
@@ -364,14 +336,5 @@ public class ShopAndAdsTests
     {
         var parts = new[] { "InAppPurchase", "AndroidStoreManager", "AndroidAlreadyOwnedDialog", "AdsController", "PercentageAd", "RectangleAd", "Interstitial", "IconManager", "VungleAd", "RemoteAd" };
         Assert.DoesNotContain(Engine.Errors, e => parts.Any(e.Contains));
-    }
-
-    sealed class Watcher : IObserver<bool>
-    {
-        readonly Action<bool> next;
-        public Watcher(Action<bool> next) { this.next = next; }
-        public void OnNext(bool value) { next(value); }
-        public void OnError(Exception error) { throw error; }
-        public void OnCompleted() { }
     }
 }

@@ -162,6 +162,8 @@ public class SnsTests
             Assert.Contains(item.GetComponent<Image>().sprite.name, row._AnimationFrames);
 
             var pickUp = GameRun.Named("ItemPickUp").GetComponent<PlaySe>();
+            Assert.Equal("no button SnsDropItemButton", run.Do("click SnsDropItemButton"));
+            EndStory(run);
             Assert.Equal("", run.Do("click SnsDropItemButton"));
             Assert.True(pickUp.IsPlaying);
             run.Wait(1);
@@ -193,29 +195,34 @@ public class SnsTests
     // The drop item's share ends a stage fever with fever, only when the stage fever was on as its
     // dialog opened; the main story's end starts the stage fever.
     [Theory]
-    [InlineData(true, true)]
-    [InlineData(false, false)]
-    public void SharingTheDropItemGivesFeverOnlyDuringTheStageFever(bool storyEnds, bool fever)
+    [InlineData(true)]
+    [InlineData(false)]
+    public void SharingTheDropItemGivesFeverOnlyDuringTheStageFever(bool fever)
     {
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
             ClearTo(run, 3, 0);
-            if (storyEnds)
-            {
-                run.Wait(15);
-                Assert.Equal("", run.Do("send MainStory OnNext"));
-                run.Wait(3);
-            }
-            Assert.Equal(storyEnds, player.StageFever);
+            Assert.False(player.StageFever);
+            EndStory(run);
+            Assert.True(player.StageFever);
             Assert.False(player.CanFever);
 
+            if (!fever) player.StageFever = false;
             var dialog = PickUp(run);
-            if (!storyEnds) player.StageFever = true;
+            player.StageFever = true;
             Share(dialog, "TwitterButton");
             Assert.Equal(fever, player.CanFever);
             Assert.Equal(!fever, player.StageFever);
         }
+    }
+
+    // The main story's panel covers the screen until its Next is pressed.
+    static void EndStory(GameRun run)
+    {
+        run.Wait(15);
+        Assert.Equal("", run.Do("click Next"));
+        run.Wait(3);
     }
 
     // The frame shown is one whose required staff are all owned: a frame row's "True" columns. With

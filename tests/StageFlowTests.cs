@@ -55,7 +55,7 @@ public class StageFlowTests
 
             Assert.Equal(2, player.Stage);
             Assert.Equal(0, player.SalesAmount);
-            Assert.Equal(pp + 1 + Google2u.Stage.Instance.Rows[1]._ClearBonusExperience, player.Experience);
+            Assert.Equal(pp + Google2u.Staff.Instance.Rows[0]._Experience + Google2u.Stage.Instance.Rows[1]._ClearBonusExperience, player.Experience);
             Assert.NotNull(GameRun.Named("Stage02(Clone)"));
             Assert.Null(GameRun.Named("Stage01(Clone)"));
             var story = GameRun.Find<MainStory>();

@@ -94,8 +94,8 @@ public static partial class GameScenes
         return new AnimationClipSM_Lite.UserTrigger { frame = frame, tag = tag };
     }
 
-    // The ending choices: their cards in a group that is hidden until shown, and the Lock over the
-    // White card (the Block over everything is a blank child made on the spot).
+    // The ending choices: their cards in a group that is hidden until shown, the Lock over the
+    // White card and the Block over everything (a cover while on); the ending scenes' dialog and its OK.
     static partial void EndingPrefabs()
     {
         Engine.RegisterPrefab("Prefabs/EndingSelect", null, typeof(Views.EndingSelect));
@@ -108,10 +108,15 @@ public static partial class GameScenes
         StoryChild(white, "Lock");
         StoryChild(StoryChild(group, "Black"), "BlackCard").AddComponent<Button>();
         StoryChild(StoryChild(group, "Next"), "NextCard").AddComponent<Button>();
+        Cover(select.transform.Find("Block"));
         var select2 = Resources.Load<GameObject>("Prefabs/EndingSelect2");
         group = StoryChild(select2, "Group");
         group.SetActive(false);
         StoryChild(StoryChild(group, "President"), "PresidentCard").AddComponent<Button>();
         StoryChild(StoryChild(group, "Employee"), "EmployeeCard").AddComponent<Button>();
+        Cover(select2.transform.Find("Block"));
+        Engine.RegisterPrefab("Prefabs/CommonDialog", null, typeof(Views.CommonDialog));
+        var dialog = Resources.Load<Views.CommonDialog>("Prefabs/CommonDialog");
+        Wire(dialog.transform.Find("Background/OkButton"), dialog.OnOk);
     }
 }

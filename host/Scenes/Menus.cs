@@ -51,7 +51,7 @@ public static partial class GameScenes
         var challengeItem = Resources.Load<Views.ChallengeListItem>("Prefabs/ChallengeListItem");
         Wire(challengeItem.transform, challengeItem.OnClick);
 
-        // The challenge dialogs' buttons, under their scaling background.
+        // The challenge dialogs' buttons, under their scaling background; each dialog covers the screen.
         var start = Resources.Load<Views.ChallengeStart>("Prefabs/ChallengeStart");
         Wire(start.transform.Find("Background/StartOkButton"), start.OnOk);
         Wire(start.transform.Find("Background/StartCancelButton"), start.OnCancel);
@@ -73,6 +73,7 @@ public static partial class GameScenes
         Wire(recovery.transform.Find("Background/RecoveryPurchaseButton"), recovery.OnPurchase);
         Wire(recovery.transform.Find("Background/RecoveryVideoButton"), recovery.OnShowVideo);
         Wire(recovery.transform.Find("Background/RecoveryCancelButton"), recovery.OnCancel);
+        foreach (var dialog in new Component[] { start, confirm, cancel, manufacture, succeed, failed, recovery }) Cover(dialog.transform);
 
         // The challenge manager's dark overlay is off until a challenge runs.
         GameObject.Find("ChallengeManager").transform.Find("Black").gameObject.SetActive(false);

@@ -50,8 +50,9 @@ public static partial class GameScenes
         Request(GameObject.Find("RemoteAdPercentageIMobileInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialIMobile");
         Request(GameObject.Find("RemoteAdPercentageNendInterstitial").GetComponent<RemoteAdPercentageChecker>(), "InterstitialNend");
 
-        // Banner: one network under PercentageAd, by the remote percentages.
+        // Banner: one network under PercentageAd (in Ads/Banner, which the share dialog hides), by the remote percentages.
         var banner = GameObject.Find("PercentageAd");
+        banner.transform.SetParent(GameObject.FindWithTag("Ads").transform.Find("Banner"), false);
         var googleBanner = Child(banner, "Google", false, typeof(GoogleAdsBannerAd));
         var nendBanner = Child(banner, "Nend", false, typeof(NendAdBanner));
         var imobileBanner = Child(banner, "iMobile", false, typeof(IMobileAdsBannerAd));

@@ -1,6 +1,6 @@
 // The Main scene's stage flow (issue 4): the main story's panel, the random story's panel, the dark
-// overlay of a staff failure, the StaffFailed dialog prefab and the fever logo prefab, as the scene
-// and prefab files would hold them.
+// overlay of a staff failure, the fade, the StaffFailed dialog prefab
+// and the fever logo prefab, as the scene and prefab files would hold them.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,7 +13,8 @@ public static partial class GameScenes
         // typing, and the Next button that shows once the line is typed out.
         var mainStory = GameObject.FindWithTag("MainStory").GetComponent<Controllers.MainStory>();
         var group = mainStory.transform.Find("Group");
-        foreach (var name in new[] { "CenterImage", "Text", "Black" }) group.Find(name);
+        foreach (var name in new[] { "CenterImage", "Text" }) group.Find(name);
+        Cover(group.Find("Black"));
         Wire(group.Find("Tap"), mainStory.OnClick);
         Wire(group.Find("Next"), mainStory.OnNext).SetActive(false);
 
@@ -25,6 +26,9 @@ public static partial class GameScenes
         var clickFailBlack = GameObject.FindWithTag("ClickFailBlack").GetComponent<Image>();
         clickFailBlack.enabled = false;
         clickFailBlack.color = new Color(0, 0, 0, 0);
+        Cover(clickFailBlack.transform);
+        // The fade covers the screen while it runs.
+        Cover(GameObject.FindWithTag("ScreenFade").transform);
 
         // The StaffFailed dialog: the cause on the first page; the OK button (its label "next",
         // then "change jobs") turns to the second page with the rates and the bonus, then closes.

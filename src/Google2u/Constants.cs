@@ -38,7 +38,7 @@ namespace Google2u
 				,"600" // VideoRecoverTime, seconds
 				,"1800" // ChallengeRecoveryTime, seconds
 				,"2" // StaffFailEnterPercentage, out of Random.Range(0, 101)
-				,"50" // TutorialEarnExperience, PP
+				,"20" // TutorialEarnExperience, PP
 				,"100" // TutorialEarnSalesAmount
 				,"2000" // BlackEndExperience, PP
 				,"3000" // WhiteEndExperience, PP

@@ -59,7 +59,7 @@ namespace Google2u
  				 "Staff01"
 				,"0"
 				,"10"
-				,"1"
+				,"0"
 				,"80,85,90,95"
 				,"NewStaffListItemTitle01"
 				,"NewStaffListItemDescription01"

@@ -8,7 +8,7 @@ using ObdeNex.AttributeLoader;
 namespace Views
 {
 	/// <summary>
-	/// Chooses between the black and white routes based on the clear count; the debug flag skips
+	/// The first ending choice: Black, White from one clear and Next from two; the debug flag skips
 	/// the lock and layout rules.
 	/// </summary>
 	public class EndingSelect : AttributeLoaderBaseBehaviour
@@ -51,8 +51,6 @@ namespace Views
 
 		void Start()
 		{
-			// Input is blocked from the start; in this class nothing sets block.enabled back to
-			// false.
 			block.enabled = true;
 
 			var player = UnityUtility.SingletonMonoBehaviour<Models.GameData>.SharedInstance.player;
@@ -80,17 +78,20 @@ namespace Views
 					blackTransform.localPosition = blackTransform.localPosition.WithY(0);
 					nextTransform.gameObject.SetActive(false);
 				}
-				// Next is hidden whenever debug is off, whatever the clear count.
-				nextTransform.gameObject.SetActive(false);
 			}
 
 			stageBgm.FadeOut();
-			// After a one-second fade to white a route is picked on its own: an even clear count
-			// picks black, an odd one white; for example 0 gives black and 1 gives white.
+			// The cards show with the ending music, and input is unblocked once the screen has faded back in.
 			screenFade.FadeOut(Color.white, 1, () =>
 				{
-					if (player.ClearCount.Value % 2 == 0) OnClick(OnBlack);
-					else OnClick(OnWhite);
+					bgm = Controllers.AudioController.instance.PlayBGMLoop("EndSelect");
+					bgm.Volume = 0;
+					bgm.Fade(1, 1);
+					group.SetActive(true);
+					screenFade.FadeIn(Color.white, 1, () =>
+						{
+							block.enabled = false;
+						});
 				});
 
 			whiteButton.OnClickAsObservable().Subscribe(_ => OnClick(OnWhite)).AddTo(this);

@@ -2,6 +2,8 @@
 // blank placeholder asset, made once and kept. A prefab is a placeholder GameObject named after the
 // path (holding the components the host registered for it, and any component asked for); a sprite,
 // texture, sound or mesh is blank. LoadAll gives the names the host registered for a folder, else one.
+// Texture2D's ReadPixels/Apply stand in for the renderer: nothing is rendered, so the pixels read from
+// the screen stay blank.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -108,6 +110,9 @@ namespace UnityEngine
 
         // A blank texture: every pixel is clear.
         public Color GetPixel(int x, int y) { return Color.clear; }
+
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public void Apply() { }
 
         // Takes the size of a PNG image; the pixels stay blank.
         internal static Texture2D FromImage(byte[] bytes)
