@@ -85,10 +85,10 @@ public static class Host
     static bool Covered(Button button)
     {
         var roots = Engine.LiveObjects().Where(o => o.transform.parent == null).ToList();
-        var order = roots.SelectMany(o => Tree(o.transform)).ToList();
         Func<Transform, GameObject> rootOf = t => { while (t.parent != null) t = t.parent; return t.gameObject; };
         var target = button.transform;
         var root = rootOf(target);
+        var order = Tree(root.transform).ToList();
         foreach (var cover in Engine.LiveObjects().Where(o => o.GetComponents<GameScenes.ScreenCover>().Length > 0 && o.GetComponents<Image>().Any(i => i.enabled)))
         {
             if (Tree(cover.transform).Contains(target)) continue;

@@ -83,18 +83,11 @@ public sealed class GameRun : IDisposable
         Assert.True(condition(), "condition not met after " + maxSeconds + " s in scene " + Engine.ActiveScene);
     }
 
-    // Offline the remote ad switches' requests fail, after the real time a failed request takes.
+    // Offline the remote ad switches' requests fail; each ends at the checker's first look at it.
     public void WaitForRemoteSwitches()
     {
-        Func<bool> done = () => UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>().All(c => c.Initialized)
-            && UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>().All(c => c.Initialized);
-        var clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 30)
-        {
-            Engine.Step();
-            System.Threading.Thread.Sleep(5);
-        }
-        Assert.True(done(), "remote ad switches still waiting");
+        WaitFor(() => UnityEngine.Object.FindObjectsOfType<RemoteAdPercentageChecker>().All(c => c.Initialized)
+            && UnityEngine.Object.FindObjectsOfType<RemoteAdVisibleChecker>().All(c => c.Initialized), 5);
         Wait(2);
     }
 

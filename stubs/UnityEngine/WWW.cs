@@ -43,7 +43,6 @@ namespace UnityEngine
                 if (url.StartsWith("file://") || Path.IsPathRooted(url))
                 {
                     var path = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
-                    // A local file is read at once, so that runs don't depend on how fast the disk answers.
                     return Tuple.Create(File.ReadAllBytes(path), (string)null);
                 }
                 using (var client = new HttpClient(new SocketsHttpHandler { ConnectCallback = Connect }) { Timeout = TimeSpan.FromSeconds(10) })
