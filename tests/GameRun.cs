@@ -43,11 +43,12 @@ public sealed class GameRun : IDisposable
     }
 
     // A started app that has reached Main with a saved player (prologue done; the tutorial too
-    // unless asked otherwise; on the stage asked), its fade-in over.
+    // unless asked otherwise; on the stage asked), its fade-in over and the day's login bonus card closed.
     public static GameRun AtMain(bool tutorialDone = true, string language = null, bool debugBuild = false, int stage = 1)
     {
         var run = MainLoaded(tutorialDone, language, debugBuild, stage);
         run.Wait(5);
+        run.Do("click LoginBonusClose");
         return run;
     }
 

@@ -60,9 +60,9 @@ public class PlayTests
     }
 
     [Theory]
-    [InlineData(false, 10)]
-    [InlineData(true, 20)]
-    public void TappingAStaffEarnsSalesAndPpOnceShowsThemInTheHeaderAndTheStaffLeaves(bool doubled, int sales)
+    [InlineData(false)]
+    [InlineData(true)]
+    public void TappingAStaffEarnsSalesAndPpOnceShowsThemInTheHeaderAndTheStaffLeaves(bool doubled)
     {
         // Whatever the Random draws, the tap doesn't try a failure.
         using (new GameRun.FailOdds(0))
@@ -70,14 +70,23 @@ public class PlayTests
         {
             var player = run.Player;
             player.DoubleEarnExperience = doubled;
-            var staff = GameRun.Find<Views.Staff>();
+            // A staff type that earns PP, bought as the menu sells it, and room for four: no type takes more than two.
+            var row = Google2u.Staff.Instance.Rows[1];
+            player.EarnExperience(5000);
+            player.AddNewStaff(row);
+            for (int i = 0; i < 3; i++) player.AddStaffCount(Google2u.StaffCount.Instance.Rows[0]);
+            run.WaitFor(() => Object.FindObjectsOfType<Views.Staff>().Any(s => s.Row == row), 60);
+            run.Wait(5);
+            var staff = Object.FindObjectsOfType<Views.Staff>().First(s => s.Row == row);
             var model = player.GetStaff(staff.Id);
+            int sales = row._SalesAmount * (doubled ? 2 : 1);
             int clicks = model.ClickCount, pp = player.Experience;
             var balloon = staff.transform.Find("Balloon").gameObject;
             Assert.False(balloon.activeSelf);
 
-            Assert.Equal("", run.Do("click " + staff.name));
-            Assert.Equal("", run.Do("click " + staff.name));
+            var tap = "click " + staff.name + "#" + (Engine.LiveObjects().Where(o => o.name == staff.name).ToList().IndexOf(staff.gameObject) + 1);
+            Assert.Equal("", run.Do(tap));
+            Assert.Equal("", run.Do(tap));
             Assert.Equal(sales, player.SalesAmount);
             Assert.Equal(pp + model.Row._Experience, player.Experience);
             Assert.Equal(clicks + 1, model.ClickCount);

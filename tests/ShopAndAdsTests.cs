@@ -189,7 +189,8 @@ public class ShopAndAdsTests
         {
             AnswerAll();
             GameRun.Answer<RemoteAdVisibleChecker>("RemoteAdIcon", "Status", on);
-            run.Wait(2);
+            run.Wait(5);
+            run.Do("click LoginBonusClose");
             var icon = GameRun.Find<Ad.IconManager>().transform.Find("NendIconAndroid").GetComponent<NendUnityPlugin.AD.NendAdIcon>();
             Assert.Equal(on, icon.gameObject.activeSelf);
             if (on) Assert.Equal(51, icon.icon[0].size);

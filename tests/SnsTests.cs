@@ -110,6 +110,7 @@ public class SnsTests
             }
 
             Object.Destroy(failed.gameObject);
+            run.Wait(0.1f);
             Assert.Equal("", run.Do("click BlackcardButton"));
             run.Wait(1);
             var card = Object.FindObjectsOfType<Views.CollectionListItem>().First(item => item.Row.GetId() == Google2u.Collection.rowIds.Collection05);

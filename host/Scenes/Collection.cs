@@ -1,6 +1,6 @@
 // Main scene data of the collection cards (issue 6), as the scene file and the prefabs would hold it:
-// the list item prefab (a button), the buttons of the collection window and of the card dialogs, the
-// dialogs' labels (each with the text id it shows until the dialog sets the card's own), the lock
+// the list item prefab (a button), the buttons of the collection window and of the card dialogs (each
+// a cover), the dialogs' labels (each with the text id it shows until the dialog sets the card's own), the lock
 // dialog's review group (off; the dialog shows it for the first card) and the footer button's "New"
 // badge. Prefabs are kept until the engine is reset, so each is set up once.
 using UnityEngine;
@@ -23,6 +23,7 @@ public static partial class GameScenes
         Label(lockDialog.transform, "hintLabel2", "CollectionHint01");
         Label(lockDialog.transform, "lockTitleLabel", "CollectionLockTitle01");
         Wire(lockDialog.transform.Find("LockOkButton"), lockDialog.OnOk);
+        Cover(lockDialog.transform);
         var review = lockDialog.transform.Find("Review");
         review.gameObject.SetActive(false);
         Wire(review.Find("ReviewButton"), lockDialog.OnReviewClick);
@@ -31,6 +32,7 @@ public static partial class GameScenes
         Label(detailDialog.transform, "titleLabel", "CollectionTitle01");
         Label(detailDialog.transform, "descriptionLabel", "CollectionDescription01");
         Wire(detailDialog.transform.Find("DetailOkButton"), detailDialog.OnOk);
+        Cover(detailDialog.transform);
 
         // The footer button's badge, labelled so that the screen shows it while it is on.
         var blackcard = GameObject.Find("BlackcardButton");

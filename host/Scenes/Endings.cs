@@ -94,15 +94,16 @@ public static partial class GameScenes
         return new AnimationClipSM_Lite.UserTrigger { frame = frame, tag = tag };
     }
 
-    // The ending choices: their cards in a group that is hidden until shown, the Lock over the
-    // White card and the Block over everything (a cover while on); the ending scenes' dialog and its OK.
+    // The ending choices: their cards in a group that is hidden until shown (a cover, over the screen
+    // under it), the Lock over the White card and the Block over everything (a cover while on); the
+    // ending scenes' dialog (a cover) and its OK.
     static partial void EndingPrefabs()
     {
         Engine.RegisterPrefab("Prefabs/EndingSelect", null, typeof(Views.EndingSelect));
         Engine.RegisterPrefab("Prefabs/EndingSelect2", null, typeof(Views.EndingSelect2));
         var select = Resources.Load<GameObject>("Prefabs/EndingSelect");
         var group = StoryChild(select, "Group");
-        group.SetActive(false);
+        Cover(group.transform).SetActive(false);
         var white = StoryChild(group, "White");
         StoryChild(white, "WhiteCard").AddComponent<Button>();
         StoryChild(white, "Lock");
@@ -111,12 +112,13 @@ public static partial class GameScenes
         Cover(select.transform.Find("Block"));
         var select2 = Resources.Load<GameObject>("Prefabs/EndingSelect2");
         group = StoryChild(select2, "Group");
-        group.SetActive(false);
+        Cover(group.transform).SetActive(false);
         StoryChild(StoryChild(group, "President"), "PresidentCard").AddComponent<Button>();
         StoryChild(StoryChild(group, "Employee"), "EmployeeCard").AddComponent<Button>();
         Cover(select2.transform.Find("Block"));
         Engine.RegisterPrefab("Prefabs/CommonDialog", null, typeof(Views.CommonDialog));
         var dialog = Resources.Load<Views.CommonDialog>("Prefabs/CommonDialog");
         Wire(dialog.transform.Find("Background/OkButton"), dialog.OnOk);
+        Cover(dialog.transform);
     }
 }

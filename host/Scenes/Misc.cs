@@ -7,8 +7,8 @@ public static partial class GameScenes
 {
     static partial void MainMisc()
     {
-        // The login bonus card: seven day stamps in its group (today's plays its Animation), and a
-        // close button wired to Close.
+        // The login bonus card: seven day stamps in its group (a cover while it shows; today's plays
+        // its Animation), and a close button wired to Close.
         var loginBonus = GameObject.FindWithTag("LoginBonusCanvas").GetComponent<LoginBonus>();
         var stamps = new GameObject[7];
         for (var i = 0; i < stamps.Length; i++)
@@ -18,6 +18,7 @@ public static partial class GameScenes
         }
         Set(loginBonus, "stamps", stamps);
         Wire(loginBonus.transform.Find("group/LoginBonusClose"), loginBonus.Close);
+        Cover(loginBonus.transform.Find("group"));
 
         // The first-run tutorial sits in a canvas that TutorialSibling orders (a plain object: its
         // checks must not make components on the spot). A tutorial page lets a tap through where it

@@ -11,7 +11,7 @@ using NendUnityPlugin.AD;
 public static partial class GameScenes
 {
     // The shop (Affaire/Collection OnBuyClick → Prefabs/InAppPurchase) with its list items (a button each,
-    // the done stamp off) and the already-owned dialog.
+    // the done stamp off) and the already-owned dialog (a cover) and its OK.
     static partial void ShopPrefabs()
     {
         Engine.RegisterPrefab("Prefabs/InAppPurchase", null, typeof(Controllers.InAppPurchase), typeof(Views.InAppPurchase));
@@ -22,6 +22,9 @@ public static partial class GameScenes
         var item = Resources.Load<Views.InAppPurchaseListItem>("Prefabs/InAppPurchaseListItem");
         Wire(item.transform, item.OnClick);
         item.transform.Find("zumiStamp").gameObject.SetActive(false);
+        var owned = Resources.Load<Views.AndroidAlreadyOwnedDialog>("Prefabs/AndroidAlreadyOwnedDialog");
+        Wire(owned.transform.Find("Background/OkButton"), owned.OnOk);
+        Cover(owned.transform);
     }
 
     static partial void MainShopAndAds()

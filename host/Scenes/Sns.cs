@@ -1,6 +1,6 @@
 // Main scene data of SNS sharing (issue 10), as the scene file and the prefabs would hold it: the
-// screenshot frame's image (off until the share dialog shows it), the share dialog and the scene's
-// button that opens it, the drop item (its button on a child) and its dialog, and the share buttons of
+// screenshot frame's image (off until the share dialog shows it), the share dialog (a cover) and the scene's
+// button that opens it, the drop item (its button on a child) and its dialog (a cover), and the share buttons of
 // these dialogs and of the staff failure, failed challenge and card dialogs, each wired to SNSButton.OnClick. A share button carries
 // SnsCollection (cards for sharing); the drop item dialog's ("share for fever") carry SnsFever too.
 // Prefabs are kept until the engine is reset, so each is set up once.
@@ -23,6 +23,7 @@ public static partial class GameScenes
         ShareButton<TwitterButton>(snsDialog.transform, typeof(Views.SnsCollection));
         ShareButton<LineButton>(snsDialog.transform, typeof(Views.SnsCollection));
         Wire(snsDialog.transform.Find("SnsOkButton"), snsDialog.OnOk);
+        Cover(snsDialog.transform);
 
         // The scene's share button opens a fresh dialog on the dialog canvas each time (a dialog
         // destroys itself on OK), as the code opens its other dialogs.
@@ -46,6 +47,7 @@ public static partial class GameScenes
         ShareButton<FacebookButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
         ShareButton<TwitterButton>(dropItemDialog.transform, typeof(Views.SnsFever), typeof(Views.SnsCollection));
         Wire(dropItemDialog.transform.Find("SnsDropItemOkButton"), dropItemDialog.OnOk);
+        Cover(dropItemDialog.transform);
 
         // The staff failure, failed challenge and collection card dialogs share their screenshot too.
         foreach (var shared in new Component[]

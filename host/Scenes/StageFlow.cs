@@ -30,12 +30,13 @@ public static partial class GameScenes
         // The fade covers the screen while it runs.
         Cover(GameObject.FindWithTag("ScreenFade").transform);
 
-        // The StaffFailed dialog: the cause on the first page; the OK button (its label "next",
+        // The StaffFailed dialog (a cover): the cause on the first page; the OK button (its label "next",
         // then "change jobs") turns to the second page with the rates and the bonus, then closes.
         var failed = Resources.Load<Views.StaffFailed>("Prefabs/StaffFailed").transform;
         var ok = Wire(failed.Find("OkButton"), failed.GetComponent<Views.StaffFailed>().OnOk).transform;
         Label(ok, "OkLabel", "ChallengeFailedNextButton");
         Label(failed, "NextLabel", "ChallengeFailedNextBonus").gameObject.SetActive(false);
+        Cover(failed);
 
         // The staff animator: the failure plays once, then the staff stands idle.
         UnityEngine.StandIn.Engine.AnimatorExits["Fail"] = "Idle";
