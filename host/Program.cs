@@ -80,8 +80,9 @@ public static class Host
     // As Unity's raycast: a tap doesn't reach a button that an enabled full-screen image of the scenes
     // (GameScenes.ScreenCover: the fade, ClickFailBlack, a dialog's or a story's background, the login
     // bonus card, the ending choice's cards and its Block) is drawn over. In one root, what comes later
-    // is drawn over what comes before, and children over their parent; a root with a Canvas is drawn over the roots made before it and over
-    // those without one (the world, the scene's own UI), which lie under every cover of another root.
+    // is drawn over what comes before, and children over their parent; a root with a Canvas is drawn
+    // over the roots made before it and over those without one (the world, the scene's own UI), which
+    // lie under every cover of another root.
     static bool Covered(Button button)
     {
         var roots = Engine.LiveObjects().Where(o => o.transform.parent == null).ToList();
