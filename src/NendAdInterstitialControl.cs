@@ -42,13 +42,10 @@ public class NendAdInterstitialControl : MonoBehaviour
         NendAdInterstitial.Instance.Load(apiKey, spotId);
     }
 
-    /// <summary>
-    /// AdShown is not removed here, so it stays on the shared instance after this object is
-    /// destroyed.
-    /// </summary>
     void OnDestroy()
     {
         NendAdInterstitial.Instance.AdLoaded -= AdLoaded;
+        NendAdInterstitial.Instance.AdShown -= AdShown;
         NendAdInterstitial.Instance.AdClicked -= AdClicked;
     }
 
@@ -61,6 +58,8 @@ public class NendAdInterstitialControl : MonoBehaviour
     void AdShown(object sender, NendAdInterstitialShowEventArgs args)
     {
         Debug.Log("NendAdInterstitialControl AdShown");
+        // Shown: a later load has no show left to send.
+        showRequest = false;
         OnShown(args);
     }
 
@@ -79,8 +78,8 @@ public class NendAdInterstitialControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Tries to show at once and also sets the flag, so the load handler shows again if a load
-    /// finishes later.
+    /// Tries to show at once and also sets the flag, so the load handler shows it if a load
+    /// finishes later and it has not been shown by then.
     /// </summary>
     public void Show()
     {

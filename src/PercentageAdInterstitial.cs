@@ -30,11 +30,10 @@ public class PercentageAdInterstitial : AttributeLoaderBaseBehaviour
 
     IEnumerator Start()
     {
-        // The non-Japanese percentage is not part of this wait, so it may still be 0 when read,
-        // which sends that player to Google.
         while (!chartboostPercentage.Initialized 
             || !imobilePercentage.Initialized 
-            || !nendPercentage.Initialized)
+            || !nendPercentage.Initialized
+            || !notJapaneseChartboostPercentage.Initialized)
         {
             yield return null;
         }

@@ -12,7 +12,12 @@ public class Platform : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake () {
+		// The build's platform keeps its own objects and drops the other's.
+#if UNITY_IOS
+		if(showPlatform == ShowPlatform.ANDROID)
+#else
 		if(showPlatform == ShowPlatform.IOS)
+#endif
 		{
 			Destroy(gameObject);
 		}

@@ -43,6 +43,7 @@ public class RemoteAdPercentageChecker : MonoBehaviour {
         // If the text is not a number, or the request fails, Percentage is 0, which gives that
         // network an empty band.
         int.TryParse(www.text, out percentage);
+        www.Dispose();
 
         Percentage = percentage;
         Initialized = true;

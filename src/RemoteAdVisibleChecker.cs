@@ -40,6 +40,7 @@ public class RemoteAdVisibleChecker : MonoBehaviour {
 
         // If the text is not a number, or the request fails, the flag is 0 and Status is false.
         int.TryParse(www.text, out flag);
+        www.Dispose();
 
         Status = flag != 0;
         Initialized = true;

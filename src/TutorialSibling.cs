@@ -45,14 +45,14 @@ public class TutorialSibling : MonoBehaviour {
 
         thisTransform.SetSiblingIndex(index++);
 
-        foreach (var t in tutorials)
-        {
-            t.SetSiblingIndex(index++);
-        }
-
         foreach (var c in contents)
         {
             c.SetSiblingIndex(index++);
+        }
+
+        foreach (var t in tutorials)
+        {
+            t.SetSiblingIndex(index++);
         }
     }
 }

@@ -19,11 +19,18 @@ public class VungleAd : MonoBehaviour
     void Start()
     {
         Vungle.init(android, ios, string.Empty);
-        Vungle.onAdViewedEvent += (watched, duration) =>
-        {
-            // Counts as completed only when the watched time equals the full duration.
-            OnFinished(watched == duration);
-        };
+        Vungle.onAdViewedEvent += AdViewed;
+    }
+
+    void OnDestroy()
+    {
+        Vungle.onAdViewedEvent -= AdViewed;
+    }
+
+    void AdViewed(double watched, double duration)
+    {
+        // Counts as completed only when the watched time equals the full duration.
+        OnFinished(watched == duration);
     }
 
     /// <summary>

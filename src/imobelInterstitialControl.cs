@@ -69,8 +69,8 @@ public class imobelInterstitialControl : imobileBase
     }
 
     /// <summary>
-    /// Tries at once and also sets the flag, so the ready handler shows again if readiness comes
-    /// later.
+    /// Tries at once and also sets the flag, so the ready handler shows it if readiness comes
+    /// later and it has not been shown by then.
     /// </summary>
     public void Show()
     {
@@ -97,6 +97,8 @@ public class imobelInterstitialControl : imobileBase
     void imobileSdkAdsSpotDidShow(string spotId)
     {
         Debug.Log("imobelInterstitialControl imobileSdkAdsSpotDidShow " + spotId);
+        // Shown: a later ready event has no show left to send.
+        showRequest = false;
         OnShow(spotId);
     }
 

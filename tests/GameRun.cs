@@ -140,6 +140,16 @@ public sealed class GameRun : IDisposable
         }
     }
 
+    // The random seed of the runs started in one test (put back afterwards).
+    public sealed class Seed : IDisposable
+    {
+        readonly string before = Environment.GetEnvironmentVariable("STANDIN_SEED");
+
+        public Seed(int seed) { Environment.SetEnvironmentVariable("STANDIN_SEED", seed.ToString()); }
+
+        public void Dispose() { Environment.SetEnvironmentVariable("STANDIN_SEED", before); }
+    }
+
     public void Dispose()
     {
         Engine.Reset();

@@ -364,13 +364,17 @@ public class MiscTests
     }
 
     [Fact]
-    public void TutorialSiblingPutsItselfFirstThenTheTutorials()
+    public void TutorialSiblingPutsItselfFirstThenTheContentsThenTheTutorials()
     {
-        using (var run = GameRun.AtMain(tutorialDone: false))
+        using (var run = GameRun.MainLoaded(tutorialDone: false))
         {
             var tutorial = GameRun.Named("Tutorial").transform;
+            var content = new GameObject("Content").transform;
+            content.SetParent(tutorial.parent, false);
+            run.Wait(1);
             Assert.Equal(0, GameRun.Named("TutorialSibling").transform.GetSiblingIndex());
-            Assert.Equal(1, tutorial.GetSiblingIndex());
+            Assert.Equal(1, content.GetSiblingIndex());
+            Assert.Equal(2, tutorial.GetSiblingIndex());
             Assert.Single(UnityEngine.Object.FindObjectsOfType<Controllers.Tutorial>());
         }
     }

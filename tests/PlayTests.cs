@@ -22,6 +22,8 @@ public class PlayTests
     [Fact]
     public void StaffWalkInFromEntriesUpToTheSpawnCountAndWanderInView()
     {
+        // Draws that pick a type again when it has its share of the places.
+        using (new GameRun.Seed(2))
         using (var run = GameRun.AtMain())
         {
             var player = run.Player;
@@ -42,6 +44,8 @@ public class PlayTests
                 foreach (var staff in fresh) start[staff] = staff.transform.position;
                 var staffs = generator.GetComponentsInChildren<Views.Staff>();
                 Assert.True(staffs.Length <= 4);
+                // Two types over four places: no more than two of a type.
+                Assert.All(staffs.GroupBy(s => s.Id), type => Assert.True(type.Count() <= 2));
                 fresh = staffs.Where(seen.Add).ToList();
             }
 

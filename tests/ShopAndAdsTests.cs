@@ -287,6 +287,54 @@ public class ShopAndAdsTests
         }
     }
 
+    // The non-Japanese share answering after the other three: the pick waits for it.
+    [Fact]
+    public void InterstitialPickWaitsForTheNotJapaneseShare()
+    {
+        using (var run = GameRun.MainLoaded(language: "English"))
+        {
+            AnswerAll();
+            var late = GameRun.Named("RemoteAdPercentageNotJapaneseChartboostInterstitial").GetComponent<RemoteAdPercentageChecker>();
+            typeof(RemoteAdPercentageChecker).GetProperty("Initialized").SetValue(late, false);
+            run.Wait(1);
+            GameRun.Answer<RemoteAdPercentageChecker>(late.name, "Percentage", 100);
+            run.Wait(1);
+            Assert.True(GameRun.Find<PercentageAdInterstitial>().transform.Find("ChartboostInterstitial").gameObject.activeSelf);
+            Assert.False(GameRun.Find<PercentageAdInterstitial>().transform.Find("GoogleInterstitial").gameObject.activeSelf);
+        }
+    }
+
+    // A network's interstitial shows once per Show: the i-mobile spot turning ready after it has been
+    // shown, and the nend control of a scene left behind when Main loads again, show nothing more.
+    [Fact]
+    public void AShownInterstitialIsNotShownAgain()
+    {
+        using (var run = GameRun.MainLoaded())
+        {
+            AnswerAll();
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageIMobileInterstitial", "Percentage", 100);
+            run.Wait(2);
+            var imobile = GameRun.Find<imobelInterstitialControl>();
+            typeof(imobelInterstitialControl).GetMethod("imobileSdkAdsSpotDidReady", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(imobile, new object[] { "imobile-interstitial-android" });
+            run.Wait(1);
+            Assert.Single(Engine.Log, "[i-mobile] show imobile-interstitial-android");
+
+            run.Do("scene Main");
+            AnswerAll();
+            GameRun.Answer<RemoteAdPercentageChecker>("RemoteAdPercentageNendInterstitial", "Percentage", 100);
+            run.Wait(2);
+            var nend = GameRun.Find<NendAdInterstitialControl>();
+            Assert.Contains("NendAdInterstitialControl AdShown", Engine.Log);
+            run.Do("scene Main");
+            run.Wait(1);
+            var shown = (Delegate)typeof(NendUnityPlugin.AD.NendAdInterstitial).GetField("AdShown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .GetValue(NendUnityPlugin.AD.NendAdInterstitial.Instance);
+            Assert.DoesNotContain(nend, (shown?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target));
+            AssertNoShopOrAdErrors();
+        }
+    }
+
     // ---- helpers ---------------------------------------------------------------------------
 
     static void OpenShopFromAffaire(GameRun run)

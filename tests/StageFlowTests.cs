@@ -44,6 +44,10 @@ public class StageFlowTests
         {
             var player = run.Player;
             int pp = player.Experience;
+            // The stage's music fades out as the stage changes.
+            var music = AudioController.instance.CurrentBGM;
+            var fading = false;
+            player.UpdateStageAsObservable().Subscribe(_ => fading = music.IsFading);
             player.SalesAmount = player.CurrentStageData._ClearSalesAmount - Sale;
             Tap(run);
             Assert.True(GameRun.Playing("BlackMeterFull"));
@@ -54,6 +58,7 @@ public class StageFlowTests
             run.Wait(1);
 
             Assert.Equal(2, player.Stage);
+            Assert.True(fading);
             Assert.Equal(0, player.SalesAmount);
             Assert.Equal(pp + Google2u.Staff.Instance.Rows[0]._Experience + Google2u.Stage.Instance.Rows[1]._ClearBonusExperience, player.Experience);
             Assert.NotNull(GameRun.Named("Stage02(Clone)"));

@@ -110,14 +110,15 @@ namespace Ad
             }
 
             // A leftover child is cleared only after it has reported being shown. A child still
-            // waiting to show blocks any new one.
+            // waiting to show blocks any new one. Destroy takes effect at the end of the frame, so
+            // the children are counted down rather than waited out.
             if (transform.childCount != 0)
             {
                 if (show)
                 {
-                    while (transform.childCount != 0)
+                    for (int i = transform.childCount - 1; i >= 0; i--)
                     {
-                        Destroy(transform.GetChild(0).gameObject);
+                        Destroy(transform.GetChild(i).gameObject);
                     }
 
                     Debug.LogWarning("@@@ Interstitial Destroy child");

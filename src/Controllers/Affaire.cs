@@ -131,7 +131,7 @@ namespace Controllers
 
 		public void OnBack() {
 			returnSe.Play();
-			headerLabel.text = "";
+			headerLabel.text = Localize.SharedInstance.GetText( Google2u.Localize.rowIds.AffaireTitle );
 			newStaff.gameObject.SetActive( false );
 			addStaff.gameObject.SetActive( false );
 			challenge.gameObject.SetActive( false );

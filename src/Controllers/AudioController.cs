@@ -156,7 +156,9 @@ namespace Controllers {
 		/// Stops the BGM loop.
 		/// </summary>
 		public void StopBGMLoop() {
-			CurrentBGM.Stop();
+			if( CurrentBGM != null ) {
+				CurrentBGM.Stop();
+			}
 		}
 
 		/// <summary>
@@ -185,8 +187,11 @@ namespace Controllers {
 				se = cachedSEsources.Dequeue();
 				se.enabled = true;
 			} else {
-				se = audioSources.AddChild<PlaySe>( "SE" );
+				se = Instantiate( clip );
+				se.transform.SetParent( audioSources.transform );
 			}
+			se.Source.clip = clip.Source.clip;
+			se.Volume = volume;
 			enabledSEsources.AddLast( se );
 			se.Play();
 			return se;
@@ -198,11 +203,11 @@ namespace Controllers {
 		/// <param name="se">Se.</param>
 		public void PlaySE( PlaySe se ){
 			if( enabledSEsources.Count >= numberOfConcurrentSE ) {
-				se = enabledSEsources.First.Value;
+				var oldest = enabledSEsources.First.Value;
 				enabledSEsources.RemoveFirst();
-				se.Stop();
-				if( se.EnableCache ) {
-					cachedSEsources.Enqueue( se );
+				oldest.Stop();
+				if( oldest.EnableCache ) {
+					cachedSEsources.Enqueue( oldest );
 				}
 			}
 			enabledSEsources.AddLast( se );
@@ -214,7 +219,9 @@ namespace Controllers {
 		/// </summary>
 		public void StopSE() {
 			foreach( var se in enabledSEsources ) {
-				cachedSEsources.Enqueue( se );
+				if( se.EnableCache ) {
+					cachedSEsources.Enqueue( se );
+				}
 				var source = se.GetComponent<AudioSource>();
 				source.Stop();
 				source.clip = null;

@@ -320,7 +320,7 @@ namespace Controllers
 
 			// Moving the last login back a day lets Login grant the daily bonus again; Save runs
 			// first so the shifted time is stored.
-			player.LastLoginTime = player.LastLoginTime.AddDays (1.0);
+			player.LastLoginTime = player.LastLoginTime.AddDays (-1.0);
 			player.Save ();
 			player.Login ();
 		}

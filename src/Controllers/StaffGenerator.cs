@@ -151,7 +151,7 @@ namespace Controllers
 					{
 						yield return null;
 						model = Player.GetRandomStaff ();
-					} while (staffs.Where (Comp).Count () > staffNumberOfEachType);
+					} while (staffs.Where (Comp).Count () >= staffNumberOfEachType);
 				}
 
 				// インスタンス生成

@@ -167,17 +167,17 @@ namespace Controllers
 		/// </summary>
 		public void FadeOut ()
 		{
-			if (beforeBgm == null)
+			if (currentBgm == null)
 			{
 				return;
 			}
 
-			beforeBgm.Fade (1, 0, () =>
+			currentBgm.Fade (1, 0, () =>
 			{
-				beforeBgm.Stop ();
+				currentBgm.Stop ();
 
 				// 再利用するときのためにもとの音量に戻しておく
-				beforeBgm.Source.volume = 1f;
+				currentBgm.Source.volume = 1f;
 			});
 		}
 	}

@@ -24,14 +24,14 @@ namespace Controllers
 				return;
 			}
             // The second filter rechecks the saved flag on every emission, because it can change
-            // after Start runs.
+            // after Start runs. Only the first such emission shows the tutorial, so its click and
+            // close handlers are added once.
             Player.UpdateCanFeverAsObservable()
                 .Where(canFever => canFever)
                 .Where(canFever => !Player.tutorialFever)
+                .Take(1)
                 .Subscribe(canFever =>
                 {
-                    // Each time fever becomes available, these click and close subscriptions are
-                    // added again, so the handlers can stack up.
                     view.ClickAsObservable()
                         .Subscribe(_ => { OnClick(); })
                         .AddTo(this);

@@ -137,7 +137,7 @@ namespace Google2u {
                     break;
                     
                 case 3: // "Percentages"
-                    ret_Value = _Percentages.ToString();
+                    ret_Value = string.Join(",", _Percentages.ConvertAll(p => p.ToString(CultureInfo.InvariantCulture)).ToArray());
                     break;
                     
                 case 4: // "TitleLocalizeID"
@@ -201,7 +201,7 @@ namespace Google2u {
                     ret_Value = _SucceedExperience.ToString();
                     break;
                 case "Percentages":
-                    ret_Value = _Percentages.ToString();
+                    ret_Value = string.Join(",", _Percentages.ConvertAll(p => p.ToString(CultureInfo.InvariantCulture)).ToArray());
                     break;
                 case "TitleLocalizeID":
                     ret_Value = _TitleLocalizeID.ToString();

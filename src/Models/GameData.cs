@@ -86,7 +86,7 @@ namespace Models
                 if (initSave)
                 {
                     initSave = false;
-                    player = new Player();
+                    CreatePlayer();
                 }
                 Save();
             }

@@ -440,7 +440,7 @@ namespace Models
 				orderOfTheBoss += orderOfTheBossRecoverTimer.Count;
 				// At the cap of 3 the timer stops; below it, Sum keeps the partial interval so the
 				// next charge is not delayed.
-				if(orderOfTheBoss > 3) {
+				if(orderOfTheBoss >= 3) {
 					orderOfTheBoss = 3;
 					orderOfTheBossRecoverTimer.Reset();
 				}

@@ -29,9 +29,8 @@ namespace Views
                 item.transform.SetParent(scrollRect.content.transform);
                 item.transform.Reset();
                 item.Initialize(row);
-                // Subscriptions are tied to this object, so destroyed items' streams stay
-                // subscribed until it is destroyed.
-                item.ClickAsObservable().Subscribe(listItemBase => OnClick(listItemBase as AddStaffListItem)).AddTo(this);
+                // Subscriptions are tied to the item, so they end when OnDisable destroys it.
+                item.ClickAsObservable().Subscribe(listItemBase => OnClick(listItemBase as AddStaffListItem)).AddTo(item);
             }				
         }
 

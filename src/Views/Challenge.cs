@@ -35,7 +35,7 @@ namespace Views
                     {
                         OnClick(listItemBase as ChallengeListItem);
                     })
-                    .AddTo(this);
+                    .AddTo(item);
             }
         }
 

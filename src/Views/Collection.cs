@@ -53,10 +53,7 @@ namespace Views
 			}
 
 			// Vertical scrolling is turned off while the player's tutorial flag is false.
-			if (!Player.tutorial)
-			{
-				scrollRect.vertical = false;
-			}
+			scrollRect.vertical = Player.tutorial;
 		}
 
 		private void CreateDialog(GameObject prefab, CollectionRow row)

@@ -39,13 +39,10 @@ namespace Views
                     {
                         OnClick(listItemBase as NewStaffListItem);
                     })
-                    .AddTo(this);
+                    .AddTo(item);
             }
             // Scrolling is locked while the player's tutorial flag is false.
-            if(!SingletonMonoBehaviour<GameData>.SharedInstance.player.tutorial)
-            {
-                scrollRect.vertical = false;
-            }
+            scrollRect.vertical = SingletonMonoBehaviour<GameData>.SharedInstance.player.tutorial;
         }
 
         public void OnDisable()

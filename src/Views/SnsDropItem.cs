@@ -87,9 +87,8 @@ namespace Views
 			foreach (Sprite sprite in sprites) {
 				image.sprite = sprite ;
 				yield return new WaitForSeconds(timeCounter);
-				// The coroutine ends after the sixth frame, so with six or more frames the walk
-				// cycle stops and the loop below is never reached.
-				if(count == 5) yield break;
+				// The first pass stops after the sixth frame; the loop below cycles every frame.
+				if(count == 5) break;
 				++count;
 			}
 			while(true) {				

@@ -374,7 +374,7 @@ namespace Views
                 Debug.LogWarning("Resume wait");
                 yield return null;
             }
-            animator.speed = 1;
+            animator.speed = Player.Fever ? 2 : 1;
             agent.Resume();
             spriteDirection.enabled = true;
         }

@@ -16,7 +16,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly ConcurrentDictionary<string, Task<IPAddress[]>> addresses = new ConcurrentDictionary<string, Task<IPAddress[]>>();
         readonly Task<Tuple<byte[], string>> request;
@@ -27,6 +27,9 @@ namespace UnityEngine
         }
 
         public bool isDone { get { request.Wait(); return true; } }
+
+        // The request's client is let go as the request ends: nothing is left to free.
+        public void Dispose() { }
 
         public string error { get { return isDone ? request.Result.Item2 : null; } }
 
