@@ -212,7 +212,7 @@ namespace Google2u
 		/// The first constructor parameter is never stored; only the three text columns are kept,
 		/// so the row key lives outside this object.
 		/// </summary>
-		public MainStoryPrologueRow(string __그럼_난_바빠서, string __Text, string __TextKR, string __Description)
+		public MainStoryPrologueRow(string __GOOGLEFU_ID, string __Text, string __TextKR, string __Description)
 		{
 			_Text = __Text;
 			_TextKR = __TextKR;

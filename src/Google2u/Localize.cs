@@ -5241,7 +5241,7 @@ namespace Google2u
                 // rowIds, rowNames and the order of Rows.Add calls in the constructor all list the
                 // same names in the same order. Add, remove or move an entry in all three places
                 // together, or every later lookup returns a neighbouring row.
-                row = (IGoogle2uRow) this.Rows[(int) Enum.Parse(typeof (rowIds), in_RowString)];
+                row = this.Rows[(int) Enum.Parse(typeof (rowIds), in_RowString)];
             }
             catch (ArgumentException)
             {

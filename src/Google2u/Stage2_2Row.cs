@@ -60,28 +60,28 @@ using UnityEngine;
         /// </summary>
         public string GetStringDataByIndex(int index)
         {
-            string handled = string.Empty;
+            string result = string.Empty;
             
             switch(index)
             {
                 case 0:
-                    handled = _Text.ToString();
+                    result = _Text.ToString();
                     break;
                 case 1:
-                    handled = _TextKR.ToString();
+                    result = _TextKR.ToString();
                     break;
                 case 2:
-                    handled = _LeftImageName.ToString();
+                    result = _LeftImageName.ToString();
                     break;
                 case 3:
-                    handled = _RightImageName.ToString();
+                    result = _RightImageName.ToString();
                     break;
                 case 4:
-                    handled = _TalkDirection.ToString();
+                    result = _TalkDirection.ToString();
                     break;
             }
             
-            return handled;
+            return result;
         }
         /// <summary>
         /// Column names are matched exactly and case-sensitively, so "text" returns an empty
@@ -89,28 +89,28 @@ using UnityEngine;
         /// </summary>
         public string GetStringData(string colID)
         {
-			string handled = string.Empty;
+			string result = string.Empty;
 			
             switch(colID)
             {
                 case "Text":
-                    handled = _Text.ToString();
+                    result = _Text.ToString();
                     break;
                 case "TextKR":
-                    handled = _TextKR.ToString();
+                    result = _TextKR.ToString();
                     break;
                 case "LeftImageName":
-                    handled = _LeftImageName.ToString();
+                    result = _LeftImageName.ToString();
                     break;
                 case "RightImageName":
-                    handled = _RightImageName.ToString();
+                    result = _RightImageName.ToString();
                     break;
                 case "TalkDirection":
-                    handled = _TalkDirection.ToString();
+                    result = _TalkDirection.ToString();
                     break;
             }
             
-            return handled;
+            return result;
         }
         
         /// <summary>
@@ -119,15 +119,15 @@ using UnityEngine;
         /// </summary>
         public override string ToString()
         {
-            string p = string.Empty;
+            string result = string.Empty;
 			
-			p += "{Text : " + _Text.ToString() + "} ";
-			p += "{TextKR : " + _TextKR.ToString() + "} ";
-			p += "{LeftImageName : " + _LeftImageName.ToString() + "} ";
-			p += "{RightImageName : " + _RightImageName.ToString() + "} ";
-			p += "{TalkDirection : " + _TalkDirection.ToString() + "} ";
+			result += "{Text : " + _Text.ToString() + "} ";
+			result += "{TextKR : " + _TextKR.ToString() + "} ";
+			result += "{LeftImageName : " + _LeftImageName.ToString() + "} ";
+			result += "{RightImageName : " + _RightImageName.ToString() + "} ";
+			result += "{TalkDirection : " + _TalkDirection.ToString() + "} ";
             
-            return p;
+            return result;
         }
     }
 }

@@ -44,7 +44,7 @@ public string this[int i] { get { return GetStringDataByIndex(i); } }
 public  string GetStringDataByIndex (int index){
 	// Any index outside 0 to 4, including negatives, falls through and returns this empty string.
 	string ret = string.Empty;
-	switch ((index))
+	switch (index)
 	{
 	case 0:
 		// A null field throws NullReferenceException here instead of returning empty.
@@ -84,7 +84,7 @@ public  string GetStringData (string colID){
 	int i;
 	// The lookup is case-sensitive; a null or unknown name returns the empty string.
 	if (colID != null && stringToIndexHash.TryGetValue(colID, out i)) {
-		switch ((i))
+		switch (i)
 		{
 		case 0:
 			ret = _Text.ToString();

@@ -108,13 +108,13 @@ namespace Google2u {
 		public override string ToString() {
 			// Prints fields in column order, e.g. "{Text : Hi} {TextKR : ...} ". Every field must
 			// be non-null.
-			string	stringRows = string.Empty;
-			stringRows += "{Text : " + _Text.ToString() + "} ";
-			stringRows += "{TextKR : " + _TextKR.ToString() + "} ";
-			stringRows += "{LeftImageName : " + _LeftImageName.ToString() + "} ";
-			stringRows += "{RightImageName : " + _RightImageName.ToString() + "} ";
-			stringRows += "{TalkDirection : " + _TalkDirection.ToString() + "} ";			
-			return stringRows;
+			string	result = string.Empty;
+			result += "{Text : " + _Text.ToString() + "} ";
+			result += "{TextKR : " + _TextKR.ToString() + "} ";
+			result += "{LeftImageName : " + _LeftImageName.ToString() + "} ";
+			result += "{RightImageName : " + _RightImageName.ToString() + "} ";
+			result += "{TalkDirection : " + _TalkDirection.ToString() + "} ";			
+			return result;
 		}
 	}
 }
