@@ -50,7 +50,7 @@ namespace Controllers
 			SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance.Analytics.TrackAppview("Ending2");
 			// Each time the base raises ClickWait, the tap flag is reset and the Next marker
 			// shown, so a tap made before text finishes does not skip the wait.
-			ClickWait += (object sender, System.EventArgs e) => {
+			ClickWait += (sender, e) => {
 				nextClicked = false;
 				next.SetActive(true);
 			};
@@ -70,9 +70,9 @@ namespace Controllers
 			if (db != null) {
 				string text = db.GetGenRow("Line01").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					// An alpha of 0.00390625 is 1/256, so the black overlay is all but invisible
+					// An alpha of 1/256 leaves the black overlay all but invisible
 					// while keeping a non-zero alpha.
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					yield return StartCoroutine(_Play(text, false));
 				}
 				// Set after the first row so that row plays over whatever tint the image had; from
@@ -80,85 +80,85 @@ namespace Controllers
 				centerImage.color = Color.white;
 				text = db.GetGenRow("Line02").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_01");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line03").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed1_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line04").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_01");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line05").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed1_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line06").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_01");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line07").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed1_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line08").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line09").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed1_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line10").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line11").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed1_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line12").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line13").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_03");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line14").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
 				text = db.GetGenRow("Line15").GetStringData("text");
 				if (!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					centerImage.sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, "story_ed2_02");
 					yield return StartCoroutine(_Play(text, false));
 				}
@@ -219,10 +219,10 @@ namespace Controllers
 			next.SetActive(false);
 			if (!isEndText)
 				yield break;
-			bgm.Fade(1f, 0.0f, new Action(() => {
+			bgm.Fade(1f, 0.0f, () => {
 				bgm.Stop();
 				bgm.Source.volume = 1f;
-			}));
+			});
 			yield return Fade(black, 1.0f, new Color(1f, 1f, 1f, 1f));
 			OnFinished();
 		}
@@ -273,7 +273,7 @@ namespace Controllers
 			dialog.transform.Reset();
 			dialog.Initialize(formattedText);
 			se.Play();
-			dialog.OkAsObservable().Subscribe((Unit _) => ok = true).AddTo(dialog);
+			dialog.OkAsObservable().Subscribe(_ => ok = true).AddTo(dialog);
 			while (!ok) {
 				yield return null;
 			}

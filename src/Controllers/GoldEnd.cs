@@ -109,10 +109,10 @@ namespace Controllers {
 			// Fades to white, then to black after the music fade starts, so the music fades over
 			// both screen fades.
 			yield return Fade(topBlack, 2.0f, new Color(1f, 1f, 1f, 1f));
-			bgm.Fade(2f, 0.0f, (Action)(() => {
+			bgm.Fade(2f, 0.0f, () => {
 				bgm.Stop();
 				bgm.Volume = 1f;
-			}));
+			});
 			label.text = string.Empty;
 			yield return Fade(topBlack, 2.0f, new Color(0f, 0f, 0f, 1f));
 			windSe.Play();
@@ -144,8 +144,7 @@ namespace Controllers {
 		}
 
 		private string GetText(MainStoryStageGold.rowIds id) {
-			var row = Google2u.MainStoryStageGold.Instance.GetRow(id);
-			return row._text;
+			return Google2u.MainStoryStageGold.Instance.GetRow(id)._text;
 		}
 	}
 }

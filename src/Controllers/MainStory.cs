@@ -36,7 +36,7 @@ namespace Controllers
 		// Use this for initialization
 		private void Start() {
 			group.SetActive(false);
-			ClickWait += (object sender, EventArgs e) => {
+			ClickWait += (sender, e) => {
 				nextClicked = false;
 				next.SetActive(true);
 			};
@@ -48,11 +48,10 @@ namespace Controllers
 		/// </summary>
 		public void Play(Type type) {
 			var db = (Google2u.IGoogle2uDB)Activator.CreateInstance(type, true);
-			string text;
 			if(db != null) {
-				text = db.GetGenRow("Line01").GetStringData("text");
+				var text = db.GetGenRow("Line01").GetStringData("text");
 				if(!string.IsNullOrEmpty(text)) {
-					black.color = new Color(0f, 0f, 0f, 0.00390625f);
+					black.color = new Color(0f, 0f, 0f, 1f / 256f);
 					// Not awaited: Play returns at once, and callers learn of the end through
 					// FinishedAsObservable.
 					StartCoroutine(_Play(text));
@@ -77,10 +76,10 @@ namespace Controllers
 				yield return null;
 			}
 			next.SetActive(false);
-			bgm.Fade(1f, 0.0f, new Action(() => {
+			bgm.Fade(1f, 0.0f, () => {
 				bgm.Stop();
 				bgm.Source.volume = 1f;
-			}));
+			});
 			yield return Fade(black, 1.0f, new Color(0f, 0f, 0f, 1f));
 			OnFinished();
 			// Hidden after OnFinished, so subscribers still see IsPlaying as true while they

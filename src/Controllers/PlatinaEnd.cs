@@ -53,8 +53,7 @@ namespace Controllers
         protected override void Awake()
         {
             base.Awake();
-            var googleAnalytics = SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance;
-            googleAnalytics.Analytics.TrackAppview("PlatinaEnd");
+            SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance.Analytics.TrackAppview("PlatinaEnd");
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace Controllers
             }
 
             // This looks up the row by the DB type's class name. The result is not used here.
-            var row = Google2u.StoryMain.Instance.GetRow(type.Name);
+            Google2u.StoryMain.Instance.GetRow(type.Name);
         }
 
         private IEnumerator _Play(string text, bool isEndText)

@@ -101,7 +101,6 @@ namespace Controllers
 
 				// スポーンするスタッフ
 				Models.Staff model = null;
-				int staffNumberOfEachType;
 
 				// フィーバー中
 				if (Player.Fever)
@@ -142,16 +141,14 @@ namespace Controllers
 					}
 
 					// 同じタイプのスタッフが一定数以上は生成しない
-					staffNumberOfEachType = Player.StaffNumberOfEachStaffType;
+					var staffNumberOfEachType = Player.StaffNumberOfEachStaffType;
 					// Compares against model as captured, so each check uses the model picked in
 					// that pass.
-					bool Comp (Views.Staff one) { return one.Id == model.Id; };
-
 					do
 					{
 						yield return null;
 						model = Player.GetRandomStaff ();
-					} while (staffs.Where (Comp).Count () >= staffNumberOfEachType);
+					} while (staffs.Where (one => one.Id == model.Id).Count () >= staffNumberOfEachType);
 				}
 
 				// インスタンス生成

@@ -42,8 +42,7 @@ namespace Controllers
         protected override void Awake()
         {
             base.Awake();
-            var googleAnalytics = SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance;
-            googleAnalytics.Analytics.TrackAppview("WhiteEnd");
+            SingletonMonoBehaviour<GoogleAnalytics>.SharedInstance.Analytics.TrackAppview("WhiteEnd");
         }
 
         private IEnumerator Start()
