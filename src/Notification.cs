@@ -14,7 +14,7 @@ public class Notification : MonoBehaviour {
 	
 	void ScheduleAllNotifications() {	
 		// 残り時間通知予約
-		var times = new Google2u.Localize.rowIds[] {
+		var messageIds = new Google2u.Localize.rowIds[] {
 			Google2u.Localize.rowIds.NotificationSixHour,
 			Google2u.Localize.rowIds.NotificationThreeDays,
 			Google2u.Localize.rowIds.NotificationSevenDays,
@@ -31,9 +31,9 @@ public class Notification : MonoBehaviour {
 			2592000	// 30d
 		};
 		
-		for(var i = 0; i < times.Length; i++)
+		for(var i = 0; i < messageIds.Length; i++)
 		{
-			this.ScheduleNotification(seconds[i], this.GetText(times[i]), true);
+			this.ScheduleNotification(seconds[i], this.GetText(messageIds[i]), true);
 		}
 		
 		// FEVER通知
@@ -41,8 +41,7 @@ public class Notification : MonoBehaviour {
 		if((int)fever.TotalSeconds != 0)
 		{
 			Debug.Log("FiftyFever Notification: " + fever.TotalSeconds);
-			var time = Google2u.Localize.rowIds.NotificationFiftyFever;
-            this.ScheduleNotification((int)fever.TotalSeconds, GetText(time), true);
+            this.ScheduleNotification((int)fever.TotalSeconds, GetText(Google2u.Localize.rowIds.NotificationFiftyFever), true);
 		}
 	}
 	

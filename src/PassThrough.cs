@@ -30,6 +30,6 @@ public class PassThrough : AttributeLoaderBaseBehaviour {
 
         Color color = image.sprite.texture.GetPixel(x / 4, y / 4);
         
-        canvasGroup.blocksRaycasts = (color.a != 0) ? true : false;
+        canvasGroup.blocksRaycasts = color.a != 0;
     }
 }

@@ -75,15 +75,15 @@ public class PlaySound : MonoBehaviour {
     
     AudioSource FindReference()
     {
-        var clip = soundPrefab.GetComponent<AudioSource>();
+        var prefabSource = soundPrefab.GetComponent<AudioSource>();
         
-        foreach(var prefab in GameObject.FindGameObjectsWithTag("Sound"))
+        foreach(var sound in GameObject.FindGameObjectsWithTag("Sound"))
         {
-            var copyClip = prefab.GetComponent<AudioSource>();
+            var copySource = sound.GetComponent<AudioSource>();
                     
-            if(clip.clip.Equals(copyClip.clip))
+            if(prefabSource.clip.Equals(copySource.clip))
             {
-                return copyClip;
+                return copySource;
             }
         }
         
@@ -94,11 +94,11 @@ public class PlaySound : MonoBehaviour {
     {
         if(referencable)
         {
-            var copyClip = FindReference();
+            var copySource = FindReference();
             
-            if(copyClip)
+            if(copySource)
             {
-                source = copyClip;
+                source = copySource;
                 return true;
             }
         }
@@ -117,7 +117,7 @@ public class PlaySound : MonoBehaviour {
             return;
         }
         
-        var sound = Instantiate(this.soundPrefab) as GameObject;
+        var sound = Instantiate(this.soundPrefab);
         this.source = sound.GetComponent<AudioSource>();
 
         if (this.createToChild)
@@ -146,7 +146,7 @@ public class PlaySound : MonoBehaviour {
     /// <summary>
     /// 音再生
     /// </summary>
-    protected new void Play()
+    protected void Play()
     {
         this.Source.Play() ;
     }
@@ -154,7 +154,7 @@ public class PlaySound : MonoBehaviour {
     /// <summary>
     /// 音再生
     /// </summary>
-    protected new void PlayOneShot()
+    protected void PlayOneShot()
     {
         this.Source.PlayOneShot(Source.clip, Source.volume);
     }
@@ -211,11 +211,11 @@ public class PlaySound : MonoBehaviour {
     private IEnumerator _Fade(float time, float to, Action finished)
     {
         float current = this.Source.volume;
-        float millisecondPerVolume = (to - current) / time;
+        float volumePerSecond = (to - current) / time;
 
         for (float t = 0; t < time; t += Time.deltaTime)
         {
-            this.Source.volume = current + millisecondPerVolume * t;
+            this.Source.volume = current + volumePerSecond * t;
             yield return null;
         }
 

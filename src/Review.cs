@@ -69,11 +69,11 @@ public class Review : AttributeLoaderBaseBehaviour
     {
         var title = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewTitle);
         var desc = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewDescription);
-        var title1 = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewYes_android);
-        var title2 = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewNo_android);
-        var title3 = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewDecline_android);
+        var yes = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewYes_android);
+        var no = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewNo_android);
+        var decline = Localize.SharedInstance.GetText(Google2u.Localize.rowIds.ReviewDecline_android);
 
-        var popUp = AndroidRateUsPopUp.Create(title, desc, AndroidStoreURL, title1, title2, title3);
+        var popUp = AndroidRateUsPopUp.Create(title, desc, AndroidStoreURL, yes, no, decline);
         popUp.OnComplete = (result) =>
         {
             Debug.Log(result);

@@ -218,7 +218,7 @@ namespace Models
 			set {
 				// Holds the old value so listeners only hear about actual changes; turning fever
 				// on also clears CanFever.
-				bool diff = fever;
+				bool previous = fever;
 
 				fever = value;
 
@@ -226,7 +226,7 @@ namespace Models
 					CanFever = false;
 				}
 
-				if(diff != fever) {
+				if(previous != fever) {
 					OnUpdateFever(value);
 				}
 			}
@@ -469,7 +469,7 @@ namespace Models
 
 		public float PercentageSalesAmount {
 			get {
-				return (float)SalesAmount / (float)CurrentStageData._ClearSalesAmount;
+				return (float)SalesAmount / CurrentStageData._ClearSalesAmount;
 			}
 		}
 		
@@ -605,8 +605,7 @@ namespace Models
                 stage = ES2.Load<int>(GetIdentifier("stage"));
 				loginCount = ES2.Load<int>(GetIdentifier("loginCount"));
                 FiftyFeverTimer.Binary = ES2.Load<long>(GetIdentifier("FiftyFeverTimer"));
-				long timeB1 = ES2.Load<long>(GetIdentifier("lastLoginTime"));
-				lastLoginTime = DateTime.FromBinary(timeB1);
+				lastLoginTime = DateTime.FromBinary(ES2.Load<long>(GetIdentifier("lastLoginTime")));
 
 				// Runs after both timers are loaded so charges earned while the app was closed are
 				// applied at once.
@@ -616,11 +615,11 @@ namespace Models
 			if(ES2.Exists("savedata2")) {
 				Debug.Log("Save file2 exists");
 
-				long timeB2 = ES2.Load<long>(GetIdentifier2("exitTime"));
+				long exitTimeBinary = ES2.Load<long>(GetIdentifier2("exitTime"));
 				
 				// Must run before anything uses staffRestoreSpawnCount; it depends only on the
 				// saved exit time.
-				CalcRestoreSpawnCount(DateTime.FromBinary(timeB2));
+				CalcRestoreSpawnCount(DateTime.FromBinary(exitTimeBinary));
 				// Counts launches: each load with savedata2 present adds one to the saved value.
 				startInterstitialCount = ES2.Load<int>(GetIdentifier2("startInterstitialCount")) + 1;
 			}
@@ -880,7 +879,7 @@ namespace Models
 
                 // Share of collection rows added (unlocked or not), truncated to a whole percent.
                 // An empty table divides 0 by 0 and the cast gives an undefined value.
-                return (int)((float)count / (float)all * 100f);
+                return (int)((float)count / all * 100f);
             }
         }
 

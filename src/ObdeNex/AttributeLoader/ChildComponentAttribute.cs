@@ -40,7 +40,7 @@ namespace ObdeNex.AttributeLoader
             var child = FindDescendant(Target.transform);
             if (child == null)
             {
-                // A direct child of that name, inactive too; a placeholder makes one on the spot.
+                // A direct child of that name, inactive too.
                 child = Target.transform.Find(name);
             }
             return child == null ? null : Select(child.gameObject, type);
