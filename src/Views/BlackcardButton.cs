@@ -45,7 +45,7 @@ namespace Views
         {
             base.OnClick();
 
-            var copy = GameObject.Instantiate(this.collectionPrefab) as GameObject;
+            var copy = GameObject.Instantiate(this.collectionPrefab);
             copy.transform.SetParent(this.dialogCanvas);
             copy.transform.Reset();
             Debug.Log("BlackcardButton Click");

@@ -59,10 +59,10 @@ namespace Views
 			Type = type;
 		}
 
-		public void UpdateText(string prefix)
+		public void UpdateText(string suffix)
 		{
-			// The prefix is appended after the type name.
-			text.text = string.Format(Type.ToString() + " " + prefix);
+			// The suffix is appended after the type name.
+			text.text = string.Format(Type.ToString() + " " + suffix);
 		}
 
 		public void OnClick()

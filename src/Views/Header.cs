@@ -94,12 +94,12 @@ namespace Views
             //=====================================================
             // 売り上げ加算の演出を生成する
             Player.DiffSalesAmountAsObservable()
-                  .Subscribe(a => {
+                  .Subscribe(diff => {
                         // Each sales gain spawns its own floating label under the post; the label
                         // destroys itself after its fade.
                         var getSalesAmounts = Instantiate(salesAmountsPrefab);
                         getSalesAmounts.transform.SetParent(moveSalesAmountPost, false);
-                        getSalesAmounts.Initialize(a);
+                        getSalesAmounts.Initialize(diff);
                                                 
                   }).AddTo(this);
 		}

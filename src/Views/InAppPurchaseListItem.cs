@@ -60,7 +60,7 @@ namespace Views
 				SetExpLabel(productData.description);
 				// Removes the yen sign and thousands separators before parsing, so "￥1,200"
 				// becomes 1200; a failed parse leaves price at 0.
-				string priceString = productData.price.ToString().Replace("￥", string.Empty);
+				string priceString = productData.price.Replace("￥", string.Empty);
 				priceString = priceString.Replace(",", string.Empty);
 				float.TryParse(priceString, out price);
 			} else {

@@ -18,10 +18,10 @@ namespace Views
 		void Start ()
 		{
             // Start is 500 or -500 at random, and the goal is always the opposite side.
-            float lastfix = ( Random.Range( 0 , 100 ) <= 50 ) ? 500 : -500;
-            Vector3 start = new Vector3 ( lastfix, 0f, 0 );
-            lastfix = ( start.x != -500 ) ? -500 : 500;
-            Vector3 goal = new Vector3 ( lastfix, 0f, 0 );
+            float x = ( Random.Range( 0 , 100 ) <= 50 ) ? 500 : -500;
+            Vector3 start = new Vector3 ( x, 0f, 0 );
+            x = ( start.x != -500 ) ? -500 : 500;
+            Vector3 goal = new Vector3 ( x, 0f, 0 );
 
             transform.localPosition = start;
             // Crossing takes 3 to 5 seconds.

@@ -90,7 +90,7 @@ namespace Views
             button.interactable = false;
             backgroundImage.sprite = openBackground;
             president.SetActive(false);
-            faceImage.color = new Color(1, 1, 1);
+            faceImage.color = Color.white;
             // The first row is always shown as owned; other rows not yet owned are checked against
             // their predecessor.
             if (Row.GetIndex() != 0 && !Player.Contains(Row))

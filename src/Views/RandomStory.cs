@@ -175,8 +175,7 @@ namespace Views
 
             // Case-sensitive, and throws on an empty cell or any value other than Left, Right,
             // Both or None. None greys both faces.
-            var direction = System.Enum.Parse( typeof( TalkDirection ), row.GetStringData( TALK_DIRECTION ) );
-            var talkDirection = (TalkDirection)direction;
+            var talkDirection = (TalkDirection)System.Enum.Parse( typeof( TalkDirection ), row.GetStringData( TALK_DIRECTION ) );
 
             SetFace( row, leftFace, leftName, LEFT_IMAGE_NAME, talkDirection == TalkDirection.Left || talkDirection == TalkDirection.Both );
             SetFace( row, rightFace, rightName, RIGHT_IMAGE_NAME, talkDirection == TalkDirection.Right || talkDirection == TalkDirection.Both );

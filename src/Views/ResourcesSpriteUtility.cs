@@ -12,10 +12,10 @@ namespace Views
 		public static Sprite GetSpriteFromResourcesPrefab(string resourcesFolder, string fileName)
 		{
 			string path = Path.Combine(resourcesFolder, fileName);
-			GameObject obj = Resources.Load<GameObject>(path);
-			if (obj)
+			GameObject prefab = Resources.Load<GameObject>(path);
+			if (prefab)
 			{
-				SpriteRenderer renderer = obj.GetComponent<SpriteRenderer>();
+				SpriteRenderer renderer = prefab.GetComponent<SpriteRenderer>();
 				if (renderer)
 				{
 					return renderer.sprite;

@@ -21,9 +21,6 @@ namespace Views
             
             Debug.Log ("ScreenShot Start 2");
 
-            int width  = Screen.width;
-            int height = Screen.height;
-            
             var tex = SNSController.instance.SaveTexture(); 
 
             Debug.Log("ScreenShot End " + tex);

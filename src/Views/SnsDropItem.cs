@@ -38,10 +38,10 @@ namespace Views
 		{
 			Row = row;
 
-			foreach (string str in row._AnimationFrames)
+			foreach (string frameName in row._AnimationFrames)
 			{
-				Debug.Log(str);
-				Sprite sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, str);
+				Debug.Log(frameName);
+				Sprite sprite = ResourcesSpriteUtility.GetSpriteFromResourcesPrefab(RESOURCES_PATH, frameName);
 				sprites.Add(sprite);
 			}
 		}
@@ -83,10 +83,10 @@ namespace Views
 
 			//歩きアニメーション処理.
 			int count = 0;
-			float timeCounter = 0.2f;			
+			float frameInterval = 0.2f;			
 			foreach (Sprite sprite in sprites) {
 				image.sprite = sprite ;
-				yield return new WaitForSeconds(timeCounter);
+				yield return new WaitForSeconds(frameInterval);
 				// The first pass stops after the sixth frame; the loop below cycles every frame.
 				if(count == 5) break;
 				++count;
@@ -94,7 +94,7 @@ namespace Views
 			while(true) {				
 				foreach (Sprite sprite in sprites) {
 					image.sprite = sprite ;
-					yield return new WaitForSeconds(timeCounter);
+					yield return new WaitForSeconds(frameInterval);
 				}
 			}
 		}

@@ -85,10 +85,10 @@ namespace Views
             if (balloons.Count == 0)
             {
                 var objects = Resources.LoadAll<GameObject>(RESOURCES_PATH);
-                foreach (var ob in objects)
+                foreach (var prefab in objects)
                 {
-                    var sprite = ob.GetComponent<SpriteRenderer>();
-                    balloons.Add(sprite.sprite);
+                    var spriteRenderer = prefab.GetComponent<SpriteRenderer>();
+                    balloons.Add(spriteRenderer.sprite);
                 }
             }
             cachedTransform = transform;

@@ -19,7 +19,7 @@ namespace Views
         private Image image;
 
         private static Dictionary<string, Sprite> dict;
-        private string suffix;
+        private string prefix;
 
         private IEnumerator Start()
         {
@@ -30,8 +30,8 @@ namespace Views
             if (dict == null)
             {
                 dict = new Dictionary<string, Sprite>();
-                var rendereres = Resources.LoadAll<SpriteRenderer>(RESOURCES_PATH);
-                foreach (var one in rendereres)
+                var renderers = Resources.LoadAll<SpriteRenderer>(RESOURCES_PATH);
+                foreach (var one in renderers)
                 {
                     Sprite sprite = one.sprite;
                     if (sprite != null)
@@ -49,12 +49,12 @@ namespace Views
                 return;
             }
             // Sprite keys are 1-based, e.g. the third row gives "03_idle".
-            int index = Google2u.Staff.Instance.Rows.FindIndex((comparer) => comparer.Equals(row));
+            int index = Google2u.Staff.Instance.Rows.FindIndex((staffRow) => staffRow.Equals(row));
             index++;
-            suffix = index.ToString("00");
+            prefix = index.ToString("00");
 
             Sprite sprite;
-            if (dict.TryGetValue(suffix + IDLE, out sprite))
+            if (dict.TryGetValue(prefix + IDLE, out sprite))
             {
                 image.sprite = sprite;
                 // Displayed at 1.5 times the sprite's pixel size.
@@ -72,7 +72,7 @@ namespace Views
 
             // Keeps the animation's frame name after its two-character prefix and puts this
             // staff's number in front, e.g. "01_walk" becomes "05_walk".
-            if (dict.TryGetValue(suffix + image.sprite.name.Substring(2), out sprite))
+            if (dict.TryGetValue(prefix + image.sprite.name.Substring(2), out sprite))
             {
                 image.sprite = sprite;
             }

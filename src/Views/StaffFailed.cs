@@ -42,11 +42,6 @@ namespace Views
 
         private StaffRow Row;
 
-        public StaffFailed() :
-            base()
-        {
-        }
-
         public void Initialize(Models.Staff staff)
         {
             // Must run before any child field below is touched; Start runs later and also relies

@@ -148,13 +148,13 @@ namespace Views
 		/// </summary>
 		public void ShowClock()
 		{
-			this.feverClock = (Animator)Instantiate(this.feverClockPrefab);
+			this.feverClock = Instantiate(this.feverClockPrefab);
 			this.feverClock.transform.SetParent(this.feverClockPost);
 			this.feverClock.transform.Reset();
 
 			// The clip's playback speed scales with the fever length: a _FeverTime of 20 gives
 			// speed 0.5, a _FeverTime of 5 gives speed 2.
-			this.feverClock.speed = 10f / (float)Google2u.Constants.Instance.Rows[0]._FeverTime;
+			this.feverClock.speed = 10f / Google2u.Constants.Instance.Rows[0]._FeverTime;
 		}
 
 		/// <summary>
