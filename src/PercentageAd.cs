@@ -70,10 +70,10 @@ public class PercentageAd : AttributeLoaderBaseBehaviour
     /// Tests whether percent lies in [min, min+Percentage) and moves min to the end of the band, so
     /// the next call tests the band after it.
     /// </summary>
-    bool Check(int percent, ref int min, RemoteAdPercentageChecker rapc)
+    bool Check(int percent, ref int min, RemoteAdPercentageChecker checker)
     {
         var result = false;
-        var max = min + rapc.Percentage;
+        var max = min + checker.Percentage;
 
         if (percent >= min && percent < max)
         {

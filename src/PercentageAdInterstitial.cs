@@ -87,10 +87,10 @@ public class PercentageAdInterstitial : AttributeLoaderBaseBehaviour
     /// <summary>
     /// The same band test as the banner picker, plus a log of each band's bounds.
     /// </summary>
-    bool Check(int percent, ref int min, RemoteAdPercentageChecker rapc)
+    bool Check(int percent, ref int min, RemoteAdPercentageChecker checker)
     {
         var result = false;
-        var max = min + rapc.Percentage;
+        var max = min + checker.Percentage;
 
         if (percent >= min && percent < max)
         {

@@ -52,10 +52,10 @@ public class RectangleAd : AttributeLoaderBaseBehaviour
         }
     }
 
-    bool Check(int percent, ref int min, RemoteAdPercentageChecker rapc)
+    bool Check(int percent, ref int min, RemoteAdPercentageChecker checker)
     {
         var result = false;
-        var max = min + rapc.Percentage;
+        var max = min + checker.Percentage;
 
         if (percent >= min && percent < max)
         {
